@@ -1,0 +1,20 @@
+using StackExchange.Redis;
+
+using System;
+
+namespace Braroro.Elvovia.TC.Libs.MemoryStorage.StackExchange
+{
+    public interface IRedisDatabaseManager
+    {
+        /// <summary>
+        /// Raised only for notices sent by other processes.
+        /// </summary>
+        event EventHandler<UpdateEventArgs> Update;
+
+        IDatabase Database { get; }
+        IServer Server { get; }
+
+        void Publish(UpdateEventArgs e);
+        void FlushDatabase();
+    }
+}

@@ -1,0 +1,10 @@
+namespace Braroro.Elvovia.TC.Libs.MemoryStorage.StackExchange
+{
+    public enum SerializationMode
+    {
+        None,   
+        Binary,
+        Json,
+        Xml
+    }
+}

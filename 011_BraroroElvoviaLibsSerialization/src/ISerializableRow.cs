@@ -1,0 +1,7 @@
+namespace Braroro.Elvovia.Libs.Serialization
+{
+    public interface ISerializableRow
+    {
+        object GetObjectData();
+    }
+}

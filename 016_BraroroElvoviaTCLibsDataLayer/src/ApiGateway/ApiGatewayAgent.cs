@@ -1,0 +1,92 @@
+using Braroro.Elvovia.TC.Libs.DataLayer.Alarms;
+using Braroro.Elvovia.TC.Libs.DataLayer.Diagnostic;
+using Braroro.Elvovia.TC.Libs.DataModels;
+using Braroro.Elvovia.TC.Libs.StatusMap;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Braroro.Elvovia.TC.Libs.DataLayer.ApiGateway
+{
+  public class ApiGatewayAgent : IApiGatewayAgent
+  {
+    private readonly Braroro.Elvovia.TC.Libs.StatusMap.IStatusMap statusMap;
+    private readonly IAlarmAgent alarmAgent;
+    private readonly IDataProviderManager providerManager;
+    private readonly IDiagnosticAgent diagnosticAgent;
+
+    public ApiGatewayAgent(Braroro.Elvovia.TC.Libs.StatusMap.IStatusMap statusMap, IAlarmAgent alarmAgent, IDataProviderManager providerManager,
+                            IDiagnosticAgent diagnosticAgent)
+    {
+      this.statusMap = statusMap;
+      this.alarmAgent = alarmAgent;
+      this.providerManager = providerManager;
+      this.diagnosticAgent = diagnosticAgent;
+    }
+
+    public IEnumerable<DataModels.Asset> GetAllDetectionUnit()
+    {
+      return statusMap.Asset.GetAll(AssetType.DetUnit);
+    }
+
+    public IEnumerable<Alarm> GetAlarms(Asset asset)
+    {
+        // A null guid with bounce period 0 is what the alarm providers receive; what that selects
+        // is up to them.
+        return alarmAgent.Select(asset.Type, (string)null, 0);
+    }
+
+    public Asset GetDetectionUnitById(string subsystem, string externalId)
+    {
+      var detList = statusMap.Asset.GetAll(AssetType.DetUnit)?.ToList();
+      if (detList == null)
+      {
+        return null;
+      }
+      // A unit with no external id matches any external id within the subsystem, so it can be
+      // returned ahead of an exact match that comes later.
+      var detUnit = detList.Find(x => x.SystemUid == subsystem && (x.ExternalId != null ? x.ExternalId == externalId : true));
+
+      return detUnit;
+    }
+
+    public IEnumerable<DiagnosticStatus> GetAllDiagnosticStatus(AssetType assetType)
+    {
+      return diagnosticAgent.Select(assetType);
+    }
+
+    public DiagnosticStatus GetDiagnosticStatus(Asset asset)
+    {
+      // All diagnostics of the asset's type are loaded and then filtered in memory, so the cost
+      // grows with the number of statuses of that type.
+      return this.diagnosticAgent.Select(asset.Type).Where(x => x.AssociatedAsset == asset.Uid).FirstOrDefault();
+    }
+
+    public bool UpdateDiagnosticStatus(DiagnosticStatus diagnosticStatus, Asset asset)
+    {
+      return diagnosticAgent.Update(diagnosticStatus, asset);
+    }
+
+    public IEnumerable<Asset> GetAllVehicles()
+    {
+      var ret = statusMap.Asset.GetAll(AssetType.Vehicle);
+
+      // Unlike the detection-unit lookup, a null result from the status map is not checked here
+      // and ToList would throw.
+      return ret.ToList();
+    }
+
+    public Asset GetVehicleById(string subsystem, string externalId)
+    {
+      var detList = statusMap.Asset.GetAll(AssetType.Vehicle)?.ToList();
+      if (detList == null)
+      {
+        return null;
+      }
+      var detUnit = detList.Find(x => x.SystemUid == subsystem && (x.ExternalId != null ? x.ExternalId == externalId : true));
+
+      return detUnit;
+    }
+
+  }
+}

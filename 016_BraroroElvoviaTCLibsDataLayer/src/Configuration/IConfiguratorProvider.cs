@@ -1,0 +1,12 @@
+using Braroro.Elvovia.Libs.DependencyInjection.Attributes;
+
+namespace Braroro.Elvovia.TC.Libs.DataLayer.Configuration
+{
+    /// <summary>
+    /// Store for network parameters, read by name.
+    /// </summary>
+    public interface IConfiguratorProvider
+    {
+        string SelectNetworkParameter(string paramName);
+    }
+}

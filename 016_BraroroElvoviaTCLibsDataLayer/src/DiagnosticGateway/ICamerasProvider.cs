@@ -1,0 +1,16 @@
+using System;
+using System.Data;
+using Braroro.Elvovia.Libs.DependencyInjection.Attributes;
+
+namespace Braroro.Elvovia.TC.Libs.DataLayer.DiagnosticGateway
+{
+    /// <summary>
+    /// Camera store; from and to may be null.
+    /// </summary>
+    public interface ICamerasProvider
+    {
+        DataTable Select(int id, DateTime? from, DateTime? to, int userId, int areaId, string caller);
+
+        DataTable Select(int id, DataTable origin);
+    }
+}

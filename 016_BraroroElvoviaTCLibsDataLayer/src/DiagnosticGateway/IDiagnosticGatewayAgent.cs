@@ -1,0 +1,13 @@
+using System.Data;
+using Braroro.Elvovia.Libs.DependencyInjection.Attributes;
+
+namespace Braroro.Elvovia.TC.Libs.DataLayer.DiagnosticGateway
+{
+    /// <summary>
+    /// queryType selects how dataSource is run.
+    /// </summary>
+    public interface IDiagnosticGatewayAgent
+    {
+        DataTable Select(string dataSource, QueryTypes queryType);
+    }
+}

@@ -1,0 +1,13 @@
+using System.Data;
+using Braroro.Elvovia.Libs.DependencyInjection.Attributes;
+
+namespace Braroro.Elvovia.TC.Libs.DataLayer.DiagnosticGateway
+{
+    /// <summary>
+    /// Runs dataSource in the way given by queryType.
+    /// </summary>
+    public interface IDiagnosticGatewayProvider
+    {
+        DataTable Select(string dataSource, QueryTypes queryType);
+    }
+}

@@ -1,0 +1,14 @@
+using System.Data;
+using Braroro.Elvovia.Libs.DependencyInjection.Attributes;
+
+namespace Braroro.Elvovia.TC.Libs.DataLayer.DiagnosticGateway
+{
+    /// <summary>
+    /// Pages, filters and sorts rows of an existing table.
+    /// </summary>
+    public  interface IStoredProcedurePaginatedAgent
+    {
+        DataTable Select(int startRow, int rowsInPage, string filter, string sortField, string direction,
+            DataTable origin);
+    }
+}

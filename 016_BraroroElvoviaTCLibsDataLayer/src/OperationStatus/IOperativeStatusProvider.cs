@@ -1,0 +1,12 @@
+using Braroro.Elvovia.TC.Libs.DataModels;
+
+namespace Braroro.Elvovia.TC.Libs.DataLayer.OperationStatus
+{
+    /// <summary>
+    /// Provider contract that records the operative status of an asset of the given type.
+    /// </summary>
+    public interface IOperativeStatusProvider
+    {
+        bool Insert(AssetType assetType, OperativeStatus operativeStatus);
+    }
+}

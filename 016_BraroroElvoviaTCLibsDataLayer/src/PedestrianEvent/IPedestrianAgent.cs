@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+
+namespace Braroro.Elvovia.TC.Libs.DataLayer.PedestrianEvent
+{
+    /// <summary>
+    /// Agent contract for reading pedestrian colors, intersections and signal group types.
+    /// </summary>
+    public interface IPedestrianAgent
+    {
+        public IEnumerable<ParentColorDto> Select();
+
+        public IEnumerable<IntersectionDto> SelectIntersection();
+
+        public IEnumerable<SignalGroupTypeDto> SelectSignalGroupType();
+
+    }
+}

@@ -1,0 +1,21 @@
+using Braroro.Elvovia.TC.Libs.DataModels;
+using System.Collections.Generic;
+
+namespace Braroro.Elvovia.TC.Libs.DataLayer.Users
+{
+    /// <summary>
+    /// Provider contract for user lookups, matching the agent.
+    /// </summary>
+    public interface IUserProvider
+    {
+        /// <summary>
+        /// Returns a single user for the given username.
+        /// </summary>
+        User Select(string username);
+        IEnumerable<User> Select();
+        /// <summary>
+        /// Returns the users tied to the given area id.
+        /// </summary>
+        IReadOnlyList<User> SelectAreaUsers(int areaId);
+    }
+}

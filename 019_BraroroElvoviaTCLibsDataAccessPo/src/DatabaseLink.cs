@@ -1,0 +1,48 @@
+namespace Braroro.Elvovia.TC.Libs.DataAccess.PostgreSQL
+{
+    using global::Npgsql;
+    using Braroro.Elvovia.TC.Libs.Abstractions.Util;
+
+    public class DatabaseLink : DatabaseLinkBase<NpgsqlConnection, NpgsqlCommand,
+        NpgsqlDataAdapter, NpgsqlParameter>, IPostgreSqlLink
+    {
+        #region Constructor
+
+        public DatabaseLink(ICrypter security, IDatabaseConfig config)
+            : base(security, config)
+        {
+        }
+        #endregion
+
+        #region Overrides
+
+        protected override string CreateConnectionString(ConnectionData connection)
+        {
+            // Builds the connection string from the connection data that the base class supplies.
+            return "Server = " + connection.Server + ";" +
+                                $"Port = {connection.Port};" +
+                                "Database = " + connection.Name + ";" +
+                                "User Id = " + connection.Username + ";" +
+                                "Password = " + connection.Password;
+        }
+
+        /// <summary>
+        /// Each read creates and opens a new connection, so the caller owns it and must dispose it.
+        /// </summary>
+        protected override NpgsqlConnection NewConnection
+        {
+            get
+            {
+                var connection = new NpgsqlConnection(ConnectionString);
+
+                connection.Open();
+                // The geometry mapping is set on this connection only, so every new connection
+                // needs it before spatial values are read or written.
+                connection.TypeMapper.UseNetTopologySuite();
+
+                return connection;
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,8 @@
+namespace Braroro.Elvovia.Libs.DataPersistence.SQLite.Context
+{
+   /// <summary>
+   /// Separate subclass of DbContext0 so it can hold its own model and connection as a distinct
+   /// context type.
+   /// </summary>
+   internal class DbContext3: DbContext0 { }
+}

@@ -1,0 +1,20 @@
+using System;
+
+namespace Braroro.Elvovia.TC.Libs.DataModels
+{
+    /// <summary>
+    /// Generic is zero and is the default; the other values follow by position, so order matters.
+    /// </summary>
+    public enum MeasurementType
+    {
+        Generic = 0,
+        Traffic,
+        Tracking,
+        MeansOfTransport,
+        TrafficSignal,
+        Parking,
+        Environment,
+        Enforcement,
+        Journey
+    }
+}

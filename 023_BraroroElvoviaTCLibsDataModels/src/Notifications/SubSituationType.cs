@@ -1,0 +1,9 @@
+namespace Braroro.Elvovia.TC.Libs.DataModels.Notifications
+{
+    /// <summary>
+    /// Subtype category; all members come from GenericType.
+    /// </summary>
+    public class SubSituationType : GenericType
+    {
+    }
+}

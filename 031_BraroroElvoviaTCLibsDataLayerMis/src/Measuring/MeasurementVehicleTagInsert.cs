@@ -1,0 +1,17 @@
+using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
+using Braroro.Elvovia.TC.Libs.Abstractions.Util;
+using Braroro.Elvovia.TC.Libs.DataAccess;
+using Braroro.Elvovia.TC.Libs.DataAccess.SqlServerClient;
+
+namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Measuring
+{
+    public class MeasurementVehicleTagInsert : MassiveCommandBase<MeasurementVehicleTagDto>, IMeasurementInsert
+    {
+        public MeasurementVehicleTagInsert(ISqlServerLink link, IMapperResolver mapper, ITimerFactory timerFactory, IMassiveCommandOptions options)
+            : base(link, mapper, timerFactory, options, "dbo.Measurement_SetVehicleTag", "dbo.Measurement_VehicleTag", "@Values")
+        {
+
+            link.Database = "Mistic";
+        }
+    }
+}

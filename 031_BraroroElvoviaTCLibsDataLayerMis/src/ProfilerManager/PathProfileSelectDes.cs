@@ -1,0 +1,48 @@
+namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.ProfilerManager
+{
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.Data;
+    using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
+    using Braroro.Elvovia.TC.Libs.DataAccess;
+    using Braroro.Elvovia.TC.Libs.DataAccess.SqlServerClient;
+
+    /// <summary>
+    /// Reads future-predicted path profiles through the shared PathProfileSelect procedure.
+    /// </summary>
+    public class PathProfileSelectDes : QueryBase<PathProfileMisticDto>, IProfileSelect
+    {
+        public PathProfileSelectDes(ISqlServerLink link, IMapperResolver mapper)
+            : base(link, mapper)
+        {
+            link.Database = "Mistic";
+        }
+
+        public string DayType { get; set; }
+
+        public long? Id { get; set; }
+
+        public int AssetProfilationPeriodSeconds { get; set; }
+
+        protected override string GetExecuteQuery()
+        {
+            // Integer division, so 3600 seconds gives 60. Periods under 60 seconds give 0.
+            var minutesInterval = this.AssetProfilationPeriodSeconds / 60;
+
+            this.link.CommandType = CommandType.StoredProcedure;
+            this.link.AddParameter("@id", this.Id, SqlDbType.Int);
+            this.link.AddParameter("@dayType", this.DayType, SqlDbType.VarChar, 30);
+            // "DES" picks the stored source inside the shared procedure. It must match the value
+            // the database expects.
+            this.link.AddParameter("@dataSourceType", "DES", SqlDbType.VarChar, 30);
+            this.link.AddParameter("@profilationPeriodMinutes", minutesInterval, SqlDbType.Int);
+
+            return "[dbo].[PathProfileSelect]";
+        }
+
+        IEnumerable IProfileSelect.Execute()
+        {
+            return base.Execute();
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using AutoMapper;
+using Braroro.Elvovia.TC.Libs.Mapping.AutoMapper;
+using Braroro.Elvovia.TC.Libs.DataLayer.TrafficEventManager;
+using System.Data;
+
+namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.TrafficEventManager
+{
+	public class TrafficEventManagerMappings : MapperConfigBase
+	{
+		protected override void OnRegisterMappings()
+		{
+			// Rows are mapped to the model by column name.
+			this.CreateMap<DataRow, NotificationHistoryEntryDataModel>().MapFromDataRow();
+			this.CreateMap<NotificationHistoryEntryDataModel, DataRow>();
+
+			this.CreateMap<NotificationHistoryEntryDataModel, NotificationHistoryMassiveCommandDto>()
+				.ForMember(d => d.eventCode, o =>
+				{
+					o.MapFrom(s => s.EventCode);
+				})
+				.ForMember(d => d.lastNotificationTime, o =>
+				{
+					// The stored time is converted to the local time zone. A null
+					// LastNotificationTime throws when .Value is read.
+					o.MapFrom(s => s.LastNotificationTime.Value.ToLocalTime());
+				});
+			// The DTO is turned into a DataRow, which is the form the massive command queues.
+			this.CreateMap<NotificationHistoryMassiveCommandDto, DataRow>().MapToDataRow();
+
+			this.CreateMap<DataRow, EventsClearResultDataModel>().MapFromDataRow();
+		}
+	}
+}

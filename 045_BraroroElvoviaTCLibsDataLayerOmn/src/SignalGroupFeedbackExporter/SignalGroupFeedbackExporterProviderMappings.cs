@@ -1,0 +1,22 @@
+namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.SignalGroupFeedbackExporter
+{
+    using System.Data;
+    using Braroro.Elvovia.TC.Libs.DataLayer.SignalGroupFeedbackExporter;
+    using Braroro.Elvovia.TC.Libs.Mapping.AutoMapper;
+
+    /// <summary>
+    /// Strict DataRow mappings for the controller GUID and colour name results.
+    /// </summary>
+    public class SignalGroupFeedbackExporterProviderMappings : MapperConfigBase
+    {
+        /// <inheritdoc />
+        protected override void OnRegisterMappings()
+        {
+            CreateMap<DataRow, ControllerGuidDto>()
+                .MapFromDataRow(isStrict: true);
+
+            CreateMap<DataRow, SignalGoupColorNameDto>()
+                .MapFromDataRow(isStrict: true);
+        }
+    }
+}

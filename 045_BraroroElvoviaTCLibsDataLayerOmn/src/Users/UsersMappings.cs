@@ -1,0 +1,17 @@
+using AutoMapper;
+using Braroro.Elvovia.TC.Libs.DataModels;
+using Braroro.Elvovia.TC.Libs.Mapping.AutoMapper;
+using System.Data;
+
+namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Users {
+    public class UsersMappings : MapperConfigBase {
+
+        protected override void OnRegisterMappings() {
+            CreateMap<DataRow, UserDto>().MapFromDataRow(strict: true);
+            CreateMap<UserDto, User>();
+
+            CreateMap<DataRow, RoleDto>().MapFromDataRow();
+            CreateMap<RoleDto, Role>();
+        }
+    }
+}

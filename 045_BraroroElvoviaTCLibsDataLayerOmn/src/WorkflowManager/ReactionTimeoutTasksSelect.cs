@@ -1,0 +1,27 @@
+namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.WorkflowManager
+{
+    using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
+    using Braroro.Elvovia.TC.Libs.DataAccess;
+    using Braroro.Elvovia.TC.Libs.DataAccess.SqlServerClient;
+    using Braroro.Elvovia.TC.Libs.DataLayer.WorkflowManager;
+    using Braroro.Elvovia.TC.Libs.DataModels.WorkflowManager;
+    using System.Data;
+
+    /// <summary>
+    /// Lists task instances whose reaction time has run out; all selection rules are inside the
+    /// procedure.
+    /// </summary>
+    public class ReactionTimeoutTasksSelect : QueryBase<TaskInstance>, IReactionTimeoutTaskSelect
+    {
+        public ReactionTimeoutTasksSelect(ISqlServerLink link, IMapperResolver mapper) : base(link, mapper)
+        {
+            this.link.Database = "Omnia";
+        }
+
+        protected override string GetExecuteQuery()
+        {
+            link.CommandType = CommandType.StoredProcedure;
+            return "dbo.WM_SelectReactionTimeoutTasks";
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using Braroro.Elvovia.TC.Libs.Abstractions.Config;
+using Braroro.Elvovia.TC.Libs.Rest.Microsoft.Config;
+
+namespace Braroro.Elvovia.TC.Omnia.OmniaServerGateway.Config
+{
+    /// <summary>
+    /// Binds the OmniaServerGateway.ParkingHousesRest section. Token is fixed in code, while the
+    /// endpoints and alarm text come from configuration.
+    /// </summary>
+    [ConfigSection("OmniaServerGateway.ParkingHousesRest")]
+    public class ParkingHousesRestConfig : RestClientConfiguration, IParkingHousesRestConfig
+    {
+        public string Token => "123";
+        public string EndPointParkingHouses { get; set; }
+        public string EndPointMeasures { get; set; }
+        public string EndPointAlarms { get; set; }
+        public string EndPointStatus { get; set; }
+        public string AlarmCode { get; set; }
+        public string AlarmDescription { get; set; }
+    }
+}

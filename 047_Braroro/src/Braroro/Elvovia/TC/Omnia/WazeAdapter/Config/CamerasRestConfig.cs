@@ -1,0 +1,17 @@
+using Braroro.Elvovia.TC.Libs.Abstractions.Config;
+using Braroro.Elvovia.TC.Libs.Rest.Microsoft.Config;
+
+namespace Braroro.Elvovia.TC.Omnia.WazeAdapter.Config
+{
+    /// <summary>
+    /// Bound to the "OmniaServerGateway.CamerasRest" configuration section; the token is fixed in
+    /// code, not read from it.
+    /// </summary>
+    [ConfigSectionAttribute("OmniaServerGateway.CamerasRest")]
+    public class CamerasRestConfig : RestClientConfiguration, ICamerasRestConfig
+    {
+        public string Token { get { return "123"; } }
+
+        public string EndPoint { get; set; }
+    }
+}

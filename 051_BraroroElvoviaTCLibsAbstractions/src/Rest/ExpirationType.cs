@@ -1,0 +1,14 @@
+namespace Braroro.Elvovia.TC.Libs.Abstractions.Rest
+{
+    public enum ExpirationType
+    {
+        /// <summary>
+        /// Selects how the expiration value read from the token response is interpreted.
+        /// </summary>
+        Seconds,
+
+        UnixMilliseconds,
+
+        UnixSeconds
+    }
+}

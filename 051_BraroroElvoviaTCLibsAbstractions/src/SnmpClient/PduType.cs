@@ -1,0 +1,18 @@
+namespace Braroro.Elvovia.TC.Libs.Abstractions.SnmpClient
+{
+    public enum PduType
+    {
+        /// <summary>
+        /// These numeric values must stay in step with PduTypesLextm.
+        /// </summary>
+        Get = 0,
+        Set = 1,
+        GetNext = 2,
+        GetBulk = 3,
+        Response = 4,
+        Trap = 5,
+        Inform = 6,
+        V2Trap = 7,
+        Report = 8
+    }
+}

@@ -1,0 +1,31 @@
+using Braroro.Elvovia.Libs.DependencyInjection;
+using Braroro.Elvovia.TC.Libs.Abstractions.Config;
+using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
+using Braroro.Elvovia.TC.Libs.Abstractions.ServiceHosting;
+using Braroro.Elvovia.TC.Libs.DataModels.Adapters.ServiceRequest.Mapping;
+using Braroro.Elvovia.TC.Libs.Messaging.RabbitMq;
+using Braroro.Elvovia.TC.Omnia.IVRIDispatcherAdapter.Config;
+
+namespace Braroro.Elvovia.TC.Omnia.IVRIDispatcherAdapter
+{
+    /// <summary>
+    /// Wires the adapter's configuration, the service-request mapper, the RabbitMQ client and the
+    /// hosted adapter service into the container the program starts from.
+    /// </summary>
+    public sealed class DependencyFactory : DependencyFactoryBase<DependencyFactory>
+    {
+        #region Methods
+
+        protected override void OnInitialize()
+        {
+            this.RegisterConfig<IIVRIDispatcherAdapterConfiguration, IVRIDispatcherAdapterConfiguration>();
+            // The mapper is registered under its full type name, so several mappers can share the
+            // interface and be told apart by key.
+            RegisterType<IMapperConfig, ServiceRequestMapper>(typeof(ServiceRequestMapper).FullName);
+            RegisterType<IRabbitMqClient, RabbitMqClient>();
+            this.RegisterService<IVRIDispatcherAdapter>();
+        }
+
+        #endregion
+    }
+}

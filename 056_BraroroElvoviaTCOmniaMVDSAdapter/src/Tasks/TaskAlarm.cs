@@ -1,0 +1,325 @@
+using Braroro.Elvovia.TC.Libs.DataLayer.Alarms;
+using Braroro.Elvovia.TC.Libs.DataModels;
+using Braroro.Elvovia.TC.Libs.Messaging;
+using Braroro.Elvovia.TC.Libs.StatusMap;
+using Braroro.Elvovia.TC.Omnia.MVDSAdapter.Config;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using static System.Math;
+using AbstractionsLogging = Braroro.Elvovia.TC.Libs.Abstractions.Logging;
+
+namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
+{
+  /// <summary>
+  /// Raises, updates or closes access point and sensor zone alarms for each cached detection unit
+  /// on every timer tick.
+  /// </summary>
+  public class TaskAlarm : TaskBase
+  {
+    private readonly IMessageBroker messageBroker;
+    private readonly ITaskAlarmConfig config;
+    private readonly IStatusMap statusMap;
+    private readonly IAlarmAgent alarmAgent;
+
+    private object locker = new object();
+
+    public TaskAlarm(
+      IMessageBroker messageBroker,
+      ITaskAlarmConfig config,
+      IStatusMap statusMap,
+      IAlarmAgent alarmAgent) : base(statusMap)
+    {
+      this.messageBroker = messageBroker ?? throw new ArgumentNullException(nameof(messageBroker));
+      this.config = config ?? throw new ArgumentNullException(nameof(config));
+      this.statusMap = statusMap ?? throw new ArgumentNullException(nameof(statusMap));
+      this.alarmAgent = alarmAgent ?? throw new ArgumentNullException(nameof(alarmAgent));
+    }
+    /// <summary>
+    /// Runs two passes over the cached units: first the access point alarm, then the sensor zone
+    /// alarms. Any exception ends the whole tick, logged, and units not yet handled wait for the
+    /// next tick.
+    /// </summary>
+    protected override void OnTimerElapsed(object state)
+    {
+      try
+      {
+        AbstractionsLogging.Logger.Info("Work has been started...");
+
+        // Statuses are read once per tick so both passes judge the same snapshot.
+        var allDiagnosticStatuses = statusMap.DiagnosticStatus.GetAll().ToList();
+
+        foreach(var du in detectionunitsCache)
+        {
+          // A unit counts as unreachable when any of its statuses carries the ProcessId parameter
+          // set to Altered.
+          var isAlteredSensor1 = allDiagnosticStatuses.Any(s => s.AssociatedAsset == du.Uid && s.Parameters.Any(p => p.Key == ((int)ParameterName.ProcessId).ToString() && (int)p.Value == (int)DeviceStatusType.Altered));
+
+          // Select may return null; the null-conditional chain then yields null, and a new alarm
+          // is raised.
+          var wellKnownAlarm = alarmAgent.Select(du.Type, du.Uid)?.Where(a => a.Code == "Access Point not reachable")?.FirstOrDefault();
+
+          var ac = new AlarmCollection() { Items = new List<Alarm>() };
+          if(isAlteredSensor1)
+          {
+            if(wellKnownAlarm != null)
+            {
+              // An existing alarm is reused so it keeps its Uid, but its StartTime is reset on
+              // every tick while the fault lasts.
+              wellKnownAlarm.AssociatedAsset = du.Uid;
+              wellKnownAlarm.ExternalId = string.Empty;
+              wellKnownAlarm.Description = "Access Point not reachable";
+              wellKnownAlarm.StartTime = Libs.Abstractions.Clock.Now;
+              ac.Items.Add(wellKnownAlarm);
+            }
+            else
+            {
+              ac.Items.Add(new Alarm()
+              {
+                AssociatedAsset = du.Uid,
+                Code = "Access Point not reachable",
+                EndTime = null,
+                ExternalId = string.Empty,
+                StartTime = Libs.Abstractions.Clock.Now,
+                Uid = Guid.NewGuid().ToString(),
+                Description = "Access Point not reachable"
+              });
+            }
+          }
+          else
+          {
+            // With no fault, only a still open alarm is closed; nothing is sent when there is
+            // none.
+            TryToCloseAndInsert(wellKnownAlarm, ac, du);
+          }
+
+          // Empty collections are not sent, so a healthy unit with no open alarm produces no
+          // message.
+          if(ac.Items.Any())
+          {
+            if(!messageBroker.Send(config.AlarmQueue, ac))
+            {
+              // A failed send is only logged; the next tick rebuilds and sends the collection
+              // again.
+              AbstractionsLogging.Logger.Warn($"Current alarms for detection unit {du.Id} have not been sent");
+            }
+          }
+        }
+
+        foreach(var du in detectionunitsCache)
+        {
+          // This indexer throws KeyNotFoundException if a unit was added to the unit cache without
+          // a detector entry; GetDevices always adds both together.
+          if(detectorsCache[du.Id].Any())
+          {
+            var ac = new AlarmCollection() { Items = new List<Alarm>() };
+
+            var detectorsWithStatus3 = detectorsCache[du.Id]
+              .Where(d => allDiagnosticStatuses.Any(s => s.AssociatedAsset == d.Uid && s.Parameters.Any(p => p.Key == ((int)ParameterName.ProcessId).ToString() && (int)p.Value == (int)DeviceStatusType.Altered))).Select(d => d.Code).ToList();
+
+            string alarmToBeInserted = string.Empty;
+
+            // Severity by count of Altered sensor zones: 1 is Detector Failure, 2 or 3 is Severe,
+            // 4 or more is Critical. For example, 4 zones give Critical and close any open
+            // Detector or Severe alarm.
+            if(detectorsWithStatus3.Count == 1)
+            {
+              alarmToBeInserted = "Detector Failure";
+            }
+            else if(detectorsWithStatus3.Count == 2 || detectorsWithStatus3.Count == 3)
+            {
+              alarmToBeInserted = "Severe Detector Failure";
+            }
+            else if(detectorsWithStatus3.Count > 3)
+            {
+              alarmToBeInserted = "Critical Detector Failure";
+            }
+
+            var wellKnownAlarmLv3 = alarmAgent.Select(du.Type, du.Uid)?.Where(a => a.Code == "Detector Failure")?.FirstOrDefault();
+            var wellKnownAlarmLv4 = alarmAgent.Select(du.Type, du.Uid)?.Where(a => a.Code == "Severe Detector Failure")?.FirstOrDefault();
+            var wellKnownAlarmLv5 = alarmAgent.Select(du.Type, du.Uid)?.Where(a => a.Code == "Critical Detector Failure")?.FirstOrDefault();
+
+            // With zero Altered zones, all three levels are closed if they are still open.
+            if(alarmToBeInserted == string.Empty)
+            {
+              TryToCloseAndInsert(wellKnownAlarmLv3, ac, du);
+              TryToCloseAndInsert(wellKnownAlarmLv4, ac, du);
+              TryToCloseAndInsert(wellKnownAlarmLv5, ac, du);
+            }
+            else if(alarmToBeInserted == "Detector Failure")
+            {
+              if(wellKnownAlarmLv3 != null)
+              {
+                wellKnownAlarmLv3.AssociatedAsset = du.Uid;
+                wellKnownAlarmLv3.ExternalId = string.Empty;
+                wellKnownAlarmLv3.StartTime = Libs.Abstractions.Clock.Now;
+                wellKnownAlarmLv3.Description = "One sensor zone not reporting";
+                // The parameter list is replaced, not added to, so it always names exactly the
+                // zones that are failing now, for example "D1,D4".
+                wellKnownAlarmLv3.Parameters = new List<Parameter>
+                { 
+                  new Parameter { Key = "Not reporting sensor zones", Value = string.Join(",", detectorsWithStatus3) }
+                };
+                ac.Items.Add(wellKnownAlarmLv3);
+              }
+              else
+              {
+                ac.Items.Add(new Alarm()
+                {
+                  AssociatedAsset = du.Uid,
+                  Code = "Detector Failure",
+                  EndTime = null,
+                  ExternalId = string.Empty,
+                  StartTime = Libs.Abstractions.Clock.Now,
+                  Uid = Guid.NewGuid().ToString(),
+                  Description = "One sensor zone not reporting",
+                  Parameters = new List<Parameter>
+                  {
+                    new Parameter { Key = "Not reporting sensor zones", Value = string.Join(",", detectorsWithStatus3) }
+                  }
+                });
+              }
+
+              // Only one severity level stays open at a time; the other two are closed in the same
+              // message.
+              TryToCloseAndInsert(wellKnownAlarmLv4, ac, du);
+              TryToCloseAndInsert(wellKnownAlarmLv5, ac, du);
+            }
+            else if(alarmToBeInserted == "Severe Detector Failure")
+            {
+              if(wellKnownAlarmLv4 != null)
+              {
+                wellKnownAlarmLv4.AssociatedAsset = du.Uid;
+                wellKnownAlarmLv4.ExternalId = string.Empty;
+                wellKnownAlarmLv4.StartTime = Libs.Abstractions.Clock.Now;
+                wellKnownAlarmLv4.Description = "2 or 3 sensor zones not reporting";
+                wellKnownAlarmLv4.Parameters = new List<Parameter>
+                { 
+                  new Parameter { Key = "Not reporting sensor zones", Value = string.Join(",", detectorsWithStatus3) }
+                };
+                ac.Items.Add(wellKnownAlarmLv4);
+              }
+              else
+              {
+                ac.Items.Add(new Alarm()
+                {
+                  AssociatedAsset = du.Uid,
+                  Code = "Severe Detector Failure",
+                  EndTime = null,
+                  ExternalId = string.Empty,
+                  StartTime = Libs.Abstractions.Clock.Now,
+                  Uid = Guid.NewGuid().ToString(),
+                  Description = "2 or 3 sensor zones not reporting",
+                  Parameters = new List<Parameter>
+                  {
+                    new Parameter { Key = "Not reporting sensor zones", Value = string.Join(",", detectorsWithStatus3) }
+                  }
+                });
+              }
+
+              TryToCloseAndInsert(wellKnownAlarmLv3, ac, du);
+              TryToCloseAndInsert(wellKnownAlarmLv5, ac, du);
+            }
+            else if(alarmToBeInserted == "Critical Detector Failure")
+            {
+              if(wellKnownAlarmLv5 != null)
+              {
+                wellKnownAlarmLv5.AssociatedAsset = du.Uid;
+                wellKnownAlarmLv5.ExternalId = string.Empty;
+                wellKnownAlarmLv5.StartTime = Libs.Abstractions.Clock.Now;
+                wellKnownAlarmLv5.Description = "More than 3 sensor zones not reporting";
+                wellKnownAlarmLv5.Parameters = new List<Parameter>
+                { 
+                  new Parameter { Key = "Not reporting sensor zones", Value = string.Join(",", detectorsWithStatus3) }
+                };
+                ac.Items.Add(wellKnownAlarmLv5);
+              }
+              else
+              {
+                ac.Items.Add(new Alarm()
+                {
+                  AssociatedAsset = du.Uid,
+                  Code = "Critical Detector Failure",
+                  EndTime = null,
+                  ExternalId = string.Empty,
+                  StartTime = Libs.Abstractions.Clock.Now,
+                  Uid = Guid.NewGuid().ToString(),
+                  Description = "More than 3 sensor zones not reporting",
+                  Parameters = new List<Parameter>
+                  {
+                    new Parameter { Key = "Not reporting sensor zones", Value = string.Join(",", detectorsWithStatus3) }
+                  }
+                });
+              }
+
+              TryToCloseAndInsert(wellKnownAlarmLv3, ac, du);
+              TryToCloseAndInsert(wellKnownAlarmLv4, ac, du);
+            }
+
+            if(ac.Items.Any())
+            {
+              if(!messageBroker.Send(config.AlarmQueue, ac))
+              {
+                AbstractionsLogging.Logger.Warn($"Current alarms for detection unit {du.Id} have not been sent");
+              }
+            }
+          }
+        }
+
+        AbstractionsLogging.Logger.Info($"Work done.");
+      }
+      catch(Exception ex)
+      {
+        AbstractionsLogging.Logger.Error($"Error while accomplishing the task: {ex.Message}");
+        AbstractionsLogging.Logger.Debug($"Details: {ex.StackTrace}");
+      }
+    }
+
+    /// <summary>
+    /// Closes an alarm only while it is open (EndTime null) and queues it for sending. A null or
+    /// already closed alarm is ignored, so closing is sent only once.
+    /// </summary>
+    private void TryToCloseAndInsert(Alarm alarm, AlarmCollection alarmCollection, Asset du)
+    {
+      if(alarm != null)
+      {
+        if(alarm.EndTime == null)
+        {
+          alarm.AssociatedAsset = du.Uid;
+          alarm.ExternalId = string.Empty;
+          alarm.EndTime = Libs.Abstractions.Clock.Now;
+
+          alarmCollection.Items.Add(alarm);
+        }
+      }
+    }
+
+
+    /// <summary>
+    /// Devices are loaded once at start; assets added later are not seen until the service
+    /// restarts.
+    /// </summary>
+    protected override Task ExecuteAsync(CancellationToken cancellationToken)
+    {
+      if(!config.Enabled)
+      {
+        return Task.CompletedTask;
+      }
+
+      GetDevices();
+
+      messageBroker.Name = GetType().Name;
+
+      StartTimer(config.Timer);
+
+      return Task.CompletedTask;
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+      base.Dispose(disposing);
+    }
+  }
+}

@@ -1,0 +1,12 @@
+using Braroro.Ccam.Etsi.Ts103;
+
+namespace Braroro.Elvovia.TC.Omnia.SremManager
+{
+    public interface IMapemRepository
+    {
+        /// <summary>
+        /// Keyed by long, so the int IntersectionReferenceId widens without a cast.
+        /// </summary>
+        MAPEM GetByIntersectionId(long intersectionId);
+    }
+}

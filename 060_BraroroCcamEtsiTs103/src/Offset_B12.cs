@@ -1,0 +1,118 @@
+using System.Xml;
+using Com.Garlabex.Asn1.Runtime;
+
+namespace Braroro.Ccam.Etsi.Ts103
+{
+/**
+ * 
+ * 
+ * <pre>
+ * Offset-B12 ::= INTEGER (-2048..2047)
+ * -- Offsets in the range -2047..2048 can be represented as the 
+ * -- signed integer values -2048..2047 with 12 bits
+ * 
+ * </pre>
+ */
+public class Offset_B12 : Asn1Integer, Asn1XerDecodeMethod
+{
+
+	public string AsnTypeName
+	{
+		get{return "Offset-B12";}
+	}
+
+	static Offset_B12()
+	{
+		_SetKey2(_DSRCValues._rtkey);
+		_SetLicLocation (_DSRCValues._licLocation);
+	}
+
+
+
+	public Offset_B12() : base()
+	{
+	}
+
+	public Offset_B12(long value_) : base(value_)
+	{
+	}
+
+	/// <summary>
+	/// JSON integer parsing accepts any integer, so the range is checked afterwards. On failure
+	/// mValue keeps the rejected value.
+	/// </summary>
+	public override void  Decode(Asn1JsonDecodeBuffer buffer)
+	{
+		// Call JSON Integer decode to parse contents
+		//
+		base.Decode(buffer);
+		
+		// Do checks for any constraints
+		//
+		if (mValue < -2048 || mValue > 2047)
+		{
+			throw new Asn1ConsVioException("mValue", mValue);
+		}
+	}
+
+	public override void  Encode(Asn1JsonOutputStream outstream)
+	{
+		if (mValue < -2048 || mValue > 2047)
+		{
+			throw new Asn1ConsVioException("mValue", mValue);
+		}
+		base.Encode(outstream);
+	}
+
+	/// <summary>
+	/// The range holds 4096 = 2^12 values, so PER writes value + 2048 in 12 bits: -2048 becomes 0
+	/// and 2047 becomes 4095. Every 12-bit pattern decodes back inside the range, so no separate
+	/// check is needed.
+	/// </summary>
+	public override void  Decode(Asn1PerDecodeBuffer buffer)
+	{
+		// Call Constrained Integer PER decode to parse contents
+		//
+		base.Decode(buffer, -2048, 2047);
+	}
+
+	public override void  Encode(Asn1PerEncodeBuffer buffer)
+	{
+		// Call Constrained Integer PER encode to do real work
+		//
+		base.Encode(buffer, -2048, 2047);
+	}
+	
+	public void DecodeDocument(XmlReader reader)
+	{
+		reader.Read();
+		if (!reader.IsStartElement())
+			 throw new Asn1Exception("start tag expected");	
+		Decode(reader, false);
+	}
+
+	/// <summary>
+	/// The XER text is parsed first and then range-checked, as on the JSON path.
+	/// </summary>
+	public void Decode(XmlReader reader, bool asGroup)
+	{
+		string s = reader.ReadElementContentAsString();
+		DecodeXER(s, null);
+		// Do checks for any constraints
+		//
+		if (mValue < -2048 || mValue > 2047)
+		{
+			throw new Asn1ConsVioException("mValue", mValue);
+		}
+	}
+
+	public override void  Encode(Asn1XerEncoder buffer, string elemName)
+	{
+		if (mValue < -2048 || mValue > 2047)
+		{
+			throw new Asn1ConsVioException("mValue", mValue);
+		}
+		base.Encode(buffer, elemName);
+	}
+}
+}

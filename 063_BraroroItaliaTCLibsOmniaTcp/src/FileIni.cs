@@ -1,0 +1,40 @@
+using System.Runtime.InteropServices;
+using System.Text;
+
+namespace Braroro.Italia.TC.Libs.OmniaTcp
+{
+    /// <summary>
+    /// Wraps the Win32 private-profile API from kernel32, so it runs only on Windows.
+    /// </summary>
+    public class FileIni : IFileIni
+    {
+        [DllImport("kernel32")]
+        private static extern long WritePrivateProfileString(string section, string key, string val, string filePath);
+
+        [DllImport("kernel32")]
+        private static extern int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
+
+		private string	m_strPathFile;
+
+        public FileIni(string strPathFile)
+        {
+			m_strPathFile = strPathFile;
+
+        }
+
+        public void IniWriteValue(string section, string key, string value)
+        {
+            WritePrivateProfileString(section, key, value, m_strPathFile);
+        }
+		
+		public string IniReadValue( string section, string key)
+		{
+			// At most 254 characters come back, one slot going to the terminator. A missing key
+			// yields the empty default.
+			StringBuilder   retVal= new StringBuilder(255);
+			GetPrivateProfileString(section, key, "", retVal, 255, m_strPathFile);
+
+			return( retVal.ToString());
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using TattileAdapter.Rest.Model;
+using Braroro.Elvovia.TC.Libs.DataModels;
+using System.Threading.Tasks;
+
+namespace TattileAdapter.Rest
+{
+    /// <summary>
+    /// Interface for OMNIA Server REST communication
+    /// </summary>
+    public interface IOmniaServerRestClient
+    {
+        /// <summary>
+        /// Post Alarm 
+        /// </summary>
+        Task PostAlarmAsync(AlarmCollection alarm, string assetGuid, AssetType assetType);
+    }
+}
