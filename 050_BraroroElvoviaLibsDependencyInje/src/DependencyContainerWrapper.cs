@@ -43,14 +43,14 @@ namespace Braroro.Elvovia.Libs.DependencyInjection.Unity
             Container.RegisterInstance(registeredType, name, instance, new ContainerControlledLifetimeManager());
         }
 
-        public object Resolve(Type type, string name, (Type Type, string Name, object Value)[] parameters)
+        public object Resolve(Type type, string name, (Type Type, string Name, object Instance)[] parameters)
         {
             try
             {
 
                 // Each (Type, Name, Value) tuple becomes a ParameterOverride; a null array passes
                 // no overrides.
-                return Container.Resolve(type, name, parameters?.Select(x => new ParameterOverride(x.Type, x.Name, x.Value)).ToArray());
+                return Container.Resolve(type, name, parameters?.Select(x => new ParameterOverride(x.Type, x.Name, x.Instance)).ToArray());
             }
             catch (Exception ex)
             {
@@ -59,11 +59,11 @@ namespace Braroro.Elvovia.Libs.DependencyInjection.Unity
             }
         }
 
-        public IEnumerable<object> ResolveAll(Type type, (Type Type, string Name, object Value)[] parameters)
+        public IEnumerable<object> ResolveAll(Type type, (Type Type, string Name, object Instance)[] parameters)
         {
             try
             {
-                return Container.ResolveAll(type, parameters?.Select(x => new ParameterOverride(x.Type, x.Name, x.Value)).ToArray());
+                return Container.ResolveAll(type, parameters?.Select(x => new ParameterOverride(x.Type, x.Name, x.Instance)).ToArray());
             }
             catch (Exception ex)
             {
