@@ -43,7 +43,7 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions
         protected ValidationException(SerializationInfo info, StreamingContext context) : base(info, context) { }
 
         IEnumerable<LogAction> IPersonalizeLogAction.LogActions => new[] {
-                new LogAction(LogLevel.Warning, Message+" | "+InnerException?.ClarifyMessage() ),
+                new LogAction(LogLevel.Warn, Message+" | "+InnerException?.ClarifyMessage() ),
                 new LogAction(LogLevel.Trace, ToString())
         };
 

@@ -7,7 +7,6 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Extensions
     using System.Dynamic;
     using System.Linq;
     using System.Linq.Dynamic.Core;
-    using Braroro.Elvovia.TC.Libs.Abstractions.Helpers;
     using Braroro.Elvovia.TC.Libs.Abstractions.Logging;
 
     /// <summary>

@@ -3,7 +3,6 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Extensions
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Braroro.Elvovia.TC.Libs.Abstractions.Helpers;
     using Braroro.Elvovia.TC.Libs.Abstractions.Logging;
 
     /// <summary>

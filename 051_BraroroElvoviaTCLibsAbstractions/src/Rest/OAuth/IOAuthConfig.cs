@@ -1,4 +1,3 @@
-using Braroro.Elvovia.TC.Libs.Abstractions.Converter;
 using System.Net.Http.Headers;
 
 namespace Braroro.Elvovia.TC.Libs.Abstractions.Rest.OAuth

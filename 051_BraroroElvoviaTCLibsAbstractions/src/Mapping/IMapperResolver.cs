@@ -1,0 +1,27 @@
+using System;
+using System.Collections.Generic;
+
+namespace Braroro.Elvovia.TC.Libs.Abstractions.Mapping
+{
+    /// <summary>
+    /// The mapper the libraries call; it hands every call to the registered IMapperInnerResolver.
+    /// </summary>
+    public interface IMapperResolver
+    {
+        void RegisterMappings(IEnumerable<IMapperConfig> mappers);
+
+        TDestination Map<TDestination>(object source);
+
+        TDestination Map<TDestination>(object source, Action<TDestination> afterMap);
+
+        TDestination Map<TSource, TDestination>(TSource source);
+
+        TDestination Map<TSource, TDestination>(TSource source, TDestination destination);
+
+        TDestination Map<TSource, TDestination>(TSource source, Action<TSource, TDestination> afterMap);
+
+        object Map(object source, Type sourceType, Type destinationType);
+
+        object Map(object source, object destination, Type sourceType, Type destinationType);
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+
+namespace Braroro.Elvovia.TC.Libs.Abstractions.Mapping
+{
+    public class MapperResolver : IMapperResolver
+    {
+        private readonly IMapperInnerResolver inner;
+
+        public MapperResolver(IMapperInnerResolver inner)
+        {
+            this.inner = inner ?? throw new ArgumentNullException(nameof(inner));
+        }
+
+        public void RegisterMappings(IEnumerable<IMapperConfig> mappers) => inner.RegisterMappers(mappers);
+
+        public TDestination Map<TDestination>(object source) => inner.Map<TDestination>(source);
+
+        public TDestination Map<TDestination>(object source, Action<TDestination> afterMap)
+            => inner.Map<TDestination>(source, (src, dest) => afterMap((TDestination)dest));
+
+        public TDestination Map<TSource, TDestination>(TSource source) => inner.Map<TDestination>(source);
+
+        public TDestination Map<TSource, TDestination>(TSource source, TDestination destination) => inner.Map(source, destination);
+
+        public TDestination Map<TSource, TDestination>(TSource source, Action<TSource, TDestination> afterMap)
+            => (TDestination)inner.Map(source, null, typeof(TSource), typeof(TDestination), (src, dest) => afterMap((TSource)src, (TDestination)dest));
+
+        public object Map(object source, Type sourceType, Type destinationType) => inner.Map(source, null, sourceType, destinationType, null);
+
+        public object Map(object source, object destination, Type sourceType, Type destinationType)
+            => inner.Map(source, destination, sourceType, destinationType, null);
+    }
+}
