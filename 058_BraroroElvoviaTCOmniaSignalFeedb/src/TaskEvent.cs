@@ -51,7 +51,7 @@ namespace Braroro.Elvovia.TC.Omnia.SignalFeedbackExporter
         {
             byte[] BB = null;
             // Each tick drains every pending packet until ReceiveData returns zero or less.
-            while (this.ipc.ReceiveData(ref BB, "anysender") > 0)
+            while (this.ipc.ReceiveData(out BB, "anysender") > 0)
             {
                 // Invalid packets are dropped without any log entry.
                 if (SignalGroupFeedbackMsg.IsPayloadValid(BB))

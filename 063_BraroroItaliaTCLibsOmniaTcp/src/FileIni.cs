@@ -1,5 +1,8 @@
+using System;
+using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
+using Braroro.Elvovia.TC.Libs.OmniaTcp.Utils;
 
 namespace Braroro.Italia.TC.Libs.OmniaTcp
 {
@@ -30,7 +33,11 @@ namespace Braroro.Italia.TC.Libs.OmniaTcp
 		public string IniReadValue( string section, string key)
 		{
 			// At most 254 characters come back, one slot going to the terminator. A missing key
-			// yields the empty default.
+			// yields the empty default. Off Windows the file is read by 065's IniReader, as 065 reads
+			// processi.ini; a missing file gives the empty default there too.
+			if (!OperatingSystem.IsWindows())
+				return File.Exists(m_strPathFile) ? new IniReader(m_strPathFile).GetValue(key, section, "") : "";
+
 			StringBuilder   retVal= new StringBuilder(255);
 			GetPrivateProfileString(section, key, "", retVal, 255, m_strPathFile);
 

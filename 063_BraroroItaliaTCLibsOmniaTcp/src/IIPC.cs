@@ -1,4 +1,5 @@
 using System.Timers;
+using Connessione = Braroro.Elvovia.TC.Libs.OmniaTcp.Connection;
 
 namespace Braroro.Italia.TC.Libs.OmniaTcp
 {

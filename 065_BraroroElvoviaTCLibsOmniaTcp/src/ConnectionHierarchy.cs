@@ -9,5 +9,6 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
         Temp,
         Udp,
         UdpCli,
+        Unknown,
     }
 }

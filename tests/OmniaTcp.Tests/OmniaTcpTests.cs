@@ -1,0 +1,115 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+using Braroro.Italia.TC.Libs.OmniaTcp;
+using OmniaPeer;
+using Xunit;
+
+namespace OmniaTcp.Tests
+{
+    /// <summary>
+    /// The OMNIA peer stand-in and an IIPC for process OmniaTcpTest, linked as processi.ini here says.
+    /// </summary>
+    public sealed class LinkFixture : IDisposable
+    {
+        public LinkFixture()
+        {
+            this.Peer.Start();
+            Assert.Equal(0, this.Ipc.Init_SPX("OmniaTcpTest"));
+            Assert.True(OmniaTcpTests.WaitFor(() => this.Peer.IsConnected("OmniaTcpTest")));
+        }
+
+        public Peer Peer { get; } = new Peer("OMNIA", "processi.ini", "omniapeer.log");
+
+        public IIPC Ipc { get; } = new IPC();
+
+        public void Dispose()
+        {
+            this.Ipc.Close_SPX();
+            this.Peer.Dispose();
+        }
+    }
+
+    public class OmniaTcpTests : IClassFixture<LinkFixture>
+    {
+        private readonly LinkFixture link;
+
+        public OmniaTcpTests(LinkFixture link)
+        {
+            this.link = link;
+        }
+
+        internal static bool WaitFor(Func<bool> condition)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.Elapsed > TimeSpan.FromSeconds(10))
+                {
+                    return false;
+                }
+
+                Thread.Sleep(50);
+            }
+
+            return true;
+        }
+
+        private bool PeerGot(string mailbox, byte[] payload)
+        {
+            lock (this.link.Peer.Received)
+            {
+                return this.link.Peer.Received.Any(r => r.Process == "OmniaTcpTest" && r.Mailbox == mailbox && r.Payload.SequenceEqual(payload));
+            }
+        }
+
+        [Fact]
+        public void SendDataReachesThePeer()
+        {
+            var msg = new byte[] { 1, 2, 3, 200 };
+
+            Assert.Equal(0, this.link.Ipc.SendData(msg, msg.Length, "OMNIA"));
+
+            Assert.True(WaitFor(() => this.PeerGot("ROUTER", msg)));
+        }
+
+        [Fact]
+        public void PacketDeliveredByThePeerIsReceived()
+        {
+            var msg = new byte[] { 9, 8, 7, 0, 6 };
+            byte[] received = null;
+
+            Assert.True(this.link.Peer.Deliver("OmniaTcpTest", msg));
+
+            Assert.True(WaitFor(() => this.link.Ipc.ReceiveData(out received, "anysender") > 0));
+            Assert.Equal(msg, received);
+        }
+
+        [Fact]
+        public void MailboxNameIsFramedBehindAOneByteLength()
+        {
+            var msg = new byte[] { 5, 6 };
+
+            Assert.Equal(0, this.link.Ipc.SendData(msg, msg.Length, "OMNIA", "CMD"));
+
+            Assert.True(WaitFor(() => this.PeerGot("CMD", msg)));
+        }
+    }
+
+    public class ProcessiIniTests
+    {
+        [Fact]
+        public void GetAddressReadsProcessiWhateverTheKeyCase()
+        {
+            IIPC ipc = new IPC();
+
+            ipc.GetAddress("omnia", out var addr, out var port);
+            Assert.Equal(("127.0.0.1", 17000), (addr, port));
+
+            // A missing processi.ini gives the empty default, as the Windows profile API does.
+            ipc.GetAddress("OMNIA", out addr, out port, "nowhere");
+            Assert.Equal(("", 0), (addr, port));
+        }
+    }
+}
