@@ -11,7 +11,7 @@ namespace Braroro.Elvovia.TC.Libs.SpatialReference.NetTopologySuite
         /// </summary>
         public static IDependencyFactory UseNetTopologySuiteGeoInfo(this IDependencyFactory dependencyFactory)
         {
-            _ = dependencyFactory.RegisterTypeAsSingleton<IGeographyPointSerializer, GeographyPointSerializer>();
+            dependencyFactory.RegisterTypeAsSingleton<IGeographyPointSerializer, GeographyPointSerializer>();
             return dependencyFactory;
         }
     }

@@ -12,12 +12,12 @@ namespace Braroro.Elvovia.TC.Libs.SpatialReference.ProjNet
 {
     public class CoordinateConverter : ICoordinateConverter
     {
-        public (double x, double y) ToWGS84(int epsg, double x, double y)
+        public (double lon, double lat) ToWGS84(int epsg, double x, double y)
         {
             return GetTransformation(epsg).MathTransform.Transform(x, y);
         }
 
-        public (double x, double y, double z) ToWGS84(int epsg, double x, double y, double z)
+        public (double lon, double lat, double heading) ToWGS84(int epsg, double x, double y, double z)
         {
             return GetTransformation(epsg).MathTransform.Transform(x, y, z);
         }
