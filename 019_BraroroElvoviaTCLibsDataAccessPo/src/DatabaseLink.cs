@@ -6,6 +6,8 @@ namespace Braroro.Elvovia.TC.Libs.DataAccess.PostgreSQL
     public class DatabaseLink : DatabaseLinkBase<NpgsqlConnection, NpgsqlCommand,
         NpgsqlDataAdapter, NpgsqlParameter>, IPostgreSqlLink
     {
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, NpgsqlDataSource> dataSources = new System.Collections.Concurrent.ConcurrentDictionary<string, NpgsqlDataSource>();
+
         #region Constructor
 
         public DatabaseLink(ICrypter security, IDatabaseConfig config)
@@ -33,12 +35,9 @@ namespace Braroro.Elvovia.TC.Libs.DataAccess.PostgreSQL
         {
             get
             {
-                var connection = new NpgsqlConnection(ConnectionString);
-
-                connection.Open();
-                // The geometry mapping is set on this connection only, so every new connection
-                // needs it before spatial values are read or written.
-                connection.TypeMapper.UseNetTopologySuite();
+                // The geometry mapping is set on the data source, one per connection string, so
+                // every connection opened from it reads and writes spatial values.
+                var connection = dataSources.GetOrAdd(ConnectionString, cs => new NpgsqlDataSourceBuilder(cs).UseNetTopologySuite().Build()).OpenConnection();
 
                 return connection;
             }

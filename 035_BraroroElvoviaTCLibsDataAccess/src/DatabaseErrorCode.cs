@@ -10,6 +10,12 @@ namespace Braroro.Elvovia.TC.Libs.DataAccess
 		UniqueConstraintViolation,
 		NetworkRelated,
 		TransportLevel,
-		InvalidCredentials
+		InvalidCredentials,
+		DuplicateRow,
+		NetworkRelatedOrInstanceSpecificError,
+		TransportLevelError,
+		UnknownError,
+		SqlServerError,
+		PostgresErrorDuplicateKey
 	}
 }

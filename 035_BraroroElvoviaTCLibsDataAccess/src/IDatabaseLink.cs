@@ -20,11 +20,11 @@ namespace Braroro.Elvovia.TC.Libs.DataAccess
 
         void AddParameter(string name, object value, ParameterDirection direction);
 
-        void AddParameter(string name, object value, ParameterDirection direction, SqlDbType type, int? size);
+        void AddParameter(string name, object value, ParameterDirection direction, SqlDbType type, int? size = null);
 
         void AddParameter(string name, object value, string udtType);
 
-        void AddParameter(string name, object value, SqlDbType type, int? size);
+        void AddParameter(string name, object value, SqlDbType type, int? size = null);
 
         void AddParameter(string name, object value, string typeName, Type type);
 

@@ -11,7 +11,7 @@ namespace Braroro.Elvovia.TC.Libs.DataAccess
     public abstract class MassiveCommandBase<T> : IMassiveCommand<T>, IMassiveCommand, IDisposable
         where T : class
     {
-        private readonly IDatabaseLink link;
+        protected readonly IDatabaseLink link;
         private readonly IMapperResolver mapper;
         private readonly ITimerFactory timerFactory;
         private readonly IMassiveCommandOptions options;

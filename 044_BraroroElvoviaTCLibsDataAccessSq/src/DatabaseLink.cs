@@ -1,11 +1,11 @@
-using System.Data.SQLite;
+using Microsoft.Data.Sqlite;
 
 using Braroro.Elvovia.TC.Libs.Abstractions.Util;
 
 namespace Braroro.Elvovia.TC.Libs.DataAccess.SqLiteClient
 {
     public class DatabaseLink
-        : DatabaseLinkBase<SQLiteConnection, SQLiteCommand, SQLiteDataAdapter, SQLiteParameter>, ISqLiteLink
+        : DatabaseLinkBase<SqliteConnection, SqliteCommand, SqliteDataAdapter, SqliteParameter>, ISqLiteLink
     {
         public DatabaseLink(ICrypter security, IDatabaseConfig config) : base(security, config)
         {
@@ -13,9 +13,9 @@ namespace Braroro.Elvovia.TC.Libs.DataAccess.SqLiteClient
 
         protected override string CreateConnectionString(ConnectionData connection)
         {
-            // Server is used as the folder and Name as the file inside it, joined with a
-            // backslash, so "C:\\Data" and "tc.db" give Data Source=C:\\Data\\tc.db.
-            return $"Data Source={connection.Server}\\{connection.Name}; Version=3; providerName=System.Data.SQLite;";
+            // Server is used as the folder and Name as the file inside it, joined with the
+            // platform's separator, so "/data" and "tc.db" give Data Source=/data/tc.db.
+            return $"Data Source={System.IO.Path.Combine(connection.Server, connection.Name)}";
         }
     }
 }

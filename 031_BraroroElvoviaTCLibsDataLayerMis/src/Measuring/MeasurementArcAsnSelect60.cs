@@ -85,7 +85,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Measuring
         {
             // Execute needs the stored procedure command type; the returned text is a procedure
             // name, not SQL.
-            link.CommandType = CommandType.StoredProcedure;
+            link.CommandType = System.Data.CommandType.StoredProcedure;
 
             return Execute();
         }

@@ -85,7 +85,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Measuring
         {
             // The command type is set just before running, so a call to the plain Execute without
             // this path does not get StoredProcedure from this class.
-            link.CommandType = CommandType.StoredProcedure;
+            link.CommandType = System.Data.CommandType.StoredProcedure;
             return this.Execute();
         }
     }
@@ -167,7 +167,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Measuring
         IEnumerable IMeasurementSelect.Execute()
         {
             // StoredProcedure is forced here so the returned name is executed as a procedure.
-            link.CommandType = CommandType.StoredProcedure;
+            link.CommandType = System.Data.CommandType.StoredProcedure;
             return this.Execute();
         }
     }

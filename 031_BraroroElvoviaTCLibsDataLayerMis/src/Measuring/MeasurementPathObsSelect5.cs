@@ -52,7 +52,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Measuring
         /// </summary>
         System.Collections.IEnumerable IMeasurementSelect.Execute()
         {
-            link.CommandType = CommandType.StoredProcedure;
+            link.CommandType = System.Data.CommandType.StoredProcedure;
             return Execute();
         }
 

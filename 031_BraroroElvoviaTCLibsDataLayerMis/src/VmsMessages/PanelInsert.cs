@@ -23,7 +23,7 @@ public class PanelInsert : CommandBase<PanelStatus>
 	protected override string GetExecuteQuery(PanelStatus dto)
 	{
 		// Call stored procedure
-		this.link.CommandType = CommandType.StoredProcedure;
+		this.link.CommandType = System.Data.CommandType.StoredProcedure;
 
 		// The column names must match the table type that the stored procedure expects for
 		// @modulePanelList.

@@ -109,7 +109,7 @@ namespace Braroro.Elvovia.TC.Libs.SqlServerClient
                 }
                 catch (Exception exc)
                 {
-                    throw GetException(exc, parameters: GetParametersDictionary());
+                    throw GetException(exc, dt.TableName, parameters: GetParametersDictionary());
                 }
             }
         }

@@ -23,7 +23,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Diagnostic
 
         protected override string GetExecuteQuery(DiagnosticStatusDto dto)
         {
-            link.CommandType = CommandType.StoredProcedure;
+            link.CommandType = System.Data.CommandType.StoredProcedure;
             link.AddParameter("@ControllerId", dto.AssetId, SqlDbType.Int);
             // Uses DateTime2, so the full precision of the value is kept with no conversion to
             // local time.

@@ -21,7 +21,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Diagnostic
 
         protected override string GetExecuteQuery(DiagnosticStatusDto dto)
         {
-            link.CommandType = CommandType.StoredProcedure;
+            link.CommandType = System.Data.CommandType.StoredProcedure;
             link.AddParameter("@TunnelId", dto.AssetId, SqlDbType.Int);
             // The time is converted to local time and sent without an explicit SqlDbType. A value
             // of Kind Local is left unchanged, while Unspecified is treated as UTC and shifted.

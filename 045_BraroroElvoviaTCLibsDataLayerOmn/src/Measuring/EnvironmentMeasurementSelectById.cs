@@ -2,7 +2,6 @@ using System;
 
 using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
 using Braroro.Elvovia.TC.Libs.DataAccess;
-using Braroro.Elvovia.TC.Libs.DataAccess.Parse;
 using Braroro.Elvovia.TC.Libs.DataAccess.SqlServerClient;
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Measuring;

@@ -1,4 +1,3 @@
-using Braroro.Elvovia.TC.Libs.DataAccess.Transformation.Attributes;
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Plausability
 {

@@ -3,7 +3,6 @@ using Braroro.Elvovia.TC.Libs.Abstractions;
 using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
 using Braroro.Elvovia.TC.Libs.DataAccess;
 using Braroro.Elvovia.TC.Libs.DataAccess.SqlServerClient;
-using Braroro.Elvovia.TC.Libs.DataAccess.Transformation.Attributes;
 using Braroro.Elvovia.TC.Libs.DataModels.Requests;
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Requests

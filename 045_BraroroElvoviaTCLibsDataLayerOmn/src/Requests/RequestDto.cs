@@ -1,5 +1,4 @@
 using System;
-using Braroro.Elvovia.TC.Libs.DataAccess.Transformation.Attributes;
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Requests
 {

@@ -1,7 +1,6 @@
 using Braroro.Elvovia.TC.Libs.DataAccess;
 using Braroro.Elvovia.TC.Libs.DataAccess.SqlServerClient;
 using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
-using Braroro.Elvovia.TC.Libs.DataAccess.Extensions;
 using Braroro.Elvovia.TC.Libs.DataModels.WonderwareAdapter;
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.WonderwareAdapter

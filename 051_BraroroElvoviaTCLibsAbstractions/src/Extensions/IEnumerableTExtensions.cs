@@ -95,10 +95,12 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Extensions
             return new ReadOnlyCollection<TResult>(source.Select(x => selector(x)).ToArray()); // impossible to resize after creation
         }
 
+#if !NETCOREAPP2_0_OR_GREATER // System.Linq's ToHashSet has this same form: with both in scope, calls are ambiguous
         public static HashSet<T> ToHashSet<T>(this IEnumerable<T> source)
         {
             return new HashSet<T>(source);
         }
+#endif
 
         public static HashSet<TResult> ToHashSet<T, TResult>(this IEnumerable<T> source, Func<T, TResult> selector)
         {

@@ -35,18 +35,18 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Extensions
         }
 
         /// <summary>
-        /// Copies the values of the properties <typeparamref name="T"/> declares from source onto
-        /// the target's writable properties of the same name; with ignoreErrors a value that
-        /// cannot be set is skipped.
+        /// Copies the values of the properties source's type declares from source onto the target's
+        /// writable properties of the same name; a null value leaves the target's own, and with
+        /// ignoreErrors a value that cannot be set is skipped.
         /// </summary>
         public static void CopyPropertyValues<T>(this object target, T source, bool ignoreErrors = false)
         {
-            var type = typeof(T) == typeof(object) ? source.GetType() : typeof(T);
+            var type = source.GetType();
             var properties = type.GetProperties().Concat(type.GetInterfaces().SelectMany(i => i.GetProperties()));
             foreach (var property in properties.Where(p => p.CanRead && p.GetIndexParameters().Length == 0))
             {
                 var targetProperty = target.GetType().GetProperty(property.Name, BindingFlags.Public | BindingFlags.Instance);
-                if (targetProperty == null || !targetProperty.CanWrite) continue;
+                if (targetProperty == null || !targetProperty.CanWrite || property.GetValue(source) == null) continue;
                 try
                 {
                     targetProperty.SetValue(target, property.GetValue(source));

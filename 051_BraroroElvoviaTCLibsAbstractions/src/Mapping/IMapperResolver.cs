@@ -10,6 +10,9 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Mapping
     {
         void RegisterMappings(IEnumerable<IMapperConfig> mappers);
 
+        /// <summary> The mapping configurations last registered. </summary>
+        IEnumerable<IMapperConfig> Mappers { get; }
+
         TDestination Map<TDestination>(object source);
 
         TDestination Map<TDestination>(object source, Action<TDestination> afterMap);

@@ -12,7 +12,19 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Mapping
             this.inner = inner ?? throw new ArgumentNullException(nameof(inner));
         }
 
-        public void RegisterMappings(IEnumerable<IMapperConfig> mappers) => inner.RegisterMappers(mappers);
+        /// <summary>
+        /// Each config declares its maps once (RegisterMappings fills its OneToOneMappings) before the
+        /// inner mapper reads them.
+        /// </summary>
+        public void RegisterMappings(IEnumerable<IMapperConfig> mappers)
+        {
+            var configs = new List<IMapperConfig>(mappers);
+            configs.ForEach(m => { if (m.OneToOneMappings == null) m.RegisterMappings(); });
+            inner.RegisterMappers(configs);
+            Mappers = configs;
+        }
+
+        public IEnumerable<IMapperConfig> Mappers { get; private set; }
 
         public TDestination Map<TDestination>(object source) => inner.Map<TDestination>(source);
 

@@ -5,10 +5,10 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Rest
         /// <summary>
         /// Selects how the expiration value read from the token response is interpreted.
         /// </summary>
-        Seconds,
+        SecondsTotal,
 
-        UnixMilliseconds,
+        UnixMillisecondsTotal,
 
-        UnixSeconds
+        UnixSecondsTotal
     }
 }

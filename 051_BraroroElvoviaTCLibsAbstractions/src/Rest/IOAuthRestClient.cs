@@ -1,4 +1,5 @@
 using System;
+using Braroro.Elvovia.TC.Libs.Abstractions.Rest.OAuth;
 
 namespace Braroro.Elvovia.TC.Libs.Abstractions.Rest
 {

@@ -14,6 +14,16 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Rest
 
         Task<IRestRequest> CreateRequestAsync();
 
+        /// <summary>
+        /// A new request; the accept type, when given, becomes the Accept header.
+        /// </summary>
+        IRestRequest CreateRequest(string endPoint = null, RestMethod? method = null, RestContentType? accept = null);
+
+        /// <summary>
+        /// A new request holding a copy of the given one, so a configured request is never changed.
+        /// </summary>
+        IRestRequest CreateRequest(IRestRequest request);
+
         IRestResponse SendRequest(IRestRequest request);
 
         /// <summary>

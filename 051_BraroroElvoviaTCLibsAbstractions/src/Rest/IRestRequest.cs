@@ -27,14 +27,14 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Rest
         /// <summary>
         /// The encoding applies when the string is turned into the request body.
         /// </summary>
-        IRestRequest AddContent(string content, RestContentType contentType, RestEncoding encoding);
+        IRestRequest AddContent(string content, RestContentType contentType, RestEncoding encoding = default);
 
         /// <summary>
         /// Raw bytes are sent as given, without encoding.
         /// </summary>
         IRestRequest AddContent(byte[] content);
 
-        IRestRequest AddContent(Dictionary<string, string> content, RestContentType contentType, RestEncoding encoding);
+        IRestRequest AddContent(Dictionary<string, string> content, RestContentType contentType = RestContentType.FormUrlEncoded, RestEncoding encoding = default);
 
         IRestRequest AddContent(IRestResponseContent content);
     }

@@ -5,16 +5,22 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Rest
         /// <summary>
         /// No content-type header is set.
         /// </summary>
-        NotDefined,
+        None,
 
         Xml,
 
         Json,
 
-        Form,
+        FormUrlEncoded,
 
-        Html,
+        Text,
 
-        OctectStream
+        Binary,
+
+        TextPlain,
+
+        ApplicationJson = Json,
+
+        ApplicationXml = Xml
     }
 }

@@ -2,23 +2,23 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Rest
 {
     public enum RestEncoding
     {
-        UTF8,
+        Utf8,
 
-        UTF7,
+        Utf7,
 
-        UTF32,
+        Utf32,
 
         Unicode,
 
         BigEndianUnicode,
 
-        ASCII,
+        Ascii,
 
         /// <summary>
-        /// Default and Empty are values chosen outside the named encodings.
+        /// Default and None are values chosen outside the named encodings.
         /// </summary>
         Default,
 
-        Empty
+        None
     }
 }

@@ -17,6 +17,10 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Rest
 
         Put,
 
-        Trace
+        Trace,
+
+        GET = Get,
+
+        POST = Post
     }
 }

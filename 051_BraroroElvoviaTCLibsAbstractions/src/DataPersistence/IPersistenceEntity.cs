@@ -1,0 +1,9 @@
+namespace Braroro.Elvovia.TC.Libs.Abstractions.DataPersistence
+{
+    /// <summary>
+    /// Marks a class stored through a repository.
+    /// </summary>
+    public interface IPersistenceEntity
+    {
+    }
+}

@@ -1,0 +1,19 @@
+namespace Braroro.Elvovia.TC.Libs.Abstractions.Extensions
+{
+    using System.Collections.Generic;
+    using System.Linq;
+
+    public static class PropertyValuesExtensions
+    {
+        /// <summary>
+        /// Name and value of each readable public property of the object's own type.
+        /// </summary>
+        public static IEnumerable<KeyValuePair<string, object>> GetPropertyValues(this object source)
+        {
+            return source.GetType().GetProperties()
+                .Where(p => p.CanRead && p.GetIndexParameters().Length == 0)
+                .Select(p => new KeyValuePair<string, object>(p.Name, p.GetValue(source)))
+                .ToList();
+        }
+    }
+}
