@@ -1,7 +1,5 @@
 using MQTTnet;
-using MQTTnet.Client;
-using MQTTnet.Client.Options;
-using MQTTnet.Client.Publishing;
+using System.Buffers;
 using Braroro.Elvovia.TC.Libs.Abstractions.Extensions;
 using Braroro.Elvovia.TC.Libs.Abstractions.Logging;
 using Braroro.Elvovia.TC.Libs.Abstractions.Util;
@@ -17,14 +15,14 @@ public class MqttClient : IMqttClient, IPubSubClient
 
     private readonly IMqttConfiguration config;
     private readonly ICrypter crypter;
-    private MQTTnet.Client.IMqttClient? client;
+    private MQTTnet.IMqttClient? client;
 
     public event EventHandler<ConnectionEventArgs>? ConnectionSuccessful;
     public event EventHandler<ConnectionEventArgs>? Disconnected;
     public event EventHandler<ConnectionEventArgs>? ConnectionShutdown;
     public event EventHandler<MessageProtocolEventArgs>? MessageReceived;
 
-    private MQTTnet.Client.IMqttClient Client => client ?? (client = CreateClient());
+    private MQTTnet.IMqttClient Client => client ?? (client = CreateClient());
 
     private readonly IDictionary<string, IEnumerable<string>> topicsPerClient = new Dictionary<string, IEnumerable<string>>();
     private readonly object theLock = new();
@@ -67,29 +65,27 @@ public class MqttClient : IMqttClient, IPubSubClient
             topicsPerClient[client!.Options.ClientId] = topics;
         }
 
-        Client.SubscribeAsync(topics.Select(x => new MqttTopicFilterBuilder().WithTopic(config.FormatTopicName(x)).Build()).ToArray()).Wait();
-        Client.UseApplicationMessageReceivedHandler(e =>
-        {
-            OnReceived(e);
-        });
+        Client.SubscribeAsync(topics.Aggregate(new MqttClientSubscribeOptionsBuilder(), (b, x) => b.WithTopicFilter(new MqttTopicFilterBuilder().WithTopic(config.FormatTopicName(x)).Build())).Build()).Wait();
+        Client.ApplicationMessageReceivedAsync -= OnReceived;
+        Client.ApplicationMessageReceivedAsync += OnReceived;
         return true;
     }
 
     public void Unsubscribe()
     {
-        if (!string.IsNullOrEmpty(Client.Options.ClientId))
+        if (!string.IsNullOrEmpty(Client.Options.ClientId) && topicsPerClient.Remove(Client.Options.ClientId, out var topics))
         {
-            topicsPerClient.Remove(Client.Options.ClientId);
+            Client.UnsubscribeAsync(topics.Aggregate(new MqttClientUnsubscribeOptionsBuilder(), (b, x) => b.WithTopicFilter(config.FormatTopicName(x))).Build()).Wait();
         }
-        Client.UnsubscribeAsync().Wait();
     }
 
-    private void OnReceived(MqttApplicationMessageReceivedEventArgs e)
+    private Task OnReceived(MqttApplicationMessageReceivedEventArgs e)
     {
-        MessageReceived?.Invoke(this, new MessageProtocolEventArgs(e.ApplicationMessage?.Topic, e.ApplicationMessage?.Payload));
+        MessageReceived?.Invoke(this, new MessageProtocolEventArgs(e.ApplicationMessage?.Topic, e.ApplicationMessage?.Payload.ToArray()));
+        return Task.CompletedTask;
     }
 
-    private MQTTnet.Client.IMqttClient CreateClient()
+    private MQTTnet.IMqttClient CreateClient()
     {
         lock (theLock)
         {
@@ -97,15 +93,16 @@ public class MqttClient : IMqttClient, IPubSubClient
                 return client;
 
             const int RECONNECTING_TIME = 5;
-            var factory = new MqttFactory();
+            var factory = new MqttClientFactory();
             var c = factory.CreateMqttClient();
 
-            c.UseConnectedHandler((e) =>
+            c.ConnectedAsync += (e) =>
             {
                 ConnectionSuccessful?.Invoke(this, new ConnectionEventArgs("Connection sucessfull"));
-            });
+                return Task.CompletedTask;
+            };
 
-            c.UseDisconnectedHandler((e) =>
+            c.DisconnectedAsync += (e) =>
             {
                 Disconnected?.Invoke(this, new ConnectionEventArgs(e.Exception == null ? "" : e.Exception.Message, true));
 
@@ -120,9 +117,10 @@ public class MqttClient : IMqttClient, IPubSubClient
                 {
                     Disconnected?.Invoke(this, new ConnectionEventArgs("Reconnecting failed: " + ex.Message, false));
                 }
-            });
+                return Task.CompletedTask;
+            };
 
-            IMqttClientOptions options = config.GetClientOptions(crypter);
+            MqttClientOptions options = config.GetClientOptions(crypter);
             c.ConnectAsync(options).Wait();
 
             Logger.Info($"Client connected: {options.ClientId}");

@@ -40,7 +40,7 @@ namespace Braroro.Elvovia.TC.Libs.PubSub
         /// on every read of the property.
         /// </summary>
         IEnumerable<LogAction> IPersonalizeLogAction.LogActions => new[] {
-                new LogAction(LogLevel.Warning, Message),
+                new LogAction(LogLevel.Warn, Message),
                 new LogAction(LogLevel.Trace, ToString())
             };
     }

@@ -8,11 +8,18 @@ namespace Braroro.Elvovia.TC.Libs.PubSub
     public class MessageObjectEventArgs : MessageBaseEventArgs<object>
     {
         /// <summary>
+        /// Used by the broker, which creates its event args empty and fills them.
+        /// </summary>
+        public MessageObjectEventArgs()
+        {
+        }
+
+        /// <summary>
         /// Initializes a new instance of the <see cref="MessageObjectEventArgs"/> class.
         /// </summary>
         /// <param name="message">The published message.</param>
         public MessageObjectEventArgs(object message)
-            : base(message)
+            : base(null, message)
         {
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using Braroro.Elvovia.Libs.Serialization;
+using Braroro.Elvovia.TC.Libs.Messaging;
 using Braroro.Elvovia.TC.Libs.PubSub.Config;
 
 namespace Braroro.Elvovia.TC.Libs.PubSub
@@ -8,7 +9,7 @@ namespace Braroro.Elvovia.TC.Libs.PubSub
     /// Publish/subscribe message broker implementation for publish and subscribe <see cref="object"/>
     /// messages on a topic-based PubSub system.
     /// </summary>
-    public sealed class PubSubObjectBroker : PubSubBrokerBase<object, MessageObjectEventArgs>, IPubSubObjectBroker
+    public sealed class PubSubObjectBroker : PubSubBrokerBase<object, MessageObjectEventArgs>, IMessageBroker
     {
         /// <summary>
         /// This single serializer instance handles both directions of every message the broker

@@ -57,6 +57,13 @@ namespace Braroro.Elvovia.TC.Libs.Messaging.RabbitMq
 
         #region Public Methods
 
+        /// <summary>
+        /// Opens the connection and its channel now instead of on first use.
+        /// </summary>
+        public void Connect()
+        {
+            _ = this.Model;
+        }
 
         public bool Subscribe(IEnumerable<string> topics)
         {
@@ -100,10 +107,10 @@ namespace Braroro.Elvovia.TC.Libs.Messaging.RabbitMq
                 if (connection != null)
                 {
                     connection.Close();
-                    connection.Dispose();
                     // The shutdown handler is removed after Close, so the closing does not raise
                     // ConnectionShutdown for this explicit close.
                     connection.ConnectionShutdown -= ConnectionShutdownHandler;
+                    connection.Dispose();
                     connection = null;
                     Logger.Debug($"Connection closed");
                 }

@@ -1,8 +1,8 @@
-using MQTTnet.Client;
-using MQTTnet.Client.Options;
+using MQTTnet;
 using Braroro.Elvovia.TC.Libs.Abstractions.Extensions;
 using Braroro.Elvovia.TC.Libs.Abstractions.Util;
 using System.Diagnostics;
+using System.Net;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 
@@ -45,7 +45,7 @@ public static class MqttConfigurationExtensions
                 }
                 if (certificates.Any())
                 {
-                    channelOptions.TlsOptions.Certificates = certificates;
+                    channelOptions.TlsOptions.ClientCertificatesProvider = new DefaultMqttCertificatesProvider(certificates);
                 }
             }
         }
@@ -55,6 +55,9 @@ public static class MqttConfigurationExtensions
             .Where(x => x.Value != null)
             .ToList()
             .ForEach(x => typeof(MqttClientTcpOptions).GetProperty(x.Key)?.SetValue(channelOptions, x.Value));
+
+        if (source.Channel?.Server != null)
+            channelOptions.RemoteEndpoint = new DnsEndPoint(source.Channel.Server, source.Channel.Port ?? (channelOptions.TlsOptions?.UseTls == true ? 8883 : 1883));
 
         var options = new MqttClientOptions()
         {
@@ -70,11 +73,9 @@ public static class MqttConfigurationExtensions
         if (string.IsNullOrWhiteSpace(source.Credentials?.Username))
             return options;
 
-        options.Credentials = new MqttClientCredentials
-        {
-            Username = source.Credentials.Username,
-            Password = Encoding.ASCII.GetBytes(crypter.Decrypt(source.Credentials.Password))
-        };
+        options.Credentials = new MqttClientCredentials(
+            source.Credentials.Username,
+            Encoding.ASCII.GetBytes(crypter.Decrypt(source.Credentials.Password)));
 
         options.ProtocolVersion = (MQTTnet.Formatter.MqttProtocolVersion)source.ProtocolVersion;
         return options;

@@ -43,7 +43,7 @@ namespace Braroro.Elvovia.TC.Libs.ApplicationCommand
             // The processor is matched on the command's runtime type; the first matching
             // registration wins when several exist.
             Type type = dependencyFactory.Registrations
-                .FirstOrDefault(x => x.RegisteredType.IsGenericType(typeof(ICommandProcessor<>), e.Message.GetType()))?.RegisteredType;
+                .FirstOrDefault(x => x.RegisteredType == typeof(ICommandProcessor<>).MakeGenericType(e.Message.GetType()))?.RegisteredType;
 
             if (type == null)
             {
