@@ -15,9 +15,9 @@ namespace Braroro.Elvovia.TC.Libs.Hosting.Authentication
         public static IDependencyFactory UseAutenticationSimple(
             this IDependencyFactory dependencyFactory)
         {
-            dependencyFactory.RegisterType<IConfigureHosting, StartupConfigure>(typeof(StartupConfigure).FullName)
-                        .RegisterConfig<IHostingAuthConfig, HostingAuthConfig>()
-                        .RegisterType<IJwtBearerHandler, JwtBearerHandler>(new RegisterOptions() { OnlyIfDontExist = true });
+            dependencyFactory.RegisterType<IConfigureHosting, StartupConfigure>(typeof(StartupConfigure).FullName);
+            dependencyFactory.RegisterConfig<IHostingAuthConfig, HostingAuthConfig>();
+            dependencyFactory.RegisterType<IJwtBearerHandler, JwtBearerHandler>(new RegisterOptions() { OnlyIfDontExist = true });
 
             var login = dependencyFactory.Resolve<IHostingAuthConfig>()?.Login;
             var loginType = login?.Mode?.Trim().ToLower();
@@ -27,8 +27,8 @@ namespace Braroro.Elvovia.TC.Libs.Hosting.Authentication
             }
 
             //Register login controller to receive the login request
-            dependencyFactory.RegisterConfig<ILoginConfig, LoginConfig>()
-                            .RegisterHostController<LoginController>();
+            dependencyFactory.RegisterConfig<ILoginConfig, LoginConfig>();
+            dependencyFactory.RegisterHostController<LoginController>();
 
             switch (loginType)
             {
@@ -36,12 +36,12 @@ namespace Braroro.Elvovia.TC.Libs.Hosting.Authentication
                     dependencyFactory.RegisterType<ILoginManager, RepositoryLogin>();
                     break;
                 case "keycloak":
-                    dependencyFactory.RegisterType<ILoginManager, OAuth2Login>()
-                        .RegisterType<IJwtParser, KeycloakParser>();
+                    dependencyFactory.RegisterType<ILoginManager, OAuth2Login>();
+                    dependencyFactory.RegisterType<IJwtParser, KeycloakParser>();
                     break;
                 case "oauth":
-                    dependencyFactory.RegisterType<ILoginManager, OAuth2Login>()
-                                    .RegisterType<IJwtParser, OAuth2Parser>();
+                    dependencyFactory.RegisterType<ILoginManager, OAuth2Login>();
+                    dependencyFactory.RegisterType<IJwtParser, OAuth2Parser>();
                     break;
             }
 

@@ -86,7 +86,7 @@ namespace Braroro.Elvovia.TC.Libs.Hosting.Authentication
             if (config.JwtAuthentication?.Enabled == true)
             {
                 app.UseAuthentication().UseCors();
-                if (config.JwtAuthentication.Type == JwtMiddlewareType.SimpleHeader)
+                if (config.JwtAuthentication.Type == JwtMiddlewareType.Simple)
                 {
                     app.UseMiddleware<SimpleHeaderAuthorizationMiddleware>();
                 }

@@ -1,6 +1,7 @@
 using Braroro.Elvovia.Libs.DependencyInjection;
 using Braroro.Elvovia.TC.Libs.Abstractions.Config;
 using Braroro.Elvovia.TC.Libs.Abstractions.Rest;
+using Braroro.Elvovia.TC.Libs.Abstractions.Rest.OAuth;
 using Braroro.Elvovia.TC.Libs.Rest.Microsoft.OAuth2;
 using Braroro.Elvovia.TC.Libs.Rest.Microsoft.Config;
 

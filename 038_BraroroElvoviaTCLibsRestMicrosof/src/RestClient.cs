@@ -86,6 +86,30 @@ namespace Braroro.Elvovia.TC.Libs.Rest.Microsoft
         }
 
         /// <summary>
+        /// create a request, with the Accept header when an accept type is given.
+        /// </summary>
+        public IRestRequest CreateRequest(string endPoint = null, RestMethod? method = null, RestContentType? accept = null)
+        {
+            var request = CreateRequestAsync().GetAwaiter().GetResult();
+            if (endPoint != null) request.EndPoint = endPoint;
+            if (method != null) request.Method = method.Value;
+            if (accept != null) request.AddHeader("Accept", accept.Value.ToApplication());
+            return request;
+        }
+
+        /// <summary>
+        /// create a request copying the given one.
+        /// </summary>
+        public IRestRequest CreateRequest(IRestRequest request)
+        {
+            var newRequest = CreateRequest(request.EndPoint, request.Method);
+            foreach (var h in request.Headers) newRequest.AddHeader(h.Key, h.Value);
+            foreach (var p in request.Parameters) newRequest.AddParameter(p.Key, p.Value);
+            if (request.Content != null) newRequest.AddContent(request.Content);
+            return newRequest;
+        }
+
+        /// <summary>
         /// Send a sync request using microsoft http client
         /// </summary>
         /// <param name="request"></param>

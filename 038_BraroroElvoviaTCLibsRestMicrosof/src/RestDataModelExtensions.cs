@@ -134,6 +134,30 @@ namespace Braroro.Elvovia.TC.Libs.Rest.Microsoft
         }
 
         /// <summary>
+        /// Convert a rest content type to its media type.
+        /// </summary>
+        internal static string ToApplication(this RestContentType value)
+        {
+            switch (value)
+            {
+                case RestContentType.Binary:
+                    return "application/octet-stream";
+                case RestContentType.Xml:
+                    return "application/xml";
+                case RestContentType.Json:
+                    return "application/json";
+                case RestContentType.FormUrlEncoded:
+                    return "application/x-www-form-urlencoded";
+                case RestContentType.Text:
+                    return "text/html";
+                case RestContentType.TextPlain:
+                    return "text/plain";
+                default:
+                    return null;
+            }
+        }
+
+        /// <summary>
         /// Convert a rest encoding to a text encoding.
         /// </summary>
         /// <param name="value"></param>

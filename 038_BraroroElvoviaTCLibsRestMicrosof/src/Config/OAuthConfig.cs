@@ -4,6 +4,7 @@ namespace Braroro.Elvovia.TC.Libs.Rest.Microsoft.Config
     using Braroro.Elvovia.TC.Libs.Abstractions.Config;
     using Braroro.Elvovia.TC.Libs.Abstractions.Extensions;
     using Braroro.Elvovia.TC.Libs.Abstractions.Rest;
+    using Braroro.Elvovia.TC.Libs.Abstractions.Rest.OAuth;
     using System;
     using System.Collections.Generic;
 
@@ -88,6 +89,10 @@ namespace Braroro.Elvovia.TC.Libs.Rest.Microsoft.Config
         /// The security certification password.
         /// </value>
         public string SecurityCertificationPassword { get; set; }
+        /// <summary>
+        /// Gets a value indicating whether gzip responses are decompressed.
+        /// </summary>
+        public bool UseGzipAutomaticDecompression { get; set; }
 
         /// <summary>
         /// Determines whether the specified ex is valid.

@@ -3,6 +3,7 @@ namespace Braroro.Elvovia.TC.Libs.Rest.Microsoft.OAuth2
     using Braroro.Elvovia.TC.Libs.Abstractions;
     using Braroro.Elvovia.TC.Libs.Abstractions.Logging;
     using Braroro.Elvovia.TC.Libs.Abstractions.Rest;
+    using Braroro.Elvovia.TC.Libs.Abstractions.Rest.OAuth;
     using Braroro.Elvovia.TC.Libs.Abstractions.Util;
     using System;
     using System.Net.Http;
@@ -25,6 +26,11 @@ namespace Braroro.Elvovia.TC.Libs.Rest.Microsoft.OAuth2
         /// The configuration provider.
         /// </value>
         public Func<TConfig> ConfigurationProvider { get; set; }
+
+        /// <summary>
+        /// Gets the configuration, read through the provider on each use.
+        /// </summary>
+        protected TConfig Config => this.oAuthConfig = this.ConfigurationProvider();
 
         #endregion Properties        
 

@@ -4,6 +4,7 @@ namespace Braroro.Elvovia.TC.Libs.Rest.Microsoft.OAuth2
     using Braroro.Elvovia.TC.Libs.Abstractions;
     using Braroro.Elvovia.TC.Libs.Abstractions.Extensions;
     using Braroro.Elvovia.TC.Libs.Abstractions.Rest;
+    using Braroro.Elvovia.TC.Libs.Abstractions.Rest.OAuth;
     using Braroro.Elvovia.TC.Libs.Abstractions.Util;
     using System.Linq;
 
@@ -49,13 +50,13 @@ namespace Braroro.Elvovia.TC.Libs.Rest.Microsoft.OAuth2
 
                     // For example, 1700000000000 milliseconds since the epoch is converted to a
                     // DateTime.
-                    at.Expiration = lExpires.UnixTimeToDateTime();
+                    at.Expiration = lExpires.UnixTimeToDateTime(UnitTimeUnit.ms);
 
                     break;
 
                 case ExpirationType.UnixSecondsTotal:
 
-                    at.Expiration = lExpires.UnixTimeToDateTime(UnitTimeUnit.Seconds);
+                    at.Expiration = lExpires.UnixTimeToDateTime(UnitTimeUnit.s);
 
                     break;
 
