@@ -1,4 +1,5 @@
 using StackExchange.Redis;
+using Braroro.Elvovia.TC.Libs.MemoryStorage.Events;
 
 using System;
 

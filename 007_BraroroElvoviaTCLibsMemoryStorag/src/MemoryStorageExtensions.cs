@@ -13,11 +13,11 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage.StackExchange
         {
             switch (value)
             {
-                case IndexOperation.And:
+                case IndexOperation.Intersect:
                     return SetOperation.Intersect;
-                case IndexOperation.Or:
+                case IndexOperation.Union:
                     return SetOperation.Union;
-                case IndexOperation.AndNot:
+                case IndexOperation.Difference:
                     return SetOperation.Difference;
                 default:
                     throw new NotImplementedException();

@@ -1,4 +1,5 @@
 using StackExchange.Redis;
+using Braroro.Elvovia.TC.Libs.MemoryStorage.Events;
 using Braroro.Elvovia.Libs.Serialization;
 using Braroro.Elvovia.TC.Libs.Abstractions;
 using Braroro.Elvovia.TC.Libs.Abstractions.Util;

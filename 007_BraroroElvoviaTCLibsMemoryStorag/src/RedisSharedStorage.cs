@@ -139,19 +139,19 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage.StackExchange
         {
             // HashDelete returns bool, so this binds to the Func overload. A notice is published
             // only when the field existed.
-            Execute(c => c.HashDelete(key, id), () => new UpdateEventArgs(UpdateAction.HashDelete, key, id));
+            Execute(c => c.HashDelete(key, id), () => new UpdateEventArgs(UpdateAction.HasDelete, key, id));
         }
 
         public void HashDelete(string key, IEnumerable<string> ids)
         {
             // A notice is published only when at least one field was removed.
-            Execute(c => c.HashDelete(key, ToRedisValues(ids)) > 0, () => new UpdateEventArgs(UpdateAction.HashDelete, key, ids));
+            Execute(c => c.HashDelete(key, ToRedisValues(ids)) > 0, () => new UpdateEventArgs(UpdateAction.HasDelete, key, ids));
         }
 
         public void HashDeleteAll(string key)
         {
             // KeyDelete returns bool, so a notice is published only when the key existed.
-            Execute(c => c.KeyDelete(key), () => new UpdateEventArgs(UpdateAction.HashDeleteKey, key));
+            Execute(c => c.KeyDelete(key), () => new UpdateEventArgs(UpdateAction.HashDeleteAll, key));
         }
 
         public void ListAdd(string key, IEnumerable<string> values)
@@ -197,7 +197,7 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage.StackExchange
 
         public void ListDeleteAll(string key)
         {
-            Execute(c => c.KeyDelete(key), () => new UpdateEventArgs(UpdateAction.ListDeleteKey, key));
+            Execute(c => c.KeyDelete(key), () => new UpdateEventArgs(UpdateAction.ListDelete, key));
         }
 
         public void SetAdd<T>(string key, IEnumerable<T> values)

@@ -39,6 +39,11 @@ namespace Braroro.Elvovia.TC.Libs.StatusMap
         IMemoryStorageTypedProvider<DetectionUnitLogicalNode> DetectionUnitLogicalNode { get; }
 
         /// <summary>
+        /// Last detection status of each detection unit, per source system
+        /// </summary>
+        IDetectionUnitStatusTypeProvider DetectionUnitStatusType { get; }
+
+        /// <summary>
         /// Used to get all the providers created at runtime to the respective
         /// typed provider
         /// </summary>

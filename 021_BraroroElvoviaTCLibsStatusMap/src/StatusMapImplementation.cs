@@ -31,9 +31,11 @@ namespace Braroro.Elvovia.TC.Libs.StatusMap
         private IMemoryStorageTypedProvider<DataModels.Topology.LogicalNode>               logicalNode;
         private IMemoryStorageTypedProvider<DataModels.Topology.Path>                      path;
         private IMemoryStorageTypedProvider<DataModels.AssetAssociation.DetectionUnitLogicalNode> detectionUnitLogicalNode;
+        private readonly IDetectionUnitStatusTypeProvider detectionUnitStatusType;
 
-        public StatusMapImplementation(IMemoryStorageDatabase storageDatabase, IStatusMapConfig config)
+        public StatusMapImplementation(IMemoryStorageDatabase storageDatabase, IStatusMapConfig config, IMemoryStorageGenericProvider genericProvider)
         {
+            this.detectionUnitStatusType = new DetectionUnitStatusTypeProvider(genericProvider);
             this.storageDatabase    = storageDatabase ?? throw new ArgumentNullException(nameof(storageDatabase));
             this.config             = config ?? throw new ArgumentNullException(nameof(config));
         }
@@ -53,6 +55,7 @@ namespace Braroro.Elvovia.TC.Libs.StatusMap
         public IMemoryStorageTypedProvider<DataModels.Topology.LogicalNode>        LogicalNode => logicalNode ?? (logicalNode = GetLogicalNodeProvider());
         public IMemoryStorageTypedProvider<DataModels.Topology.Path>               Path        => path ?? (path = GetPathProvider());
         public IMemoryStorageTypedProvider<DataModels.AssetAssociation.DetectionUnitLogicalNode> DetectionUnitLogicalNode => detectionUnitLogicalNode ?? (detectionUnitLogicalNode = GetDetectionUnitLogicalNodeProvider());
+        public IDetectionUnitStatusTypeProvider DetectionUnitStatusType => detectionUnitStatusType;
 
         public void Lock()
         {

@@ -15,5 +15,10 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
         Generic = 1,
         System = 2,
         Asset = 3,
+
+        // Members used by the data layers and adapters (appended, so earlier values stay the same).
+        Device,
+        Diagnostica,
+        Undefined
     }
 }

@@ -70,6 +70,32 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
         IncidentSupporUnit = 54,
         VideoWall = 55,
         Stage = 56,
-        Tunnel = 57
+        Tunnel = 57,
+
+        // Members used by the data layers and adapters (appended, so earlier values stay the same).
+        Arc,
+        AssetRoadsideGroupCtrl,
+        CCTVUnit,
+        CameraDetection,
+        Controller,
+        DetectionStation,
+        Detector,
+        DiagnosticStatus,
+        LicensePlateReader,
+        LicensePlateRecognitionUnit,
+        LprUnit,
+        Meter,
+        MeasurementStation,
+        MisticPath,
+        Parking,
+        Path,
+        Plan,
+        RoadSideUnit,
+        Sid,
+        StaticPath,
+        TrafficController,
+        VbidUnit,
+        VehicleDetector,
+        VirtualBpi
     }
 }

@@ -8,6 +8,9 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
         /// <summary>
         /// A new diagnostic status has been received from the device.
         /// </summary>
-        DiagnosticStatus = 0
+        DiagnosticStatus = 0,
+
+        // Members used by the data layers and adapters (appended, so earlier values stay the same).
+        Asset
     }
 }

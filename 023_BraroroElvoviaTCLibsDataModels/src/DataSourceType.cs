@@ -23,5 +23,20 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
         Arc,
         Lane,
         FCD,
+
+        // Members used by the data layers and adapters (appended, so earlier values stay the same).
+        ClusteredCountPrediction,
+        Computed,
+        Derived,
+        Mistic,
+        OmniaOnLine,
+        OmniaRawDataSource,
+        OmniaUnknownModel,
+        OnboardSDK,
+        OriginalAssigned,
+        OriginalObserved,
+        Predicted,
+        RawData,
+        UdTagRawData
     }
 }

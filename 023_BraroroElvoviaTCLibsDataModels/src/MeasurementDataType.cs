@@ -10,6 +10,9 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
         Probe,
         Section,
         Crowd,
-        Continuous
+        Continuous,
+
+        // Members used by the data layers and adapters (appended, so earlier values stay the same).
+        Real
     }
 }

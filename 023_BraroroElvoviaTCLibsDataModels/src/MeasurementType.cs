@@ -15,6 +15,9 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
         Parking,
         Environment,
         Enforcement,
-        Journey
+        Journey,
+
+        // Members used by the data layers and adapters (appended, so earlier values stay the same).
+        Standard
     }
 }

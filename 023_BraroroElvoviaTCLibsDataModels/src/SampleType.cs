@@ -1,4 +1,4 @@
-using Braroro.Elvovia.TC.LIbs.Abstractions;
+using Braroro.Elvovia.TC.Libs.Abstractions;
 
 namespace Braroro.Elvovia.TC.Libs.DataModels
 {
@@ -672,6 +672,42 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
         [SampleUnitTypeSupported(SampleUnitType.Second)]
         [SampleUnitTypeSupported(SampleUnitType.Minute)]
         [SampleUnitTypeSupported(SampleUnitType.Hour)]
-        ReferenceTravelTime
+        ReferenceTravelTime,
+
+            // Members used by the data layers and adapters (appended, so earlier values stay the same).
+            Accuracy,
+            AverageSampleTime,
+            AverageSpeed,
+            ControllerInfo,
+            DR,
+            IdOrigin,
+            IntensitySQL,
+            Light,
+            LprPlate,
+            LprPlateCfxImage,
+            LprPlateImage,
+            MeasuredValueAsString,
+            Occupancy,
+            OccupancyTime,
+            OmniaVehicleCount,
+            Psat,
+            PsgSignalColor,
+            SpeedSimple,
+            SpotSpeedMEAN,
+            Step_Code,
+            Step_Index,
+            Step_Order,
+            TrafficCharacteristicGap,
+            TrafficCharacteristicHeadway,
+            TrafficCharacteristicLength,
+            TrafficCharacteristicOccupancy,
+            TrafficCharacteristicSpeed,
+            TravelTime,
+            Vehicles,
+            Volume,
+            imHeigth,
+            imLength,
+            imStep,
+            imWidth
     }
 }

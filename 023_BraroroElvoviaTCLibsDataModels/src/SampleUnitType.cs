@@ -78,6 +78,13 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
 
         TenthsOfMillimeter,
         TenthsOfMilliMhoPerCentimeter,
-        Kilogram
+        Kilogram,
+
+        // Members used by the data layers and adapters (appended, so earlier values stay the same).
+        Count,
+        GramPerCubicMeter,
+        None,
+        Unknown,
+        Vehicle
     }
 }

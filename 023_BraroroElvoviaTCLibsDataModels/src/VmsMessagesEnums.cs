@@ -12,6 +12,9 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
         Scenario,
         Status,        
         Proposal,
+
+        // Members used by the data layers and adapters (appended, so earlier values stay the same).
+        Vu
  
   }
     /// <summary>
@@ -53,7 +56,10 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
         Belvilia,
         External,
         DefaultValueManagement,
-        CombinedMessage
+        CombinedMessage,
+
+        // Members used by the data layers and adapters (appended, so earlier values stay the same).
+        Scenario
     }
     
     

@@ -162,6 +162,10 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
         TimedOut = 3,
 
         Forced = 4,
+
+        // Members used by the data layers and adapters (appended, so earlier values stay the same).
+        Ok,
+        CommunicationError
     }
 
     public enum WellKnownTrafficDetectorAlarmKeyType

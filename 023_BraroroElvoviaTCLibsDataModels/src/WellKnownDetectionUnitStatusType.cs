@@ -7,6 +7,12 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
     {
         NoInfo = 0,
         Up = 1,
-        Down = 2
+        Down = 2,
+
+        // Members used by the data layers and adapters (appended, so earlier values stay the same).
+        Ok,
+        Error,
+        Detection,
+        Empty
     }
 }

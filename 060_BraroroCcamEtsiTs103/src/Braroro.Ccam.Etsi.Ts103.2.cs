@@ -371,9 +371,9 @@ namespace Braroro.Ccam.Etsi.Ts103
         /// Initializes the 3 element(s) with user supplied values.
         /// </summary>
         public ParkingDigitalMap(
-            Braroro.Ccam.Etsi.Ts103.RoadSegment parkingLanes_,
-            Braroro.Ccam.Etsi.Ts103.LaneID parkingEntranceLane_,
-            Braroro.Ccam.Etsi.Ts103.LaneID parkingExitLane_
+            braroro.elvovia.its.etsi.ts.RoadSegment parkingLanes_,
+            braroro.elvovia.its.etsi.ts.LaneID parkingEntranceLane_,
+            braroro.elvovia.its.etsi.ts.LaneID parkingExitLane_
         )
         {
             this.parkingLanes = parkingLanes_;
@@ -386,14 +386,14 @@ namespace Braroro.Ccam.Etsi.Ts103
         /// Initializes the 3 element(s) with user supplied basic subtype values.
         /// </summary>
         public ParkingDigitalMap(
-            Braroro.Ccam.Etsi.Ts103.RoadSegment parkingLanes_,
+            braroro.elvovia.its.etsi.ts.RoadSegment parkingLanes_,
             long parkingEntranceLane_,
             long parkingExitLane_
         )
         {
             this.parkingLanes = parkingLanes_;
-            this.parkingEntranceLane = new Braroro.Ccam.Etsi.Ts103.LaneID(parkingEntranceLane_);
-            this.parkingExitLane = new Braroro.Ccam.Etsi.Ts103.LaneID(parkingExitLane_);
+            this.parkingEntranceLane = new braroro.elvovia.its.etsi.ts.LaneID(parkingEntranceLane_);
+            this.parkingExitLane = new braroro.elvovia.its.etsi.ts.LaneID(parkingExitLane_);
         }
 
         public void Init() {

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using Com.Garlabex.Asn1.Runtime;
-using Com.Garlabex.Asn1.Per.Runtime;
 using System.Xml;
 
 #pragma warning disable CS3021 // Als CLSCompliant wird standardmäßig "false" übernommen, sofern nicht ausdrücklich ein CLSCompliant-Attribut vorhanden ist.

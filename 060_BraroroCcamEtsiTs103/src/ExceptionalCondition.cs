@@ -1,7 +1,6 @@
 using System;
 using IntPtr = System.IntPtr;
 using Com.Garlabex.Asn1.Runtime;
-using Com.Garlabex.Asn1.Xml;
 using System.Xml;
 using System.IO;
 namespace Braroro.Ccam.Etsi.Ts103 {

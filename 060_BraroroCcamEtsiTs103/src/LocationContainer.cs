@@ -15,7 +15,7 @@ namespace Braroro.Ccam.Etsi.Ts103
     public class LocationContainer : Asn1Seq, Asn1XerDecodeMethod
     {
         public Speed eventSpeed;
-        public ITS_Container_Heading
+        public braroro.elvovia.its.etsi.ts.Heading
                eventPositionHeading;
         public Traces traces;
         public RoadType roadType;
@@ -50,7 +50,7 @@ namespace Braroro.Ccam.Etsi.Ts103
         /// assigned.
         /// </summary>
         public  LocationContainer(Speed eventSpeed_,
-                                         ITS_Container_Heading eventPositionHeading_,
+                                         braroro.elvovia.its.etsi.ts.Heading eventPositionHeading_,
                                          Traces traces_,
                                          RoadType roadType_)
         {
@@ -180,7 +180,7 @@ namespace Braroro.Ccam.Etsi.Ts103
                         }
                         else
                         {
-                            eventPositionHeading = new ITS_Container_Heading();
+                            eventPositionHeading = new braroro.elvovia.its.etsi.ts.Heading();
                             eventPositionHeading.Decode(buffer);
                         }
                     
@@ -341,7 +341,7 @@ namespace Braroro.Ccam.Etsi.Ts103
             if (eventPositionHeadingPresent)
             {
                 buffer.Context.EventDispatcher.StartElement("eventPositionHeading", -1);
-                eventPositionHeading = new ITS_Container_Heading();
+                eventPositionHeading = new braroro.elvovia.its.etsi.ts.Heading();
                 eventPositionHeading.Decode(buffer);
                 buffer.Context.EventDispatcher.EndElement("eventPositionHeading", -1);
             }
@@ -546,7 +546,7 @@ namespace Braroro.Ccam.Etsi.Ts103
                             elemName = reader.LocalName;
                             if (elemName.Equals("eventPositionHeading"))
                             {
-                                eventPositionHeading = new ITS_Container_Heading();
+                                eventPositionHeading = new braroro.elvovia.its.etsi.ts.Heading();
                                 eventPositionHeading.Decode(reader, false);
                                 reader.MoveToContent();
                                 if (reader.NodeType !=
@@ -567,7 +567,7 @@ namespace Braroro.Ccam.Etsi.Ts103
                     {
                         if (elemName.Equals("eventPositionHeading"))
                         {
-                            eventPositionHeading = new ITS_Container_Heading();
+                            eventPositionHeading = new braroro.elvovia.its.etsi.ts.Heading();
                             eventPositionHeading.Decode(reader, false);
                             reader.MoveToContent();
                             if (reader.NodeType !=

@@ -43,9 +43,9 @@ namespace Braroro.Ccam.Etsi.Ts103
     /// encoding.
     /// </summary>
     public ParkingFacilityInformationData(
-    Braroro.Ccam.Etsi.Ts103.StationID parkingFacilityID_,
+    braroro.elvovia.its.etsi.ts.StationID parkingFacilityID_,
     Com.Garlabex.Asn1.Runtime.Asn1UTF8String providerID_,
-    Braroro.Ccam.Etsi.Ts103.ReferencePosition parkingFacilityLocation_,
+    braroro.elvovia.its.etsi.ts.ReferencePosition parkingFacilityLocation_,
     Braroro.Ccam.Etsi.Ts103.TotalSlots totalSlots_,
     Braroro.Ccam.Etsi.Ts103.FreeSlots freeSlots_,
     Com.Garlabex.Asn1.Runtime.Asn1UTF8String address_,
@@ -69,8 +69,8 @@ namespace Braroro.Ccam.Etsi.Ts103
     }
 
     public ParkingFacilityInformationData(
-    Braroro.Ccam.Etsi.Ts103.StationID parkingFacilityID_,
-    Braroro.Ccam.Etsi.Ts103.ReferencePosition parkingFacilityLocation_,
+    braroro.elvovia.its.etsi.ts.StationID parkingFacilityID_,
+    braroro.elvovia.its.etsi.ts.ReferencePosition parkingFacilityLocation_,
     Braroro.Ccam.Etsi.Ts103.TotalSlots totalSlots_,
     Com.Garlabex.Asn1.Runtime.Asn1UTF8String openingDaysHours_,
     Com.Garlabex.Asn1.Runtime.Asn1UTF8String pricing_) 
@@ -86,7 +86,7 @@ namespace Braroro.Ccam.Etsi.Ts103
     public ParkingFacilityInformationData(
     long parkingFacilityID_,
     string providerID_,
-    Braroro.Ccam.Etsi.Ts103.ReferencePosition parkingFacilityLocation_,
+    braroro.elvovia.its.etsi.ts.ReferencePosition parkingFacilityLocation_,
     long totalSlots_,
     long freeSlots_,
     string address_,
@@ -96,7 +96,7 @@ namespace Braroro.Ccam.Etsi.Ts103
     string bookingContactInfo_,
     string payment_) 
     {
-    parkingFacilityID = new Braroro.Ccam.Etsi.Ts103.StationID(parkingFacilityID_);
+    parkingFacilityID = new braroro.elvovia.its.etsi.ts.StationID(parkingFacilityID_);
     providerID = new Com.Garlabex.Asn1.Runtime.Asn1UTF8String(providerID_);
     parkingFacilityLocation = parkingFacilityLocation_;
     totalSlots = new Braroro.Ccam.Etsi.Ts103.TotalSlots(totalSlots_);
@@ -111,12 +111,12 @@ namespace Braroro.Ccam.Etsi.Ts103
 
     public ParkingFacilityInformationData(
     long parkingFacilityID_,
-    Braroro.Ccam.Etsi.Ts103.ReferencePosition parkingFacilityLocation_,
+    braroro.elvovia.its.etsi.ts.ReferencePosition parkingFacilityLocation_,
     long totalSlots_,
     string openingDaysHours_,
     string pricing_) 
     {
-    parkingFacilityID = new Braroro.Ccam.Etsi.Ts103.StationID(parkingFacilityID_);
+    parkingFacilityID = new braroro.elvovia.its.etsi.ts.StationID(parkingFacilityID_);
     parkingFacilityLocation = parkingFacilityLocation_;
     totalSlots = new Braroro.Ccam.Etsi.Ts103.TotalSlots(totalSlots_);
     openingDaysHours = new Com.Garlabex.Asn1.Runtime.Asn1UTF8String(openingDaysHours_);
@@ -235,7 +235,7 @@ namespace Braroro.Ccam.Etsi.Ts103
           {
             if (seqOpts[0]) throw new Asn1SetDuplicateException("parkingFacilityID");
             seqOpts[0] = true;
-            parkingFacilityID = new Braroro.Ccam.Etsi.Ts103.StationID();
+            parkingFacilityID = new braroro.elvovia.its.etsi.ts.StationID();
             parkingFacilityID.Decode(buffer);
           }
           else if (elemName.Equals ("providerID")) 
@@ -262,7 +262,7 @@ namespace Braroro.Ccam.Etsi.Ts103
           {
             if (seqOpts[2]) throw new Asn1SetDuplicateException("parkingFacilityLocation");
             seqOpts[2] = true;
-            parkingFacilityLocation = new Braroro.Ccam.Etsi.Ts103.ReferencePosition();
+            parkingFacilityLocation = new braroro.elvovia.its.etsi.ts.ReferencePosition();
             parkingFacilityLocation.Decode(buffer);
           }
           else if (elemName.Equals ("totalSlots")) 
@@ -549,7 +549,7 @@ namespace Braroro.Ccam.Etsi.Ts103
 
       // decode elem parkingFacilityID
       buffer.Context.EventDispatcher.StartElement("parkingFacilityID", -1);
-      parkingFacilityID = new Braroro.Ccam.Etsi.Ts103.StationID();
+      parkingFacilityID = new braroro.elvovia.its.etsi.ts.StationID();
       parkingFacilityID.Decode(buffer);
       buffer.Context.EventDispatcher.EndElement("parkingFacilityID", -1);
       
@@ -568,7 +568,7 @@ namespace Braroro.Ccam.Etsi.Ts103
       
       // decode elem parkingFacilityLocation
       buffer.Context.EventDispatcher.StartElement("parkingFacilityLocation", -1);
-      parkingFacilityLocation = new Braroro.Ccam.Etsi.Ts103.ReferencePosition();
+      parkingFacilityLocation = new braroro.elvovia.its.etsi.ts.ReferencePosition();
       parkingFacilityLocation.Decode(buffer);
       buffer.Context.EventDispatcher.EndElement("parkingFacilityLocation", -1);
       
@@ -854,7 +854,7 @@ namespace Braroro.Ccam.Etsi.Ts103
           elemName = reader.LocalName;
           if (elemName.Equals("parkingFacilityID"))
           {
-            parkingFacilityID = new Braroro.Ccam.Etsi.Ts103.StationID();
+            parkingFacilityID = new braroro.elvovia.its.etsi.ts.StationID();
             parkingFacilityID.Decode(reader, false);
             reader.MoveToContent();
             if (reader.NodeType != XmlNodeType.Element && reader.NodeType != XmlNodeType.EndElement)
@@ -899,7 +899,7 @@ namespace Braroro.Ccam.Etsi.Ts103
           elemName = reader.LocalName;
           if (elemName.Equals("parkingFacilityLocation"))
           {
-            parkingFacilityLocation = new Braroro.Ccam.Etsi.Ts103.ReferencePosition();
+            parkingFacilityLocation = new braroro.elvovia.its.etsi.ts.ReferencePosition();
             parkingFacilityLocation.Decode(reader, false);
             reader.MoveToContent();
             if (reader.NodeType != XmlNodeType.Element && reader.NodeType != XmlNodeType.EndElement)

@@ -1,6 +1,5 @@
 using System;
 using Com.Garlabex.Asn1.Runtime;
-using Com.Garlabex.Asn1.Runtime.Numerics;
 using System.Xml;
 
 namespace Braroro.Ccam.Etsi.Ts103

@@ -267,6 +267,13 @@ namespace braroro.elvovia.its.etsi.ts
         /// The setters pair each alternative's type with its id, which the casts in the encoders
         /// depend on.
         /// </summary>
+        /// <summary>The lane alternative as a property (null while another is held).</summary>
+        public LaneID lane
+        {
+            get { return choiceID == _LANE ? (LaneID)element : null; }
+            set { Set_lane(value); }
+        }
+
         public void Set_lane(LaneID value)
         {
             SetElement(_LANE, value);

@@ -1,12 +1,10 @@
 namespace braroro.elvovia.its.etsi.ts {
 using System;
 using Com.Garlabex.Asn1.Runtime;
-using Com.Garlabex.Utils;
 using DecoderInfo=Com.Garlabex.Asn1.Runtime.Asn1ChoiceDecoderInfo;
 using Asn1PerDecoderInfo=Com.Garlabex.Asn1.Runtime.Asn1PerChoiceDecoderInfo;
 using Asn1XerDecoderInfo=Com.Garlabex.Asn1.Runtime.Asn1XerChoiceDecoderInfo;
 using System.Xml;
-using Com.Garlabex.Asn1.J2c.Types;
 
 [Serializable()]
 public class Ext1 : Com.Garlabex.Asn1.Runtime.Asn1Choice, Com.Garlabex.Asn1.Runtime.Asn1XerDecodeMethod{

@@ -2,7 +2,6 @@ namespace braroro.elvovia.its.etsi.ts {
 
 using System;
 using Com.Garlabex.Asn1.Runtime;
-using Com.Garlabex.Asn1.Runtime.Xer;
 using System.Xml;
 using System.Collections;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System;
 using System.Text.Encodings;
 using System.Numerics;
 using System.Xml;
-using Com.Garlabex.Asn1.Runtime.Xer;
 using Com.Garlabex.Asn1.Runtime;
 namespace braroro.elvovia.its.etsi.ts {
 /// <summary>

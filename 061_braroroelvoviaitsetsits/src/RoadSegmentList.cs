@@ -4,7 +4,6 @@ using System.Text.Encodings;
 using System.Numerics;
 using System.Xml;
 using System.Collections.Generic;
-using Com.Garlabex.Asn1.Runtime.Xer;
 using Com.Garlabex.Asn1.Runtime;
 namespace braroro.elvovia.its.etsi.ts {
 public class RoadSegmentList : Asn1SeqOf, Asn1XerDecodeMethod {

@@ -131,7 +131,7 @@ namespace braroro.elvovia.its.etsi.ts {
 
 			// decode element: header
 			/* Set up for decode of header */
-			if (context.MatchElemTag (Asn1Tag.CONTEXT, Asn1Tag.SEQUENCE, 0, lenHolder, true))
+			if (context.MatchElemTag (Asn1Tag.CONTEXT, Asn1Tag.CONSTRUCTED, 0, lenHolder, true))
 			{
         int startingByteCount = buffer.ByteCount;
 				buffer.Context.EventDispatcher.StartElement ("header", -1);
@@ -149,7 +149,7 @@ namespace braroro.elvovia.its.etsi.ts {
 
 			// decode element: srm
 			/* Set up for decode of srm */
-			if (context.MatchElemTag (Asn1Tag.CONTEXT, Asn1Tag.SEQUENCE, 1, lenHolder, true))
+			if (context.MatchElemTag (Asn1Tag.CONTEXT, Asn1Tag.CONSTRUCTED, 1, lenHolder, true))
 			{
         int startingByteCount = buffer.ByteCount;
 				buffer.Context.EventDispatcher.StartElement ("srm", -1);
@@ -180,7 +180,7 @@ namespace braroro.elvovia.its.etsi.ts {
 			int elemLen = srm.Encode(buffer, false);
 			// BER is written back to front, so srm must be encoded before header; the wire order
 			// comes out as header then srm, matching what Decode expects.
-			totLen += buffer.EncodeTagAndLength(Asn1Tag.CONTEXT, Asn1Tag.SEQUENCE, 1, elemLen);
+			totLen += buffer.EncodeTagAndLength(Asn1Tag.CONTEXT, Asn1Tag.CONSTRUCTED, 1, elemLen);
 			totLen += elemLen;
 			buffer.Context.EventDispatcher.EndElement ("srm", -1);
 
@@ -188,7 +188,7 @@ namespace braroro.elvovia.its.etsi.ts {
 			
 			buffer.Context.EventDispatcher.StartElement ("header", -1);
 			elemLen = header.Encode(buffer, false);
-			totLen += buffer.EncodeTagAndLength(Asn1Tag.CONTEXT, Asn1Tag.SEQUENCE, 0, elemLen);
+			totLen += buffer.EncodeTagAndLength(Asn1Tag.CONTEXT, Asn1Tag.CONSTRUCTED, 0, elemLen);
 			totLen += elemLen;
 			buffer.Context.EventDispatcher.EndElement ("header", -1);
 

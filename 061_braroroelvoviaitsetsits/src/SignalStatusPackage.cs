@@ -52,7 +52,7 @@ namespace braroro.elvovia.its.etsi.ts
             Init();
         }
 
-        public SignalStatusPackage(braroro.elvovia.its.etsi.ts.SignalRequesterInfo requester_, braroro.elvovia.its.etsi.ts.IntersectionAccessPoint inboundOn_, braroro.elvovia.its.etsi.ts.IntersectionAccessPoint outboundOn_, braroro.elvovia.its.etsi.ts.MinuteOfTheYear minute_, braroro.elvovia.its.etsi.ts.DSecond second_, braroro.elvovia.its.etsi.ts.DSecond duration_, braroro.elvovia.its.etsi.ts.PrioritizationResponseStatus status_, braroro.elvovia.its.etsi.ts.SignalStatusPackage_regional regional_)
+        public SignalStatusPackage(braroro.elvovia.its.etsi.ts.SignalRequesterInfo requester_, braroro.elvovia.its.etsi.ts.IntersectionAccessPoint inboundOn_, braroro.elvovia.its.etsi.ts.IntersectionAccessPoint outboundOn_, braroro.elvovia.its.etsi.ts.MinuteOfTheYear minute_, braroro.elvovia.its.etsi.ts.DSecond second_, braroro.elvovia.its.etsi.ts.DSecond duration_, Braroro.Ccam.Etsi.Ts103.PrioritizationResponseStatus status_, braroro.elvovia.its.etsi.ts.SignalStatusPackage_regional regional_)
         {
             requester = requester_;
             inboundOn = inboundOn_;
@@ -68,13 +68,13 @@ namespace braroro.elvovia.its.etsi.ts
         /// This builds only the two required members. Every optional member stays null and is
         /// omitted by all encoders.
         /// </summary>
-        public SignalStatusPackage(braroro.elvovia.its.etsi.ts.IntersectionAccessPoint inboundOn_, braroro.elvovia.its.etsi.ts.PrioritizationResponseStatus status_)
+        public SignalStatusPackage(braroro.elvovia.its.etsi.ts.IntersectionAccessPoint inboundOn_, Braroro.Ccam.Etsi.Ts103.PrioritizationResponseStatus status_)
         {
             inboundOn = inboundOn_;
             status = status_;
         }
 
-        public SignalStatusPackage(braroro.elvovia.its.etsi.ts.SignalRequesterInfo requester_, braroro.elvovia.its.etsi.ts.IntersectionAccessPoint inboundOn_, braroro.elvovia.its.etsi.ts.IntersectionAccessPoint outboundOn_, long minute_, long second_, long duration_, braroro.elvovia.its.etsi.ts.PrioritizationResponseStatus status_, braroro.elvovia.its.etsi.ts.SignalStatusPackage_regional regional_)
+        public SignalStatusPackage(braroro.elvovia.its.etsi.ts.SignalRequesterInfo requester_, braroro.elvovia.its.etsi.ts.IntersectionAccessPoint inboundOn_, braroro.elvovia.its.etsi.ts.IntersectionAccessPoint outboundOn_, long minute_, long second_, long duration_, Braroro.Ccam.Etsi.Ts103.PrioritizationResponseStatus status_, braroro.elvovia.its.etsi.ts.SignalStatusPackage_regional regional_)
         {
             requester = requester_;
             inboundOn = inboundOn_;
@@ -444,7 +444,7 @@ namespace braroro.elvovia.its.etsi.ts
                 // status is read as a bare enumerated value under implicit tag [6]. ValueOf then
                 // maps the number to the PrioritizationResponseStatus instance.
                 ncid_ = buffer.DecodeEnumValue(Asn1Enumerated._TAG, false, _lenHolder.mValue);
-                status = braroro.elvovia.its.etsi.ts.PrioritizationResponseStatus.ValueOf(ncid_);
+                status = Braroro.Ccam.Etsi.Ts103.PrioritizationResponseStatus.ValueOf(ncid_);
                 buffer.Context.EventDispatcher.EndElement("status", -1);
                 if (((buffer.ByteCount - _startPos) != _lenHolder.mValue) && (_lenHolder.mValue != -9999))
                 {
@@ -721,7 +721,7 @@ namespace braroro.elvovia.its.etsi.ts
                         membersUsed[6] = true;
                         // status arrives as a JSON string. It is turned into a number and then
                         // into the enumeration instance.
-                        status = braroro.elvovia.its.etsi.ts.PrioritizationResponseStatus.ValueOf(braroro.elvovia.its.etsi.ts.PrioritizationResponseStatus.ParseJSONValue(buffer.ReadString()));
+                        status = Braroro.Ccam.Etsi.Ts103.PrioritizationResponseStatus.ValueOf(Braroro.Ccam.Etsi.Ts103.PrioritizationResponseStatus.ParseJSONValue(buffer.ReadString()));
                     }
                     else if (member.Equals("regional"))
                     {
@@ -968,8 +968,8 @@ namespace braroro.elvovia.its.etsi.ts
                 int ncid;
                 // status is read through the enumeration type's own PER decoder, so its range and
                 // extensibility rules live in that type.
-                ncid = braroro.elvovia.its.etsi.ts.PrioritizationResponseStatus.DecodeEnumValue(buffer);
-                status = braroro.elvovia.its.etsi.ts.PrioritizationResponseStatus.ValueOf(ncid);
+                ncid = Braroro.Ccam.Etsi.Ts103.PrioritizationResponseStatus.DecodeEnumValue(buffer);
+                status = Braroro.Ccam.Etsi.Ts103.PrioritizationResponseStatus.ValueOf(ncid);
                 buffer.Context.EventDispatcher.EndElement("status", -1);
             }
             if (regionalPresent)
@@ -1355,8 +1355,8 @@ namespace braroro.elvovia.its.etsi.ts
                         /* EAT close tag of component */
                         reader.Read();
                         int _ncid;
-                        _ncid = braroro.elvovia.its.etsi.ts.PrioritizationResponseStatus.ParseValue(_memberXName1);
-                        status = braroro.elvovia.its.etsi.ts.PrioritizationResponseStatus.ValueOf(_ncid);
+                        _ncid = Braroro.Ccam.Etsi.Ts103.PrioritizationResponseStatus.ParseValue(_memberXName1);
+                        status = Braroro.Ccam.Etsi.Ts103.PrioritizationResponseStatus.ValueOf(_ncid);
                         reader.MoveToContent();
                         if ((reader.NodeType != System.Xml.XmlNodeType.Element) && (reader.NodeType != System.Xml.XmlNodeType.EndElement))
                         {

@@ -79,6 +79,12 @@ namespace braroro.elvovia.its.etsi.ts {
         /// <param name="value">
         /// The new value to set
         /// </param>
+        /// <summary>The stationID alternative as a property (null while another is held).</summary>
+        public StationID stationID {
+            get { return choiceID == _STATIONID ? (StationID)element : null; }
+            set { Set_stationID(value); }
+        }
+
         public void Set_stationID(StationID value) {
             SetElement(_STATIONID, value);
         }

@@ -98,7 +98,10 @@ namespace Braroro.Elvovia.TC.Libs.DataModels.ProfilerManager
             /// <summary>
             /// Exponential filter model
             /// </summary>
-            ExponentialFilter
+            ExponentialFilter,
+
+            // Members used by the data layers and adapters (appended, so earlier values stay the same).
+            None
         }
     }
 }

@@ -20,6 +20,12 @@ namespace Braroro.Elvovia.TC.Libs.DataModels.Users
         AcceptedTimeout = 4,
         RejectedTimeout = 5,
         ExpiresInXMinutes = 6,
-        Expired = 7
+        Expired = 7,
+
+        // Members used by the data layers and adapters (appended, so earlier values stay the same).
+        Deleted,
+        Imported,
+        NeedsDeletion,
+        NotApproved
     }
 }

@@ -1,0 +1,66 @@
+using System;
+using System.Xml;
+using Com.Garlabex.Asn1.Runtime;
+
+namespace Braroro.Ccam.Etsi.Ts103 {
+/// <summary>
+/// Hour of a DDateTime (DSRC).
+/// <code>
+/// DHour ::= INTEGER (0..31)
+/// </code>
+/// </summary>
+public class DHour : Asn1Integer, Asn1XerDecodeMethod {
+  public override string AsnTypeName { get { return "DHour"; } }
+
+  static DHour() {
+    Asn1Type._SetKey2(_DSRCValues._rtkey);
+    Asn1Type._SetLicLocation(_DSRCValues._licLocation);
+  }
+
+  public DHour() : base() {
+  }
+
+  public DHour(long value_) : base(value_) {
+  }
+
+  public override void Decode(Asn1JsonDecodeBuffer buffer) {
+    base.Decode(buffer);
+    if (mValue < 0L || mValue > 31L)
+      throw new Asn1ConsVioException("mValue", mValue);
+  }
+
+  public override void Encode(Asn1JsonOutputStream outstream) {
+    if (mValue < 0L || mValue > 31L)
+      throw new Asn1ConsVioException("mValue", mValue);
+    base.Encode(outstream);
+  }
+
+  public override void Decode(Asn1PerDecodeBuffer buffer) {
+    base.Decode(buffer, 0L, 31L);
+  }
+
+  public override void Encode(Asn1PerEncodeBuffer buffer) {
+    if (mValue < 0L || mValue > 31L)
+      throw new Asn1ConsVioException("mValue", mValue);
+    base.Encode(buffer, 0L, 31L);
+  }
+
+  public void DecodeDocument(XmlReader reader) {
+    reader.Read();
+    if (!reader.IsStartElement()) throw new Asn1Exception("start tag expected");
+    Decode(reader, false);
+  }
+
+  public void Decode(XmlReader reader, bool asGroup) {
+    DecodeXER(reader.ReadElementContentAsString(), null);
+    if (mValue < 0L || mValue > 31L)
+      throw new Asn1ConsVioException("mValue", mValue);
+  }
+
+  public override void Encode(Asn1XerEncoder buffer, string elemName) {
+    if (mValue < 0L || mValue > 31L)
+      throw new Asn1ConsVioException("mValue", mValue);
+    base.Encode(buffer, elemName);
+  }
+}
+}
