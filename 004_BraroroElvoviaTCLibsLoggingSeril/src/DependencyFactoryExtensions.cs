@@ -15,10 +15,11 @@ using Microsoft.Extensions.Configuration;
          {
              dependencyFactory.RegisterTypeAsSingleton<IInnerLogger, LoggerWrapper>();
              IInnerLogger logger = dependencyFactory.Resolve<IInnerLogger>();
+             // Read beside the program, where the JSON config adapter reads its files too.
              // Later JSON files override earlier ones, so application settings win over global
              // ones. A missing appsettings.json makes Build throw.
              IConfigurationRoot configuration = new ConfigurationBuilder()
-                 .SetBasePath(Directory.GetCurrentDirectory())
+                 .SetBasePath(Elvovia.TC.Libs.Abstractions.Application.Path)
                  .AddJsonFile("globalsettings.json", optional: true, reloadOnChange: true)
                  .AddJsonFile("appsettings.json", optional: false, reloadOnChange: true)
                  .Build();

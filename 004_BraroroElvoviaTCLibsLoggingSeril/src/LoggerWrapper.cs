@@ -18,7 +18,7 @@ using Microsoft.Extensions.Configuration;
                  {
                      {LogLevel.Fatal, global::Serilog.Events.LogEventLevel.Fatal},
                      {LogLevel.Error, global::Serilog.Events.LogEventLevel.Error},
-                     {LogLevel.Warning, global::Serilog.Events.LogEventLevel.Warning},
+                     {LogLevel.Warn, global::Serilog.Events.LogEventLevel.Warning},
                      {LogLevel.Info, global::Serilog.Events.LogEventLevel.Information},
                      {LogLevel.Debug, global::Serilog.Events.LogEventLevel.Debug},
                      {LogLevel.Trace, global::Serilog.Events.LogEventLevel.Verbose}

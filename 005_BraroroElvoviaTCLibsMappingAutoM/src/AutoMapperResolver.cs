@@ -22,7 +22,16 @@ namespace Braroro.Elvovia.TC.Libs.Mapping.AutoMapper
 
             // Every config must derive from Profile; the cast throws InvalidCastException for any
             // other IMapperConfig, and the static Mapper is then left reset but uninitialized.
-            Mapper.Initialize(cfg => mappers.ToList().Cast<Profile>().ToList().ForEach(m => cfg.AddProfile(m)));
+            Mapper.Initialize(cfg =>
+            {
+                // AutoMapper 8 takes every extension method System.Linq.Enumerable declares, private
+                // ones included, as source extension methods; on .NET 7 and later some private ones
+                // carry generic constraints, and building a map for a type with generic interfaces
+                // then fails. Only the public ones are kept.
+                var methods = typeof(Profile).GetField("_sourceExtensionMethods", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(cfg) as List<System.Reflection.MethodInfo>;
+                methods?.RemoveAll(m => !m.IsPublic);
+                mappers.ToList().Cast<Profile>().ToList().ForEach(m => cfg.AddProfile(m));
+            });
         }
 
         /// <inheritdoc />

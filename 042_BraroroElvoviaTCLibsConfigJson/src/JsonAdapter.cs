@@ -61,6 +61,18 @@ namespace Braroro.Elvovia.TC.Libs.Config.Json
             }
         }
 
+        /// <summary> Reads one key of a section, as <see cref="GetSection"/> reads the section "section.key". </summary>
+        public object GetKey(string section, string key)
+        {
+            return GetSection(typeof(object), section + "." + key);
+        }
+
+        /// <summary> The settings files are only read here; nothing writes them back. </summary>
+        public void WriteKey(string section, string key, object value)
+        {
+            throw new NotSupportedException("JsonAdapter does not write settings");
+        }
+
         /// <summary>
         /// Merged text is built on first use and cached; later edits to the files, ConfigFiles or
         /// ConfigPath are not seen. Missing files are skipped; for a section present in several
