@@ -31,7 +31,7 @@ namespace Braroro.Elvovia.TC.Libs.DataModels.Protobuf
             // IProtocolSerializer resolves through the IProtocolConverter registration above, so
             // both interfaces hand out the same converter instance; the resolve arguments are
             // ignored.
-            dependencyFactory.RegisterTypeAsSingleton<IProtocolSerializer, ProtocolConverter>(resolve: (_, __, ___, ____) => dependencyFactory.Resolve<IProtocolConverter>());
+            dependencyFactory.RegisterTypeAsSingleton(typeof(IProtocolSerializer), typeof(ProtocolConverter), (_, __, ___, ____) => dependencyFactory.Resolve<IProtocolConverter>(), null);
 
             // Returns the factory so calls can be chained.
             return dependencyFactory;

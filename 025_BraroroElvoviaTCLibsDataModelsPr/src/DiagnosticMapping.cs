@@ -17,12 +17,12 @@ namespace Braroro.Elvovia.TC.Libs.DataModels.Protobuf
             this.CreateMap<DiagnosticStatus, Libs.DataModels.DiagnosticStatus>()
                 .ForMember(dest => dest.StatusTime, opt => opt.MapFrom(src => src.StatusTime.ToDateTime()))
                 .ForMember(dest => dest.LastUpdateTime, opt => opt.MapFrom(src => Clock.Now))
-                .ForMember(dest => dest.Parameters, opts => opts.NullSubstitute(new System.Collections.Generic.List<Libs.DataModels.Parameter>()));
+                .ForMember(dest => dest.Parameters, opts => opts.NullSubstitute(new Google.Protobuf.Collections.RepeatedField<Parameter>()));
             // On arrival, LastUpdateTime is stamped with Clock.Now rather than taken from the
             // message, and missing Parameters or Items become empty lists so consumers never get
             // null.
             this.CreateMap<DiagnosticStatusCollection, Libs.DataModels.DiagnosticStatusCollection>()
-                .ForMember(dest => dest.Items, opts => opts.NullSubstitute(new System.Collections.Generic.List<Libs.DataModels.DiagnosticStatus>()));
+                .ForMember(dest => dest.Items, opts => opts.NullSubstitute(new Google.Protobuf.Collections.RepeatedField<DiagnosticStatus>()));
             
             //message model to incoming model
             this.CreateMap<Libs.DataModels.DiagnosticStatus, DiagnosticStatus>()

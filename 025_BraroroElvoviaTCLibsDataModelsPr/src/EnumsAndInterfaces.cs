@@ -239,7 +239,7 @@ namespace Braroro.Elvovia.TC.Libs.DataModels.Protobuf
         /// Overload for values that are already protobuf messages, which lets them be packed
         /// directly without going through the object path.
         /// </summary>
-        AnyObject ToAny(IMessage value);
+        AnyObject ToAny(Google.Protobuf.IMessage value);
     }
     #endregion
 }

@@ -9,7 +9,7 @@ namespace Braroro.Elvovia.TC.Libs.DataModels.Protobuf
     /// Maps the wire types to the Libs.DataModels types and back; a new nested type needs a map in
     /// both halves.
     /// </summary>
-    public class MeasuringMapping : MapperConfigBase, IDataModelMapping
+    public partial class MeasuringMapping : MapperConfigBase, IDataModelMapping
     {
         protected override void OnRegisterMappings()
         {
@@ -41,6 +41,7 @@ namespace Braroro.Elvovia.TC.Libs.DataModels.Protobuf
                 .ForMember(dest => dest.MeasurementTime, opt => opt.MapFrom(src => src.MeasurementTime.ToTimestamp()))
                 .AfterMap((src, dest) => Map(src.Classifications, dest.Classifications))
                 .AfterMap((src, dest) => Map(src.Samples, dest.Samples))
+                .AfterMap((src, dest) => Map(src.MatchedAssets, dest.MatchedAssets))
                 ;
             CreateMap<Libs.DataModels.MeasurementClassification, MeasurementClassification>()
                 .AfterMap((src, dest) => Map(src.Parameters, dest.Parameters))

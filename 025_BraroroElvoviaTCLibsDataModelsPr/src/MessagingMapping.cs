@@ -8,7 +8,7 @@ namespace Braroro.Elvovia.TC.Libs.DataModels.Protobuf
     /// <summary>
     /// The payload members use the injected converter, so this mapping cannot be built without one.
     /// </summary>
-    public class MessagingMapping : MapperConfigBase, IDataModelMapping
+    public partial class MessagingMapping : MapperConfigBase, IDataModelMapping
     {
         private readonly IProtocolConverter converter;
 

@@ -4,6 +4,9 @@ using System.Diagnostics;
 
 namespace Braroro.Elvovia.TC.Libs.DataModels.Protobuf
 {
+    // IMessage alone would name the DataModels interface of the enclosing namespace.
+    using IMessage = Google.Protobuf.IMessage;
+
     /// <summary>
     /// Message holding one opaque byte payload as field 1. Fields it does not recognise are kept
     /// and written back unchanged.

@@ -4,6 +4,9 @@ using System.Diagnostics;
 
 namespace Braroro.Elvovia.TC.Libs.DataModels.Protobuf
 {
+    // IMessage alone would name the DataModels interface of the enclosing namespace.
+    using IMessage = Google.Protobuf.IMessage;
+
     /// <summary>
     /// Validity period carried as seven text fields. Nothing here parses or checks them as dates or
     /// numbers, so any string round-trips as given.

@@ -4,6 +4,9 @@ using System.Diagnostics;
 
 namespace Braroro.Elvovia.TC.Libs.DataModels.Protobuf
 {
+    // IMessage alone would name the DataModels interface of the enclosing namespace.
+    using IMessage = Google.Protobuf.IMessage;
+
     /// <summary>
     /// Sender record with a numeric id, a name, a description and a nested SenderType message that
     /// may be absent.

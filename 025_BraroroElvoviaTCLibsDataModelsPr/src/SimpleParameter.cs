@@ -5,6 +5,9 @@ using System.Diagnostics;
 
 namespace Braroro.Elvovia.TC.Libs.DataModels.Protobuf
 {
+    // IMessage alone would name the DataModels interface of the enclosing namespace.
+    using IMessage = Google.Protobuf.IMessage;
+
     #region Messages
     /// <summary>
     /// A key/value pair of strings. Both start as the empty string and can never be null, because

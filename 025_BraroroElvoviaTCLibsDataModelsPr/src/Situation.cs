@@ -7,6 +7,9 @@ using System.Diagnostics;
 
 namespace Braroro.Elvovia.TC.Libs.DataModels.Protobuf
 {
+    // IMessage alone would name the DataModels interface of the enclosing namespace.
+    using IMessage = Google.Protobuf.IMessage;
+
     /// <summary>Holder for reflection information generated from Situation.proto</summary>
     public static class SituationReflection
     {

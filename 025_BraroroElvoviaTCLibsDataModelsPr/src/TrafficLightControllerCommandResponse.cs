@@ -129,7 +129,7 @@ namespace Braroro.Elvovia.TC.Libs.DataModels.Protobuf {
 
     /// <summary>Field number for the "Response" field.</summary>
     public const int ResponseFieldNumber = 5;
-    private global::Braroro.Elvovia.TC.Libs.DataModels.Protobuf.WellKnownTrafficLightControllerCommandResultType response_ = global::Braroro.Elvovia.TC.Libs.DataModels.Protobuf.WellKnownTrafficLightControllerCommandResultType.WellKnownTrafficLightControllerCommandResultType_OK;
+    private global::Braroro.Elvovia.TC.Libs.DataModels.Protobuf.WellKnownTrafficLightControllerCommandResultType response_ = global::Braroro.Elvovia.TC.Libs.DataModels.Protobuf.WellKnownTrafficLightControllerCommandResultType.NoInfo;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::Braroro.Elvovia.TC.Libs.DataModels.Protobuf.WellKnownTrafficLightControllerCommandResultType Response {
       get { return response_; }
@@ -166,7 +166,7 @@ namespace Braroro.Elvovia.TC.Libs.DataModels.Protobuf {
       if (AssociatedAsset.Length != 0) hash ^= AssociatedAsset.GetHashCode();
       if (AssociatedSystem.Length != 0) hash ^= AssociatedSystem.GetHashCode();
       if (responseTime_ != null) hash ^= ResponseTime.GetHashCode();
-      if (Response != global::Braroro.Elvovia.TC.Libs.DataModels.Protobuf.WellKnownTrafficLightControllerCommandResultType.WellKnownTrafficLightControllerCommandResultType_OK) hash ^= Response.GetHashCode();
+      if (Response != global::Braroro.Elvovia.TC.Libs.DataModels.Protobuf.WellKnownTrafficLightControllerCommandResultType.NoInfo) hash ^= Response.GetHashCode();
       if (_unknownFields != null) {
         hash ^= _unknownFields.GetHashCode();
       }
@@ -196,7 +196,7 @@ namespace Braroro.Elvovia.TC.Libs.DataModels.Protobuf {
         output.WriteRawTag(34);
         output.WriteMessage(ResponseTime);
       }
-      if (Response != global::Braroro.Elvovia.TC.Libs.DataModels.Protobuf.WellKnownTrafficLightControllerCommandResultType.WellKnownTrafficLightControllerCommandResultType_OK) {
+      if (Response != global::Braroro.Elvovia.TC.Libs.DataModels.Protobuf.WellKnownTrafficLightControllerCommandResultType.NoInfo) {
         output.WriteRawTag(40);
         output.WriteEnum((int) Response);
       }
@@ -220,7 +220,7 @@ namespace Braroro.Elvovia.TC.Libs.DataModels.Protobuf {
       if (responseTime_ != null) {
         size += 1 + pb::CodedOutputStream.ComputeMessageSize(ResponseTime);
       }
-      if (Response != global::Braroro.Elvovia.TC.Libs.DataModels.Protobuf.WellKnownTrafficLightControllerCommandResultType.WellKnownTrafficLightControllerCommandResultType_OK) {
+      if (Response != global::Braroro.Elvovia.TC.Libs.DataModels.Protobuf.WellKnownTrafficLightControllerCommandResultType.NoInfo) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Response);
       }
       if (_unknownFields != null) {
@@ -249,7 +249,7 @@ namespace Braroro.Elvovia.TC.Libs.DataModels.Protobuf {
         }
         ResponseTime.MergeFrom(other.ResponseTime);
       }
-      if (other.Response != global::Braroro.Elvovia.TC.Libs.DataModels.Protobuf.WellKnownTrafficLightControllerCommandResultType.WellKnownTrafficLightControllerCommandResultType_OK) {
+      if (other.Response != global::Braroro.Elvovia.TC.Libs.DataModels.Protobuf.WellKnownTrafficLightControllerCommandResultType.NoInfo) {
         Response = other.Response;
       }
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
