@@ -96,6 +96,8 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
         TrafficController,
         VbidUnit,
         VehicleDetector,
-        VirtualBpi
+        VirtualBpi,
+        Link,
+        Branch
     }
 }

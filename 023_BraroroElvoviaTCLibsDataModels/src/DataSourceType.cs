@@ -37,6 +37,16 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
         OriginalObserved,
         Predicted,
         RawData,
-        UdTagRawData
+        UdTagRawData,
+        Obs,
+        Pre,
+        Asn,
+        Harm,
+        FloatingCarData,
+        Vehicles,
+        FuturePredicted,
+        Measurements,
+        Observations,
+        ShortTermPredicted2
     }
 }

@@ -708,6 +708,8 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
             imHeigth,
             imLength,
             imStep,
-            imWidth
+            imWidth,
+            FlowRate,
+            VehicleDensity
     }
 }
