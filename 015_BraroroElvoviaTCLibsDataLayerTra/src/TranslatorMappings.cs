@@ -12,7 +12,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Translator
         {
             // Columns are copied from the DataRow by matching names.
             this.CreateMap<DataRow, TranslationDto>()
-               .MapFromDataRow(inherit: true);
+               .MapFromDataRow(true);
 
             // Key combines ClassName and ResourceName, so rows sharing both differ only by
             // culture; a null CultureName becomes "en".

@@ -2,7 +2,6 @@ using Braroro.Elvovia.Libs.DependencyInjection;
 using Braroro.Elvovia.TC.Libs.Abstractions.Config;
 using Braroro.Elvovia.TC.Libs.Abstractions.Hosting.Authentication;
 using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
-using Braroro.Elvovia.TC.Libs.Abstractions.SpatialReference;
 using Braroro.Elvovia.TC.Libs.DataLayer.ActionPoints;
 using Braroro.Elvovia.TC.Libs.DataLayer.Alarms;
 using Braroro.Elvovia.TC.Libs.DataLayer.ApiGateway;

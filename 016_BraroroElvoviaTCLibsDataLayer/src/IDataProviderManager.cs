@@ -1,4 +1,3 @@
-using Braroro.Elvovia.Libs.DependencyInjection.Attributes;
 using Braroro.Elvovia.TC.Libs.DataModels;
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer

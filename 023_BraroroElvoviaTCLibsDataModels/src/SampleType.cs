@@ -710,6 +710,11 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
             imStep,
             imWidth,
             FlowRate,
-            VehicleDensity
+            VehicleDensity,
+            // Controller cycle counters written by the Omnia data layer (045).
+            ControllerCyclesCycleLen,
+            ControllerCyclesCycleBaseCount,
+            ControllerCyclesWorkingCount,
+            ControllerCyclesStage
     }
 }

@@ -51,7 +51,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.UserInterface
         /// </summary>
         public bool Insert(ChangeNotification changeNotification)
         {
-            if (changeNotification.Type == ChangeNotificationType.ASSET)
+            if (changeNotification.Type == ChangeNotificationType.Asset)
             {
                 var asset = GetAsset(changeNotification.AssociatedAsset);
                 // Both lookups come before the Set call, so a missing asset or status stops the

@@ -26,7 +26,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.ApiGateway
 
     public IEnumerable<DataModels.Asset> GetAllDetectionUnit()
     {
-      return statusMap.Asset.GetAll(AssetType.DetUnit);
+      return statusMap.Asset.GetAll(AssetType.DetectionUnit);
     }
 
     public IEnumerable<Alarm> GetAlarms(Asset asset)
@@ -38,7 +38,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.ApiGateway
 
     public Asset GetDetectionUnitById(string subsystem, string externalId)
     {
-      var detList = statusMap.Asset.GetAll(AssetType.DetUnit)?.ToList();
+      var detList = statusMap.Asset.GetAll(AssetType.DetectionUnit)?.ToList();
       if (detList == null)
       {
         return null;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Braroro.Elvovia.Libs.DependencyInjection.Attributes;
 using Braroro.Elvovia.TC.Libs.DataModels;
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.ApiGateway

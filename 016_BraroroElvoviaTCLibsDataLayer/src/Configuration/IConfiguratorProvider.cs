@@ -1,4 +1,3 @@
-using Braroro.Elvovia.Libs.DependencyInjection.Attributes;
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Configuration
 {

@@ -1,5 +1,4 @@
 using System.Data;
-using Braroro.Elvovia.Libs.DependencyInjection.Attributes;
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.DiagnosticGateway
 {

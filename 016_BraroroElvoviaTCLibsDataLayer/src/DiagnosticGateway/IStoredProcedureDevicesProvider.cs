@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Braroro.Elvovia.Libs.DependencyInjection.Attributes;
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.DiagnosticGateway
 {

@@ -1,4 +1,3 @@
-using Braroro.Elvovia.Libs.DependencyInjection.Attributes;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,4 +1,3 @@
-using Braroro.Elvovia.Libs.DependencyInjection.Attributes;
 using Braroro.Elvovia.TC.Libs.DataModels.ExcelReports;
 using System.Collections.Generic;
 using System.Data;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using Braroro.Elvovia.TC.Libs.Abstractions.Providers;
 using Braroro.Elvovia.TC.Libs.DataLayer.ExcelReports;
 using Braroro.Elvovia.TC.Libs.DataModels;
 using Braroro.Elvovia.TC.Libs.DataModels.ExcelReports;

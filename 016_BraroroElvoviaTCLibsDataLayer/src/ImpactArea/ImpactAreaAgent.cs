@@ -1,6 +1,4 @@
-using Braroro.Elvovia.TC.Libs.Abstractions.Providers;
-using Braroro.Elvovia.TC.Libs.Abstractions.Extensions.IEnumerableTExtensions;
-using Braroro.Elvovia.TC.Libs.Abstractions.ErrorHandling;
+using static Braroro.Elvovia.TC.Libs.Abstractions.Extensions.IEnumerableTExtensions;
 using System.Collections.Generic;
 using System.Linq;
 using Braroro.Elvovia.TC.Libs.DataLayer.ImpactArea;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Braroro.Elvovia.TC.Libs.Abstractions.Providers;
 using Braroro.Elvovia.TC.Libs.DataLayer.Kpi;
 using Braroro.Elvovia.TC.Libs.DataModels;
 using Braroro.Elvovia.TC.Libs.DataModels.Kpi;

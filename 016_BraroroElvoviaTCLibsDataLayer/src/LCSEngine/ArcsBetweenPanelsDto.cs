@@ -1,5 +1,3 @@
-using Braroro.Elvovia.TC.Libs.StatusMap.Enums;
-using Braroro.Elvovia.TC.Libs.DataModels.Abstractions;
 using Braroro.Elvovia.TC.Libs.DataModels.Adapters;
 using System.ComponentModel.DataAnnotations.Schema;
 using System;

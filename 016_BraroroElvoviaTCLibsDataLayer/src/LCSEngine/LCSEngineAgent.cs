@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Braroro.Elvovia.TC.Libs.Abstractions.ErrorHandling;
-using Braroro.Elvovia.TC.Libs.Abstractions.Providers;
 using Braroro.Elvovia.TC.Libs.DataLayer.LCSEngine;
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.LCSEngine

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Braroro.Elvovia.TC.Libs.DataModels;
 using Braroro.Elvovia.TC.Libs.DataModels.Notifications;
+using Notification = Braroro.Elvovia.TC.Libs.DataModels.Notifications.Notification;
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Notifications
 {

@@ -5,6 +5,7 @@ using Braroro.Elvovia.TC.Libs.Abstractions.Extensions;
 using Braroro.Elvovia.TC.Libs.Abstractions.Logging;
 using Braroro.Elvovia.TC.Libs.DataModels;
 using Braroro.Elvovia.TC.Libs.DataModels.Notifications;
+using Notification = Braroro.Elvovia.TC.Libs.DataModels.Notifications.Notification;
 
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Notifications

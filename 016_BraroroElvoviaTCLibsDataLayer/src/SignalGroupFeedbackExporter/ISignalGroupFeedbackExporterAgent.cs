@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.SignalGroupFeedbackExporter
 {
@@ -13,5 +14,10 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.SignalGroupFeedbackExporter
         ControllerGuidDto SelectControllerGuid(long controllerId);
 
         IEnumerable<SignalGoupColorNameDto> SelectSignalGroupColors();
+
+        /// <summary>
+        /// The signal group progress ids of each controller, keyed by controller GUID.
+        /// </summary>
+        ILookup<string, int> SelectControllerSignalGroups();
     }
 }

@@ -13,5 +13,10 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.SignalGroupFeedbackExporter
         ControllerGuidDto SelectControllerGuid(long controllerId);
 
         IEnumerable<SignalGoupColorNameDto> SelectSignalGroupColors();
+
+        /// <summary>
+        /// One row per controller signal group (controller GUID, progress id).
+        /// </summary>
+        IEnumerable<ControllerSignalGroup> SelectControllerSignalGroups();
     }
 }

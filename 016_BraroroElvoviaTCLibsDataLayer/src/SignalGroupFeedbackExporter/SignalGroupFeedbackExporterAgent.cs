@@ -46,5 +46,15 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.SignalGroupFeedbackExporter
             => providerManager
                 .GetProviders<ISignalGroupFeedbackExporterProvider>()
                 .SelectManySafe(c => c.SelectSignalGroupColors());
+
+        /// <summary>
+        /// Selects the signal groups of every controller from all providers, grouped by controller GUID.
+        /// </summary>
+        /// <returns>The progress ids of each controller's signal groups.</returns>
+        public ILookup<string, int> SelectControllerSignalGroups()
+            => providerManager
+                .GetProviders<ISignalGroupFeedbackExporterProvider>()
+                .SelectManySafe(c => c.SelectControllerSignalGroups())
+                .ToLookup(c => c.ControllerGuid, c => c.ProgressId);
     }
 }

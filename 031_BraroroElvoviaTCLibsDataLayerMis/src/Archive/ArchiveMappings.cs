@@ -8,7 +8,7 @@ using Braroro.Elvovia.TC.Libs.Abstractions.Extensions;
 using Braroro.Elvovia.TC.Libs.DataModels;
 using Braroro.Elvovia.TC.Libs.DataModels.Geography;
 using Braroro.Elvovia.TC.Libs.Mapping.AutoMapper;
-using Braroro.Elvovia.TC.Libs.Mapping.AutoMapper.Exceptions;
+
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Archive
 {

@@ -1,4 +1,4 @@
-using Braroro.Elvovia.TC.Libs.Abstractions.SpatialReference;
+using Braroro.Elvovia.TC.Libs.DataModels.Geography;
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Archive
 {

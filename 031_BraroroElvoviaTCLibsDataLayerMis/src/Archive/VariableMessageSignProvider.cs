@@ -50,7 +50,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Archive
         /// </summary>
         public Asset Insert(Asset value)
         {
-            var dto = value.Clone().Do(a => 
+            var dto = value.Clone(a => 
             {
                 a.Code = value.Id.ToString();
             });

@@ -1,7 +1,7 @@
 using AutoMapper;
 using Braroro.Elvovia.Libs.Serialization;
 using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
-using Braroro.Elvovia.TC.Libs.DataLayer.Exceptions;
+
 using Braroro.Elvovia.TC.Libs.DataModels.AssetAssociation;
 using Braroro.Elvovia.TC.Libs.Mapping.AutoMapper;
 using System;

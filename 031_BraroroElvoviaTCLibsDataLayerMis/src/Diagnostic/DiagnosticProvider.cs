@@ -4,7 +4,7 @@ using Braroro.Elvovia.TC.Libs.Abstractions.Extensions;
 using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
 using Braroro.Elvovia.TC.Libs.DataAccess;
 using Braroro.Elvovia.TC.Libs.DataLayer.Diagnostic;
-using Braroro.Elvovia.TC.Libs.DataLayer.Exceptions;
+
 using Braroro.Elvovia.TC.Libs.DataModels;
 using System;
 using System.Collections.Concurrent;

@@ -39,7 +39,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.DynamicContent
         }
 
         public IEnumerable<SDynamicContent> SelectSourceVms() {
-            List<SDynamicContentDto> query = queryCommand.Execute();
+            IEnumerable<SDynamicContentDto> query = queryCommand.Execute();
             return mapper.Map<List<SDynamicContent>>(query);
         }
 

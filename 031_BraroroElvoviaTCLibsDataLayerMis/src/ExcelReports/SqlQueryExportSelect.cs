@@ -64,7 +64,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.ExcelReports {
                         paramLength = param.ParameterValue.Length > 8000 ? param.ParameterValue.Length : 8000;
                         break;
                     }
-                case ParameterTypes.Integer:
+                case ParameterTypes.Int:
                     {
                         try
                         {
@@ -73,7 +73,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.ExcelReports {
                         } catch { }
                         break;
                     }
-                case ParameterTypes.Boolean:
+                case ParameterTypes.Bool:
                     {
                         try
                         {

@@ -2,6 +2,7 @@ using Braroro.Elvovia.Libs.DependencyInjection;
 using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
 using Braroro.Elvovia.TC.Libs.DataAccess;
 using Braroro.Elvovia.TC.Libs.DataLayer.LCSEngine;
+using Braroro.Elvovia.TC.Libs.DataLayer.Mistic.LCSEngine.LaneManagement;
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.LCSEngine
 {
@@ -41,6 +42,21 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.LCSEngine
             dependencyFactory.RegisterType<IModulesByPanelForNonExitLanesSelect, ModulesByPanelForNonExitLanesSelect>();
             dependencyFactory.RegisterType<IQuery<TunnelScenarios>, TunnelScenariosSelect>();
             dependencyFactory.RegisterType<IQuery<TunnelCombos>, TunnelCombosSelect>();
+            dependencyFactory.RegisterType<IGetSystemParameter, LCSGetSystemParameter>();
+
+            // Lane management
+            dependencyFactory.RegisterType<ILaneManagementProvider, LaneManagementProvider>("Mistic");
+            dependencyFactory.RegisterType<ILaneManagementConfigurationSelect, LaneManagementConfigurationSelect>();
+            dependencyFactory.RegisterType<ILaneManagementCombinationsSelect, LaneManagementCombinationSelect>();
+            dependencyFactory.RegisterType<ILaneManagementSequenceSelect, LaneManagementSequenceSelect>();
+            dependencyFactory.RegisterType<ILaneManagementCurrentLCSDataSelect, LaneManagementCurrentLCSDataSelect>();
+            dependencyFactory.RegisterType<ILaneManagementGetPanelsByCorridorSelect, LaneManagementGetPanelsByCorridorSelect>();
+            dependencyFactory.RegisterType<ILaneManagementModulesTagSelect, LaneManagementModulesTagSelect>();
+            dependencyFactory.RegisterType<ILaneManagementScenarioPanelSelect, LaneManagementScenarioPanelSelect>();
+            dependencyFactory.RegisterType<ILaneManagementDeleteScenario, LaneManagementDeleteScenario>();
+            dependencyFactory.RegisterType<ILaneManagementConvDivSelect, LaneManagementConvDivSelect>();
+            dependencyFactory.RegisterType<ILaneManagementEvtArcsSelect, LaneManagementEvtArcsSelect>();
+            dependencyFactory.RegisterType<ILaneManagementArcsBetweenPanelsSelect, LaneManagementArcsBetweenPanelsSelect>();
 
             // Returns the same factory so registrations can be chained.
             return dependencyFactory;

@@ -12,13 +12,13 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Measuring
         /// Generate table name based on time
         /// </summary>
         /// <param name="time">The time the table name is generated for.</param>
-        /// <param name="invarinatTime">Use time provided without any convertions</param>
+        /// <param name="isUTC">Use time provided without any convertions</param>
         /// <returns>The day part of the table name, formatted as yyyyMMdd.</returns>
-        public static string GetCorrespondingDayNameForMisticHystoricalTables(this DateTime time, bool invarinatTime = false)
+        public static string GetCorrespondingDayNameForMisticHystoricalTables(this DateTime time, bool isUTC = false)
         {
-            // Unless invarinatTime is true, the time is converted to local time first. So a UTC
+            // Unless isUTC is true, the time is converted to local time first. So a UTC
             // instant near midnight can give the next or previous day's name.
-            DateTime localTime = invarinatTime == true ? time : time.ToLocalTime();
+            DateTime localTime = isUTC == true ? time : time.ToLocalTime();
 
             // The buffer holds exactly yyyyMMdd, 4 year digits plus 2 for month and 2 for day. For
             // example, 5 March 2024 local gives "20240305".

@@ -49,10 +49,10 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Measuring
             dependencyFactory.RegisterType<IMeasurementSelect, MeasurementPredictedSelect>("MeasurementPredictedDto");
             // These plain-named selects do not start with "AssetType|DataSourceType", so
             // GetMeasuresSelects never returns them; they are only reached by name.
-            dependencyFactory.RegisterType<IMeasurementSelect, MeasurementObservedSelect>("MeasurementObservedDto");
+            dependencyFactory.RegisterType<IMeasurementSelect, MeasurementArcObsSelect5>("MeasurementObservedDto");
             dependencyFactory.RegisterType<IMeasurementSelect, MeasurementMidTermPredictedSelect>("MeasurementMidTermPredictedDto");
-            dependencyFactory.RegisterType<IMeasurementSelect, MeasurementHarmonizedSelect>("MeasurementHarmonizedDto");
-            dependencyFactory.RegisterType<IMeasurementSelect, MeasurementAssignedSelect>("MeasurementAssignedDto");
+            dependencyFactory.RegisterType<IMeasurementSelect, MeasurementArcHarmSelect5>("MeasurementHarmonizedDto");
+            dependencyFactory.RegisterType<IMeasurementSelect, MeasurementArcAsnSelect15>("MeasurementAssignedDto");
             // Names of the form "AssetType|DataSourceType|..." are matched by prefix in
             // GetMeasuresSelects. Every select registered under one prefix is resolved and run
             // together.

@@ -10,7 +10,7 @@ using Braroro.Elvovia.TC.Libs.Abstractions.Logging;
 using Braroro.Elvovia.TC.Libs.Abstractions.Util;
 using Braroro.Elvovia.TC.Libs.DataAccess;
 using Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Config;
-using Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Extensions;
+
 using Braroro.Elvovia.TC.Libs.DataLayer.Measuring;
 using Braroro.Elvovia.TC.Libs.DataModels;
 using Braroro.Elvovia.TC.Libs.StatusMap;

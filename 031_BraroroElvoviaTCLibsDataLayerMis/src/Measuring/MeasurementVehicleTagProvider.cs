@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Braroro.Elvovia.Libs.DependencyInjection;
 using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
-using Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Extensions;
+
 using Braroro.Elvovia.TC.Libs.DataLayer.Measuring;
 using Braroro.Elvovia.TC.Libs.DataModels;
 

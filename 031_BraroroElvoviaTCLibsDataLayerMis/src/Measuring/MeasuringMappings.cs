@@ -9,7 +9,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Measuring
     /// This class holds the AutoMapper registrations for all measurement record types used by this
     /// data layer.
     /// </summary>
-    public class MeasuringMappings : MapperConfigBase
+    public partial class MeasuringMappings : MapperConfigBase
     {
         /// <summary>
         /// Maps are grouped by record type: row conversions first, then conversions to and from the
@@ -223,7 +223,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Measuring
                 .ForMember(m => m.AssociatedAsset, e => e.Ignore())
                 .AfterMap((dto, model) =>
                 {
-                    model.MeasurementTime = dto.Date;
+                    model.MeasurementTime = dto.StartDate;
                 });
 
             // This row map is built with a plain CreateMap and not the row helper. PathID,

@@ -3,7 +3,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.OPCUAElectronicSignsServer
     using System.Data;
     using System.Xml.Serialization;
     using AutoMapper;
-    using Braroro.Elvovia.Libs.Serialization.Xml;
+    using Braroro.Elvovia.Libs.Serialization;
     using Braroro.Elvovia.TC.Libs.DataModels.ProfilerManager;
     using Braroro.Elvovia.TC.Libs.Mapping.AutoMapper;
     using Braroro.Elvovia.TC.Libs.DataModels.OPCUAElectronicSignsServer;

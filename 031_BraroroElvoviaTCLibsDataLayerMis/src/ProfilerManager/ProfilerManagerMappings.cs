@@ -16,11 +16,11 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.ProfilerManager
             CreateMap<DataRow, ArcProfileMisticDto>().MapFromDataRow<DataRow, ArcProfileMisticDto>();
             // Arc and path rows each convert into a sequence of profiles, one row possibly holding
             // several sample types.
-            CreateMap<ArcProfileMisticDto, IEnumerable<MeasurementProfileDataModel>>().ConvertUsing(typeof(MeasurementProfileDataModelConverterFromArc));
+            CreateMap<ArcProfileMisticDto, IEnumerable<MeasurementProfileDataModel>>().ConvertUsing<MeasurementProfileDataModelConverterFromArc>();
             CreateMap<DataRow, PathProfileMisticDto>().MapFromDataRow<DataRow, PathProfileMisticDto>();
-            CreateMap<PathProfileMisticDto, IEnumerable<MeasurementProfileDataModel>>().ConvertUsing(typeof(MeasurementProfileDataModelConverterFromPath));
+            CreateMap<PathProfileMisticDto, IEnumerable<MeasurementProfileDataModel>>().ConvertUsing<MeasurementProfileDataModelConverterFromPath>();
 
-            CreateMap<MeasurementProfileDataModel, MassiveUpsertProfileMisticDto>().ConvertUsing(typeof(MassiveUpsertProfileMisticDtoConverter));
+            CreateMap<MeasurementProfileDataModel, MassiveUpsertProfileMisticDto>().ConvertUsing<MassiveUpsertProfileMisticDtoConverter>();
             CreateMap<MassiveUpsertProfileMisticDto, DataRow>().MapToDataRow<MassiveUpsertProfileMisticDto, DataRow>();
             // Identity map that the provider uses to copy a DTO before merging other sample types
             // into it.

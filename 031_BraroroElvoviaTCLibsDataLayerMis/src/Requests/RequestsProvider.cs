@@ -2,7 +2,7 @@ using Braroro.Elvovia.Libs.DependencyInjection;
 using Braroro.Elvovia.TC.Libs.DataAccess;
 using Braroro.Elvovia.TC.Libs.DataAccess.SqlServerClient;
 using Braroro.Elvovia.TC.Libs.DataLayer.Requests;
-using Braroro.Elvovia.TC.Libs.DataModels.Arcs;
+
 using Braroro.Elvovia.TC.Libs.DataModels.Requests;
 using System;
 using System.Collections.Generic;

@@ -25,7 +25,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Topology
         /// The arc rows are read once and mapped twice, into arcs and into geometry. Both lists
         /// come from the same result set.
         /// </summary>
-        public (List<Arc> Arcs, List<ArcGeometry> Geometry) SelectArcs()
+        public (List<Arc> arcs, List<ArcGeometry> arcGeometries) SelectArcs()
         {
             var dtoS = arcSelect.Execute();
             return (this.mapper.Map<List<Arc>>(dtoS), this.mapper.Map<List<ArcGeometry>>(dtoS));

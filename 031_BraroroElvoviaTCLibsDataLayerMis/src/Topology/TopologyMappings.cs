@@ -80,7 +80,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Topology
             .ForMember(m => m.ExternalId, o => o.MapFrom(s => s.Id_Node_Vendor))
             ;
             ////Route
-            CreateMap<DataRow, PathWithArcsDto>().MapFromDataRow(nullConversion: true);
+            CreateMap<DataRow, PathWithArcsDto>().MapFromDataRow(true);
             CreateMap<PathWithArcsDto, PathWithArcs>()
             .ForMember(m => m.PathGuid, o => o.MapFrom(s => s.PathGuid))
             .ForMember(m => m.IdArc, o => o.MapFrom(s => s.Id_Arc))

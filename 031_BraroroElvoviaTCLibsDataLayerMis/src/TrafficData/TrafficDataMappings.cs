@@ -20,7 +20,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.TrafficData
 
 			// NetworkStateDto is mapped from rows with notSetPolicy set to true, unlike the other
 			// DTOs.
-			this.CreateMap<System.Data.DataRow, NetworkStateDto>().MapFromDataRow(notSetPolicy: true);
+			this.CreateMap<System.Data.DataRow, NetworkStateDto>().MapFromDataRow(true);
 			this.CreateMap<NetworkStateDto, DataModels.TrafficData.NetworkState>()
 				.ForMember(dest => dest.LevelOfService,
 					src => src.MapFrom(src => string.Join("|", new[] { src.EvDobDatex, src.EvPhrDatex })));

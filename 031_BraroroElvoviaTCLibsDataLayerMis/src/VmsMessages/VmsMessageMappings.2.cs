@@ -9,14 +9,14 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.VmsMessages
     /// <summary>
     /// Maps between the domain models, the DTOs and DataRow in both directions.
     /// </summary>
-    public class VmsMessageMappings : MapperConfigBase
+    public partial class VmsMessageMappings : MapperConfigBase
     {
         /// <summary>
         /// Declared but never read in this class.
         /// </summary>
         private static readonly Dictionary<Type, IEnumerable<PropertyInfo>> TypeDtoProperties = new Dictionary<Type, IEnumerable<PropertyInfo>>();
 
-        protected override void OnRegisterMappings()
+        private void OnRegisterModelMappings()
         {
             // The same pair is registered again just below with conversion rules; AutoMapper uses
             // the later configuration.
@@ -28,11 +28,11 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.VmsMessages
             CreateMap<VmsMessageDetail, VmsMessageDetailDto>();
             CreateMap<VmsMessageFont, VmsMessageFontDto>();
             CreateMap<VmsMessageFontCharDecoder, VmsMessageFontCharDecoderDto>();
-            CreateMap<System.Data.DataRow, VmsMessageDto>().MapFromDataRow(idNed: true);
-            CreateMap<System.Data.DataRow, VmsMessageDetailDto>().MapFromDataRow(idNed: true);
-            CreateMap<System.Data.DataRow, VmsMessageFontDto>().MapFromDataRow(idNed: true);
-            CreateMap<System.Data.DataRow, VmsMessageFontCharDecoderDto>().MapFromDataRow(idNed: true);
-            CreateMap<System.Data.DataRow, MessageExpirationInfo>().MapFromDataRow(idNed: true);
+            CreateMap<System.Data.DataRow, VmsMessageDto>().MapFromDataRow(true);
+            CreateMap<System.Data.DataRow, VmsMessageDetailDto>().MapFromDataRow(true);
+            CreateMap<System.Data.DataRow, VmsMessageFontDto>().MapFromDataRow(true);
+            CreateMap<System.Data.DataRow, VmsMessageFontCharDecoderDto>().MapFromDataRow(true);
+            CreateMap<System.Data.DataRow, MessageExpirationInfo>().MapFromDataRow(true);
             CreateMap<VmsMessageDto, System.Data.DataRow>().MapToDataRow();
             CreateMap<VmsMessageDetailDto, System.Data.DataRow>().MapToDataRow();
             CreateMap<VmsMessageFontDto, System.Data.DataRow>().MapToDataRow();

@@ -17,8 +17,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Rest.Alarms
         /// </summary>
         protected override IRestRequest GetRequest(string assetType, string assetUid, string content)
         {
-            return client.CreateRequest(assetType + "/" + assetUid + "/alarms", RestMethod.POST)
-                .AddHeaderAccept(RestContentType.ApplicationJson)
+            return client.CreateRequest(assetType + "/" + assetUid + "/alarms", RestMethod.POST, RestContentType.ApplicationJson)
                 .AddParameter("token", "123")
                 .AddContent(content, RestContentType.TextPlain);
         }

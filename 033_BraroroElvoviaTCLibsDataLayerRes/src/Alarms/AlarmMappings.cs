@@ -3,6 +3,7 @@ using Braroro.Elvovia.TC.Libs.Abstractions.Extensions;
 using Braroro.Elvovia.TC.Libs.DataModels;
 using Braroro.Elvovia.TC.Libs.Mapping.AutoMapper;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Rest.Alarms
 {
@@ -31,7 +32,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Rest.Alarms
                 .AfterMap((src, dest) => SetProgressId(dest.AlarmParameters));
 
             CreateMap<AlarmCollection, AlarmCollectionDto>()
-                .ForMember(m => m.Alarms, opt => opt.MapFrom(src => src.Elements));
+                .ForMember(m => m.Alarms, opt => opt.MapFrom(src => src.Items.SelectMany(a => a.Alarms)));
         }
 
         /// <summary>

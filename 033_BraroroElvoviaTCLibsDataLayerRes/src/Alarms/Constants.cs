@@ -24,8 +24,8 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Rest.Alarms
             {DataModels.AssetType.EnvironmentSensor, "environmentsensors" },
             {DataModels.AssetType.LprUnit, "lprunits" },
             {DataModels.AssetType.ParkingHouse, "parkinghouses" },
-            {DataModels.AssetType.Signalgroup, "trafficlightcontrollers" },
-            {DataModels.AssetType.VMS, "variablemessagesigns" },
+            {DataModels.AssetType.SignalGroup, "trafficlightcontrollers" },
+            {DataModels.AssetType.VariableMessageSign, "variablemessagesigns" },
             {DataModels.AssetType.VbidUnit, "vbidunits" }
         };
 

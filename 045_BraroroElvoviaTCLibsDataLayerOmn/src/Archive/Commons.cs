@@ -2,7 +2,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive
 {
     using Braroro.Elvovia.TC.Libs.Abstractions.Logging;
     using Braroro.Elvovia.TC.Libs.DataAccess;
-    using System.Data;
+    using global::System.Data;
 
     /// <summary>
     /// Class that holds common query methods

@@ -49,13 +49,13 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive
             // variant is registered separately further down.
             dependencyFactory.RegisterType<IClassifiedClassesSelect<ClassifiedClassesBaseDto>, ClassifiedClassesSelect>();
             
-            dependencyFactory.RegisterAssetProvider<CameraProvider>(AssetType.Camera);
+            dependencyFactory.RegisterAssetProvider<CameraProvider>(AssetType.Camera, 0);
             dependencyFactory.RegisterType<IDeviceSelect<CameraDto>, CameraSelect>();
             dependencyFactory.RegisterType<IInsertCommand<CameraDto>, CameraInsert>();
             dependencyFactory.RegisterType<IUpdateCommand<CameraDto>, CameraUpdate>();
             dependencyFactory.RegisterType<IDeleteCommand<CameraDto>, DeviceDelete<CameraDto>>();
 
-            dependencyFactory.RegisterAssetProvider<ControllerProvider>(AssetType.Controller);
+            dependencyFactory.RegisterAssetProvider<ControllerProvider>(AssetType.Controller, 0);
             dependencyFactory.RegisterType<IDeviceSelect<ControllerDto>, ControllerSelect>();
             // One class, ControllerInsertOrUpdate, serves both the insert and the update contract,
             // so a change to it affects both paths and the two registrations must stay in step.
@@ -67,7 +67,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive
             // here.
             dependencyFactory.RegisterType<IDisableCommand<ControllerDto>, DeviceDisable<ControllerDto>>();
 
-            dependencyFactory.RegisterAssetProvider<DetectionUnitProvider>(AssetType.DetectionUnit);
+            dependencyFactory.RegisterAssetProvider<DetectionUnitProvider>(AssetType.DetectionUnit, 0);
             dependencyFactory.RegisterType<IDeviceSelect<DetectionUnitDto>, DetectionUnitSelect>();
             // As with controllers, insert and update share DetectionUnitInsertOrUpdate.
             dependencyFactory.RegisterType<IInsertCommand<DetectionUnitDto>, DetectionUnitInsertOrUpdate>();
@@ -75,7 +75,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive
             dependencyFactory.RegisterType<IDeleteCommand<DetectionUnitDto>, DeviceDelete<DetectionUnitDto>>();
             dependencyFactory.RegisterType<IDisableCommand<DetectionUnitDto>, DeviceDisable<DetectionUnitDto>>();
 
-            dependencyFactory.RegisterAssetProvider<DetectorProvider>(AssetType.Detector);
+            dependencyFactory.RegisterAssetProvider<DetectorProvider>(AssetType.Detector, 0);
             dependencyFactory.RegisterType<IDeviceSelect<DetectorDto>, DetectorSelect>();
             dependencyFactory.RegisterType<IInsertCommand<DetectorDto>, DetectorInsert>();
             dependencyFactory.RegisterType<IUpdateCommand<DetectorDto>, DetectorUpdate>();
@@ -88,26 +88,26 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive
             // This one is exposed as a plain IQuery rather than through IClassifiedClassesSelect.
             dependencyFactory.RegisterType<IQuery<ClassifiedClassesDetailsDetectorsDto>, ClassifiedClassesDetailsDetectorsSelect>();
 
-            dependencyFactory.RegisterAssetProvider<EnvironmentSensorProvider>(AssetType.EnvironmentSensor);
+            dependencyFactory.RegisterAssetProvider<EnvironmentSensorProvider>(AssetType.EnvironmentSensor, 0);
             dependencyFactory.RegisterType<IDeviceSelect<EnvironmentSensorDto>, EnvironmentSensorSelect>();
             dependencyFactory.RegisterType<IInsertCommand<EnvironmentSensorDto>, EnvironmentSensorInsert>();
             dependencyFactory.RegisterType<IUpdateCommand<EnvironmentSensorDto>, EnvironmentSensorUpdate>();
             dependencyFactory.RegisterType<IDeleteCommand<EnvironmentSensorDto>, DeviceDelete<EnvironmentSensorDto>>();
 
-            dependencyFactory.RegisterAssetProvider<IntersectionProvider>(AssetType.Intersection);
+            dependencyFactory.RegisterAssetProvider<IntersectionProvider>(AssetType.Intersection, 0);
             dependencyFactory.RegisterType<IDeviceSelect<IntersectionDto>, IntersectionSelect>();
             dependencyFactory.RegisterType<IInsertCommand<IntersectionDto>, IntersectionInsert>();
             dependencyFactory.RegisterType<IUpdateCommand<IntersectionDto>, IntersectionUpdate>();
             dependencyFactory.RegisterType<IDeleteCommand<IntersectionDto>, DeviceDelete<IntersectionDto>>();
 
-            dependencyFactory.RegisterAssetProvider<VariableMessageSignProvider>(AssetType.VariableMessageSign);
+            dependencyFactory.RegisterAssetProvider<VariableMessageSignProvider>(AssetType.VariableMessageSign, 0);
             dependencyFactory.RegisterType<IDeviceSelect<VariableMessageSignDto>, VariableMessageSignSelect>();
             dependencyFactory.RegisterType<IInsertCommand<VariableMessageSignDto>, VariableMessageSignInsert>();
             dependencyFactory.RegisterType<IUpdateCommand<VariableMessageSignDto>, VariableMessageSignUpdate>();
             dependencyFactory.RegisterType<IDeleteCommand<VariableMessageSignDto>, DeviceDelete<VariableMessageSignDto>>();
             dependencyFactory.RegisterType<IDisableCommand<VariableMessageSignDto>, DeviceDisable<VariableMessageSignDto>>();
 
-            dependencyFactory.RegisterAssetProvider<SystemProvider>(AssetType.System);
+            dependencyFactory.RegisterAssetProvider<SystemProvider>(AssetType.System, 0);
             dependencyFactory.RegisterType<IDeviceSelect<SystemDto>, SystemSelect>();
             dependencyFactory.RegisterType<IInsertCommand<SystemDto>, SystemInsert>();
             dependencyFactory.RegisterType<IUpdateCommand<SystemDto>, SystemUpdate>();
@@ -115,43 +115,43 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive
             // own SystemDelete.
             dependencyFactory.RegisterType<IDeleteCommand<SystemDto>, SystemDelete>();
 
-            dependencyFactory.RegisterAssetProvider<ParkingHouseProvider>(AssetType.ParkingHouse);
+            dependencyFactory.RegisterAssetProvider<ParkingHouseProvider>(AssetType.ParkingHouse, 0);
             dependencyFactory.RegisterType<IDeviceSelect<ParkingHouseDto>, ParkingHouseSelect>();
             dependencyFactory.RegisterType<IInsertCommand<ParkingHouseDto>, ParkingHouseInsert>();
             dependencyFactory.RegisterType<IUpdateCommand<ParkingHouseDto>, ParkingHouseUpdate>();
             dependencyFactory.RegisterType<IDeleteCommand<ParkingHouseDto>, DeviceDelete<ParkingHouseDto>>();
 
-            dependencyFactory.RegisterAssetProvider<ParkingSignProvider>(AssetType.ParkingSign);
+            dependencyFactory.RegisterAssetProvider<ParkingSignProvider>(AssetType.ParkingSign, 0);
             dependencyFactory.RegisterType<IDeviceSelect<ParkingSignDto>, ParkingSignSelect>();
             dependencyFactory.RegisterType<IInsertCommand<ParkingSignDto>, ParkingSignInsert>();
             dependencyFactory.RegisterType<IUpdateCommand<ParkingSignDto>, ParkingSignUpdate>();
             dependencyFactory.RegisterType<IDeleteCommand<ParkingSignDto>, DeviceDelete<ParkingSignDto>>();
 
-            dependencyFactory.RegisterAssetProvider<LprUnitProvider>(AssetType.LprUnit);
+            dependencyFactory.RegisterAssetProvider<LprUnitProvider>(AssetType.LprUnit, 0);
             dependencyFactory.RegisterType<IDeviceSelect<LprUnitDto>, LprUnitSelect>();
             dependencyFactory.RegisterType<IInsertCommand<LprUnitDto>, LprUnitInsert>();
             dependencyFactory.RegisterType<IUpdateCommand<LprUnitDto>, LprUnitUpdate>();
             dependencyFactory.RegisterType<IDeleteCommand<LprUnitDto>, DeviceDelete<LprUnitDto>>();
 
-            dependencyFactory.RegisterAssetProvider<SignalGroupProvider>(AssetType.SignalGroup);
+            dependencyFactory.RegisterAssetProvider<SignalGroupProvider>(AssetType.SignalGroup, 0);
             dependencyFactory.RegisterType<IDeviceSelect<SignalGroupDto>, SignalGroupSelect>();
             dependencyFactory.RegisterType<IInsertCommand<SignalGroupDto>, SignalGroupInsert>();
             dependencyFactory.RegisterType<IUpdateCommand<SignalGroupDto>, SignalGroupUpdate>();
             dependencyFactory.RegisterType<IDeleteCommand<SignalGroupDto>, DeviceDelete<SignalGroupDto>>();
 
-            dependencyFactory.RegisterAssetProvider<VideoBasedIncidentDetectorProvider>(AssetType.VideoBasedIncidentDetector);
+            dependencyFactory.RegisterAssetProvider<VideoBasedIncidentDetectorProvider>(AssetType.VideoBasedIncidentDetector, 0);
             dependencyFactory.RegisterType<IDeviceSelect<VideoBasedIncidentDetectorDto>, VideoBasedIncidentDetectorSelect>();
             dependencyFactory.RegisterType<IInsertCommand<VideoBasedIncidentDetectorDto>, VideoBasedIncidentDetectorInsert>();
             dependencyFactory.RegisterType<IUpdateCommand<VideoBasedIncidentDetectorDto>, VideoBasedIncidentDetectorUpdate>();
             dependencyFactory.RegisterType<IDeleteCommand<VideoBasedIncidentDetectorDto>, DeviceDelete<VideoBasedIncidentDetectorDto>>();
 
-            dependencyFactory.RegisterAssetProvider<StageProvider>(AssetType.Stage);
+            dependencyFactory.RegisterAssetProvider<StageProvider>(AssetType.Stage, 0);
             dependencyFactory.RegisterType<IDeviceSelect<StageDto>, StageSelect>();
             dependencyFactory.RegisterType<IInsertCommand<StageDto>, StageInsert>();
             dependencyFactory.RegisterType<IUpdateCommand<StageDto>, StageUpdate>();
             dependencyFactory.RegisterType<IDeleteCommand<StageDto>, DeviceDelete<StageDto>>();
 
-            dependencyFactory.RegisterAssetProvider<MeasurementStationProvider>(AssetType.MeasurementStation);
+            dependencyFactory.RegisterAssetProvider<MeasurementStationProvider>(AssetType.MeasurementStation, 0);
             dependencyFactory.RegisterType<IDeviceSelect<MeasurementStationDto>, MeasurementStationSelect>();
             // Insert and update share MeasurementStationInsertOrUpdate, so both contracts change
             // together.
@@ -159,7 +159,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive
             dependencyFactory.RegisterType<IUpdateCommand<MeasurementStationDto>, MeasurementStationInsertOrUpdate>();
             dependencyFactory.RegisterType<IDeleteCommand<MeasurementStationDto>, DeviceDelete<MeasurementStationDto>>();
 
-            dependencyFactory.RegisterAssetProvider<VehicleProvider>(AssetType.Vehicle);
+            dependencyFactory.RegisterAssetProvider<VehicleProvider>(AssetType.Vehicle, 0);
             dependencyFactory.RegisterType<IDeviceSelect<VehicleDto>, VehicleSelect>();
             dependencyFactory.RegisterType<IInsertCommand<VehicleDto>, VehicleInsert>();
             dependencyFactory.RegisterType<IUpdateCommand<VehicleDto>, VehicleUpdate>();
@@ -167,7 +167,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive
 
             // Tunnels are read-only here: only the provider and the select are registered, with no
             // insert, update, delete or disable command for TunnelDto.
-            dependencyFactory.RegisterAssetProvider<TunnelProvider>(AssetType.Tunnel);
+            dependencyFactory.RegisterAssetProvider<TunnelProvider>(AssetType.Tunnel, 0);
             dependencyFactory.RegisterType<IDeviceSelect<TunnelDto>, TunnelSelect>();
 
             // Returns the same factory so further Use... calls can be chained.

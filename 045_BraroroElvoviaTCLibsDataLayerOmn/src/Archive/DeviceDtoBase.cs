@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Braroro.Elvovia.TC.Libs.Abstractions.SpatialReference;
 using Braroro.Elvovia.TC.Libs.DataModels;
 using Braroro.Elvovia.TC.Libs.DataModels.Geography;
 using Braroro.Elvovia.TC.Libs.StatusMap;
@@ -27,7 +26,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive
 
         [MapToParameter]
         public int AreaId { get; set; }
-        public System.DateTime LastUpdate { get; set; }
+        public global::System.DateTime LastUpdate { get; set; }
 
         public List<AssetParameter> Parameters { get; set; }
         public bool Disabled { get; set; }

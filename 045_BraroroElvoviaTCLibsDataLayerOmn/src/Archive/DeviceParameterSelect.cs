@@ -1,3 +1,4 @@
+using System.Diagnostics.CodeAnalysis;
 using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
 using Braroro.Elvovia.TC.Libs.DataAccess;
 using Braroro.Elvovia.TC.Libs.DataAccess.SqlServerClient;

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics.CodeAnalysis;
 using System.Collections.Generic;
 using System.Linq;
 using Braroro.Elvovia.TC.Libs.Abstractions.Extensions;
@@ -18,7 +19,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive
         protected DeviceProviderBase([NotNull] IMapperResolver mapper,
             [NotNull] IDeviceSelect<T> deviceQuery, 
             IDeviceParameterSelect parameterQuery, 
-            IInsertCommand<T> insertCommand, IUpdateCommand<T> updateCommand, IDeleteCommand<T> deleteCommand, IDisableCommand<T> disableCommand)
+            IInsertCommand<T> insertCommand = null, IUpdateCommand<T> updateCommand = null, IDeleteCommand<T> deleteCommand = null, IDisableCommand<T> disableCommand = null)
         {
             this.mapper = mapper ?? throw new ArgumentNullException(nameof(mapper));
             this.deviceQuery = deviceQuery ?? throw new ArgumentNullException(nameof(deviceQuery));

@@ -31,12 +31,12 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Contacts
         /// </summary>
         public Contact Select(string uid)
         {
-            return contactsQuery.Execute(q => q.Uid = uid)
+            return contactsQuery.Execute(q => ((IContactsSelect)q).Uid = uid)
                 .Select(dto => mapper.Map<ContactDto, Contact>(dto, (src, dest) => {
                     // Runs one group query per mapped contact, so Groups always comes from the
                     // link rows and not from the contact row.
                     dest.Groups = contactGroupsQuery
-                        .Execute(q => q.ContactUid = src.GUID)
+                        .Execute(q => ((IContactGroupsSelect)q).ContactUid = src.GUID)
                         .ToReadOnlyCollection(x => x.GroupGUID);
                 })).FirstOrDefault();
         }
@@ -50,7 +50,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Contacts
             return contactsQuery.Execute()
                 .Select(dto => mapper.Map<ContactDto, Contact>(dto, (src, dest) => {
                     dest.Groups = contactGroupsQuery
-                        .Execute(q => q.ContactUid = src.GUID)
+                        .Execute(q => ((IContactGroupsSelect)q).ContactUid = src.GUID)
                         .ToReadOnlyCollection(x => x.GroupGUID);
                 }));
         }

@@ -33,11 +33,11 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Contacts
         /// </summary>
         public ContactGroup Select(string uid)
         {
-            var list = groupsQuery.Execute(q => q.Uid = uid)
+            var list = groupsQuery.Execute(q => ((IGroupsSelect)q).Uid = uid)
                 .Select(dto => mapper.Map<GroupDto, ContactGroup>(dto, (src, dest) =>
                 {
                     dest.Contacts = contactGroupsQuery
-                      .Execute(q => q.GroupUid = src.GUID)
+                      .Execute(q => ((IContactGroupsSelect)q).GroupUid = src.GUID)
                       .ToReadOnlyCollection(x => x.ContactGUID);
                 }));
             return list.FirstOrDefault();
@@ -52,10 +52,10 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Contacts
                 .Select(dto => mapper.Map<GroupDto, ContactGroup>(dto, (src, dest) =>
                 {
                     dest.Contacts = contactGroupsQuery
-                      .Execute(q => q.GroupUid = src.GUID)
+                      .Execute(q => ((IContactGroupsSelect)q).GroupUid = src.GUID)
                       .ToReadOnlyCollection(x => x.ContactGUID);
                     dest.Notifications = groupNotificationsQuery
-                      .Execute(q => q.GroupUid = src.GUID)
+                      .Execute(q => ((IGroupNotificationsSelect)q).GroupUid = src.GUID)
                       .ToReadOnlyCollection(x => (Elvovia.TC.Libs.DataModels.NotificationType)x.NotificationType);
                 }));
         }

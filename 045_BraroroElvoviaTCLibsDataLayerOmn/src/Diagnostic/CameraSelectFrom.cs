@@ -20,5 +20,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Diagnostic
         public DateTime From { get; set; }
 
         public DateTime To { get; set; }
+
+        protected override string GetExecuteQuery() => throw new NotSupportedException();
     }
 }

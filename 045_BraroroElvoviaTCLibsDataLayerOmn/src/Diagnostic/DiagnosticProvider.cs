@@ -90,7 +90,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Diagnostic
         {
             // TLC reads controller status rows and every other type reads plain status rows.
             // dynamic lets both share the From, To and Execute calls below.
-            dynamic select = type == Models.AssetType.TLC ? dependencyResolver.Resolve<Diag.ISelectFrom<DataLakeDiagnosticControllerStatusDto>>(type.ToString())
+            dynamic select = type == Models.AssetType.TrafficLightController ? dependencyResolver.Resolve<Diag.ISelectFrom<DataLakeDiagnosticControllerStatusDto>>(type.ToString())
                                                           : dependencyResolver.Resolve<Diag.ISelectFrom<DataLakeDiagnosticStatusDto>>(type.ToString());
             // Returns null when no query is registered, unlike Select(assetType), which returns an
             // empty array.

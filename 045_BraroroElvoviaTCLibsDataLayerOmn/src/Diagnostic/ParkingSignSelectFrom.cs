@@ -22,5 +22,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Diagnostic
         /// </summary>
         public DateTime From { get; set; }
         public DateTime To { get; set; }
+
+        protected override string GetExecuteQuery() => throw new NotSupportedException();
     }
 }

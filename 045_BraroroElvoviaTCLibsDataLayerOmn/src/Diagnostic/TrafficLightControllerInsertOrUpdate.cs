@@ -3,7 +3,6 @@ using Braroro.Elvovia.TC.Libs.Abstractions.Util;
 using Braroro.Elvovia.TC.Libs.DataAccess;
 using Braroro.Elvovia.TC.Libs.DataAccess.SqlServerClient;
 using Braroro.Elvovia.TC.Libs.DataLayer.Diagnostic;
-using Braroro.Elvovia.TC.Libs.DataModels.Diagnostic;
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Diagnostic
 {

@@ -39,5 +39,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Diagnostic
         /// Nastavenie konca casoveho obdobia, zo ktoreho chceme dostat data.
         /// </summary>
         public DateTime To { get; set; }
+
+        protected override string GetExecuteQuery() => throw new NotSupportedException();
     }
 }

@@ -70,6 +70,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.DiagnosticGateway
         /// </returns>
         protected override string GetExecuteQuery()
         {
+            Functions.AddDateRangeParameters(link, From, To);
             // Both range fragments join with AND and no alias, so they are appended to WHERE
             // clauses that already hold a condition.
             string dateRangeAlarm = Functions.GetDateRangeControls(From, To)

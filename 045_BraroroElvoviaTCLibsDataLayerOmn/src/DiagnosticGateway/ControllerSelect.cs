@@ -55,6 +55,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.DiagnosticGateway
         /// </returns>
         protected override string GetExecuteQuery()
         {
+            Functions.AddDateRangeParameters(link, From, To);
             // The alarm range uses the CCA alias because it is added to the alarm subqueries,
             // which name D_ControllerAlarms as CCA.
             string dateRangeAlarm = Functions.GetDateRangeControls(From, To)

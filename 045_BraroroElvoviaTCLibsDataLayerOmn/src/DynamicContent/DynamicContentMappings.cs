@@ -1,6 +1,4 @@
 using System;
-using Braroro.Elvovia.TC.Libs.DataModels.Adapters.VAPS;
-using Braroro.Elvovia.TC.Libs.DataModels.Adapters.VAPS.Sections;
 using Braroro.Elvovia.TC.Libs.Mapping.AutoMapper;
 using System.Collections.Generic;
 using System.Reflection;

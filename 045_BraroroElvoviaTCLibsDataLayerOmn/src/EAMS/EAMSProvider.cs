@@ -3,6 +3,7 @@ using Braroro.Elvovia.TC.Libs.Abstractions.Extensions;
 using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
 using Braroro.Elvovia.TC.Libs.DataAccess;
 using Braroro.Elvovia.TC.Libs.DataModels.Adapters.EAMS;
+using Braroro.Elvovia.TC.Libs.DataLayer.EAMS;
 using System;
 using System.Collections.Generic;
 using System.Linq;

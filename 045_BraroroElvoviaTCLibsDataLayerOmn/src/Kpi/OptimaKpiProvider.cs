@@ -89,9 +89,9 @@ public class OptimaKpiProvider : IOptimaKpiProvider
                 {
                     Description = description,
                     IsBase = isBase,
-                    SimulationGroupID = simulationGroupId,
-                    SimulationStatus = simulationStatus,
-                    SimulationID = simulationId
+                    GroupId = simulationGroupId,
+                    Status = simulationStatus,
+                    ExternalId = simulationId
                 }
             )
         );
@@ -112,8 +112,8 @@ public class OptimaKpiProvider : IOptimaKpiProvider
                 new SimulationGroupDto
                 {
                     Description = description,
-                    SimulationStartTime = simulationStartTime,
-                    SimulationGroupID = simulationGroupId
+                    StartTime = simulationStartTime,
+                    GroupID = simulationGroupId
                 }
             )
         );
@@ -142,7 +142,7 @@ public class OptimaKpiProvider : IOptimaKpiProvider
     {
         return (
             updateSimulationStatus.Execute(
-                new SimulationDto { SimulationStatus = simulationStatus, SimulationID = simulationId }
+                new SimulationDto { Status = simulationStatus, ExternalId = simulationId }
             )
         );
     }

@@ -56,8 +56,8 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.MeasurementStationsMeasures
                 .ForMember(dest => dest.Samples, src => src.MapFrom(s =>
                     new List<Sample>
                     {
-                        new Sample { SampleTime = s.Timestamp, Value = s.Occupancy, Period = 60, Type = new SampleTypeInfo(SampleType.Occupancy, SampleUnitType.Percent), Accuracy = s.Accuracy },
-                        new Sample { SampleTime = s.Timestamp, Value = s.Speed, Period = 60, Type = new SampleTypeInfo(SampleType.SpotSpeedMEAN, SampleUnitType.KilometersPerHour), Accuracy = s.Accuracy },
+                        new Sample { SampleTime = s.Timestamp, Value = s.Occupancy, Period = 60, Type = new SampleTypeInfo(SampleType.Occupancy, SampleUnitType.Percentage), Accuracy = s.Accuracy },
+                        new Sample { SampleTime = s.Timestamp, Value = s.Speed, Period = 60, Type = new SampleTypeInfo(SampleType.SpotSpeedMEAN, SampleUnitType.KilometerPerHour), Accuracy = s.Accuracy },
                         new Sample { SampleTime = s.Timestamp, Value = s.Vehicles, Period = 60, Type = new SampleTypeInfo(SampleType.IntensitySQL, SampleUnitType.Count), Accuracy = s.Accuracy }
                     }
                 ));

@@ -1,7 +1,6 @@
 using Braroro.Elvovia.TC.Libs.Abstractions.Extensions;
 using Braroro.Elvovia.TC.Libs.DataAccess;
 using Braroro.Elvovia.TC.Libs.DataAccess.SqlServerClient;
-using Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Services.Interfaces;
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Measuring
 {

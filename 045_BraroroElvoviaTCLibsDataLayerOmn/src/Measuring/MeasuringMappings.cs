@@ -232,7 +232,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Measuring
             // mappings keep the sample time as it comes. Code that compares these times must allow
             // for the difference.
             CreateMap<Measurement, SignalGroupStatusMeasurementDto>()
-              .ForMember(m => m.SignalGroupColorID, opt => opt.MapFrom(src => src.Samples.GetSignalGroupColorDb(SampleType.PsgSignalColor)))
+              .ForMember(m => m.SignalGroupColorID, opt => opt.MapFrom(src => src.GetSignalGroupColorDb(SampleType.PsgSignalColor)))
               .ForMember(m => m.StatusTime, opt => opt.MapFrom(src => src.Samples.GetSampleTime().ToLocalTime()));
 
             // Converts the status DTO into a data row for storage.
@@ -241,7 +241,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Measuring
             // GetPeriod(0) supplies the duration. The green-splits mapping below reads index 0 as
             // green and index 1 as non-green.
             CreateMap<Measurement, SignalGroupPeriodMeasurementDto>()
-              .ForMember(m => m.StartGreen, opt => opt.MapFrom(src => src.Samples.IsGreen(SampleType.PsgSignalColor)))
+              .ForMember(m => m.StartGreen, opt => opt.MapFrom(src => src.IsGreen(SampleType.PsgSignalColor)))
               .ForMember(m => m.StatusTime, opt => opt.MapFrom(src => src.Samples.GetSampleTime()))
               .ForMember(m => m.Duration, opt => opt.MapFrom(src => Convert.ToDouble(src.Samples.GetPeriod(0))));
 

@@ -17,8 +17,8 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Measuring
         {
             switch (type)
             {
-                case SampleType.Occupancy: return SampleUnitType.Percent;
-                case SampleType.Speed: return SampleUnitType.KilometersPerHour;
+                case SampleType.Occupancy: return SampleUnitType.Percentage;
+                case SampleType.Speed: return SampleUnitType.KilometerPerHour;
                 case SampleType.Vehicles: return SampleUnitType.Count;
                 default: return SampleUnitType.None;
             }

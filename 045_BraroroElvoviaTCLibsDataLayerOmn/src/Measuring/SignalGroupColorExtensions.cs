@@ -76,6 +76,6 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Measuring
         /// sample throws.
         /// </summary>
         public static bool IsGreen(this ISampleList source, SampleType sampleType) =>
-            source.GetSignalGroupColor(sampleType) == SignalGroupColors.GREEN;
+            source.GetSignalGroupColor(sampleType) == SignalGroupColors.Green;
     }
 }

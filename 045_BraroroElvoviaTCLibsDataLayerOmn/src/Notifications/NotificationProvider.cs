@@ -12,6 +12,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Notifications
     using Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Notifications.Queries;
     using Braroro.Elvovia.TC.Libs.DataModels;
     using Braroro.Elvovia.TC.Libs.DataModels.Notifications;
+    using Notification = Braroro.Elvovia.TC.Libs.DataModels.Notifications.Notification;
 
     /// <summary>
     /// Reads and writes notification data by resolving one query or command object per call. The

@@ -32,7 +32,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.OperationStatus
         /// </summary>
         private static byte[] GetSnapshot(DataModels.OperativeStatus src)
         {
-            var parameter = src.Parameters.FirstOrDefault(x => x.Key.Equals(WellKnownCameraOperativeStatusType.snapshot.ToString()));
+            var parameter = src.Parameters.FirstOrDefault(x => x.Key.Equals(WellKnownCameraOperativeStatusType.Snapshot.ToString()));
             if (parameter == null)
                 return null;
 

@@ -9,8 +9,8 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Requests
     {
         protected override void OnRegisterMappings()
         {
-            this.CreateMap<DataRow, RequestDto>().MapFromDataRow(ignoreMissingProperties: true);
-            this.CreateMap<DataRow, RequestIdDto>().MapFromDataRow(ignoreMissingProperties: true);
+            this.CreateMap<DataRow, RequestDto>().MapFromDataRow(true);
+            this.CreateMap<DataRow, RequestIdDto>().MapFromDataRow(true);
             this.CreateMap<RequestDto, UCRequest>()
                 .ForMember(
                     d => d.Command,

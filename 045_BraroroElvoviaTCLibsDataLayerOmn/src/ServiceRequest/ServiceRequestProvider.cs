@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Braroro.Elvovia.Libs.DependencyInjection;
-using Braroro.Elvovia.TC.Libs.Abstractions.Exceptions;
 using Braroro.Elvovia.TC.Libs.Abstractions.Extensions;
 using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
 using Braroro.Elvovia.TC.Libs.DataAccess;
@@ -46,7 +45,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.ServiceRequest
         {
             var query = dependencyResolver.Resolve<IServiceRequestSelect>("ServiceRequestAssetFaultSelect");
             query.IncidentId = incidentId;
-            return query.Execute().Cast<dynamic>().Select(dto => mapper.Map<ServiceRequestModel>(dto));
+            return query.Execute().Cast<object>().Select(dto => mapper.Map<ServiceRequestModel>(dto));
         }
 
         public IEnumerable<ServiceRequestModel> SelectWhere(string whereClause)
@@ -54,7 +53,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.ServiceRequest
             var query = dependencyResolver.Resolve<IServiceRequestSelectWithWhereClause>("ServiceRequestSelectWithWhereClause");
             query.WhereClause = whereClause;
 
-            return query.Execute().Cast<dynamic>().Select(dto => mapper.Map<ServiceRequestModel>(dto));
+            return query.Execute().Cast<object>().Select(dto => mapper.Map<ServiceRequestModel>(dto));
         }
 
         public bool Update(ServiceRequestModel serviceRequest)

@@ -2,6 +2,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.SignalGroupFeedbackExporter
 {
     using Braroro.Elvovia.Libs.DependencyInjection;
     using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
+    using Braroro.Elvovia.TC.Libs.DataAccess;
     using Braroro.Elvovia.TC.Libs.DataLayer.SignalGroupFeedbackExporter;
 
     /// <summary>
@@ -20,6 +21,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.SignalGroupFeedbackExporter
             // not registered as singletons.
             dependencyFactory.RegisterType<IControllerGuidSelect, ControllerGuidSelect>();
             dependencyFactory.RegisterType<ISignalGroupColorsSelect, SignalGroupColorsSelect>();
+            dependencyFactory.RegisterType<IQuery<ControllerSignalGroup>, ControllerSignalGroupsSelect>();
             return dependencyFactory;
         }
     }

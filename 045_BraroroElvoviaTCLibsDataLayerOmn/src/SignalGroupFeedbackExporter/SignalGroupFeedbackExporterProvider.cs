@@ -2,6 +2,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.SignalGroupFeedbackExporter
 {
     using System.Collections.Generic;
     using System.Linq;
+    using Braroro.Elvovia.TC.Libs.DataAccess;
     using Braroro.Elvovia.TC.Libs.DataLayer.SignalGroupFeedbackExporter;
 
     /// <inheritdoc />
@@ -14,6 +15,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.SignalGroupFeedbackExporter
         /// </summary>
         private readonly IControllerGuidSelect controllerGuidSelect;
         private readonly ISignalGroupColorsSelect signalGroupColorsSelect;
+        private readonly IQuery<ControllerSignalGroup> controllerSignalGroupsSelect;
         #endregion
 
         #region constructors
@@ -23,10 +25,13 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.SignalGroupFeedbackExporter
         /// </summary>
         /// <param name="controllerGuidSelect">Reference to query.</param>
         /// <param name="signalGroupColorsSelect">Reference to query.</param>
-        public SignalGroupFeedbackExporterProvider(IControllerGuidSelect controllerGuidSelect, ISignalGroupColorsSelect signalGroupColorsSelect)
+        /// <param name="controllerSignalGroupsSelect">Reference to query.</param>
+        public SignalGroupFeedbackExporterProvider(IControllerGuidSelect controllerGuidSelect, ISignalGroupColorsSelect signalGroupColorsSelect,
+            IQuery<ControllerSignalGroup> controllerSignalGroupsSelect)
         {
             this.controllerGuidSelect = controllerGuidSelect;
             this.signalGroupColorsSelect = signalGroupColorsSelect;
+            this.controllerSignalGroupsSelect = controllerSignalGroupsSelect;
         }
         #endregion
 
@@ -45,6 +50,12 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.SignalGroupFeedbackExporter
         {
             // Returns the query result as is, without materialising it.
             return signalGroupColorsSelect.Execute();
+        }
+
+        /// <inheritdoc />
+        public IEnumerable<ControllerSignalGroup> SelectControllerSignalGroups()
+        {
+            return controllerSignalGroupsSelect.Execute();
         }
         #endregion
     }

@@ -13,10 +13,13 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.SignalGroupFeedbackExporter
         protected override void OnRegisterMappings()
         {
             CreateMap<DataRow, ControllerGuidDto>()
-                .MapFromDataRow(isStrict: true);
+                .MapFromDataRow(false);
 
             CreateMap<DataRow, SignalGoupColorNameDto>()
-                .MapFromDataRow(isStrict: true);
+                .MapFromDataRow(false);
+
+            CreateMap<DataRow, ControllerSignalGroup>()
+                .MapFromDataRow(false);
         }
     }
 }

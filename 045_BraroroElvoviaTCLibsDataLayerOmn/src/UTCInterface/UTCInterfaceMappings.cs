@@ -15,11 +15,11 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.UTCInterface
             // With isStrict set, result columns must match the model's members. The aliases in the
             // queries exist for this.
             CreateMap<DataRow, PlanInfo>()
-                .MapFromDataRow(isStrict: true);
+                .MapFromDataRow(false);
             CreateMap<DataRow, SignalGroupInfo>()
-                .MapFromDataRow(isStrict: true);
+                .MapFromDataRow(false);
             CreateMap<DataRow, UpdatePlanDtoResult>()
-                .MapFromDataRow(isStrict: true);
+                .MapFromDataRow(false);
         }
     }
 }

@@ -5,7 +5,7 @@ using System.Data;
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Users
 {
-	public class DeviceMappings : Mapping.AutoMapper.MapperConfigBase
+	public class DeviceMappings : Libs.Mapping.AutoMapper.MapperConfigBase
 	{
         protected override void OnRegisterMappings()
         {

@@ -7,7 +7,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Users {
     public class UsersMappings : MapperConfigBase {
 
         protected override void OnRegisterMappings() {
-            CreateMap<DataRow, UserDto>().MapFromDataRow(strict: true);
+            CreateMap<DataRow, UserDto>().MapFromDataRow(false);
             CreateMap<UserDto, User>();
 
             CreateMap<DataRow, RoleDto>().MapFromDataRow();

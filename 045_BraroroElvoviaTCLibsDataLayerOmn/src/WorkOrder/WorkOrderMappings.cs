@@ -21,7 +21,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.WorkOrder
                 .ForMember(m => m.ReportDate, opt => opt.MapFrom(src => src.StartTime.ToLocalTime()))
                 .ForMember(m => m.AlarmIstanceId, opt => opt.MapFrom(src => GetDataFromParameter<int>(src.Parameters , WellKnownWorkOrderType.AlarmIstanceId.ToString())))
                 .ForMember(m => m.Description, opt => opt.MapFrom(src => GetDataFromParameter<string>(src.Parameters, WellKnownWorkOrderType.Description.ToString())))
-                .ForMember(m => m.WorkOrderType, opt => opt.MapFrom(src => GetDataFromParameter<string>(src.Parameters, WellKnownWorkOrderType.WorkOrderType.ToString())))
+                .ForMember(m => m.WorkOrderType, opt => opt.MapFrom(src => GetDataFromParameter<string>(src.Parameters, WellKnownWorkOrderType.WorkType.ToString())))
                 .ForMember(m => m.Priority, opt => opt.MapFrom(src => GetDataFromParameter<int>(src.Parameters, WellKnownWorkOrderType.Priority.ToString())))
                 .ForMember(m => m.WorkOrderCode, opt => opt.MapFrom(src => GetDataFromParameter<string>(src.Parameters, "workOrderId")))
                 .ForMember(m => m.Table, opt => opt.MapFrom(src => GetNameTable(src.Parameters)));

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Braroro.Elvovia.Libs.DependencyInjection;
 using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
-using Braroro.Elvovia.TC.Libs.Abstractions.Extension;
 using Braroro.Elvovia.TC.Libs.DataAccess;
 using Braroro.Elvovia.TC.Libs.DataModels;
 using Braroro.Elvovia.TC.Libs.DataModels.WorkflowManager;

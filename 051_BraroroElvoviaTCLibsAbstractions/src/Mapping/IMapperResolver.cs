@@ -25,6 +25,8 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Mapping
 
         object Map(object source, Type sourceType, Type destinationType);
 
+        object Map(object source, Type sourceType, Type destinationType, Action<object, object> afterMap);
+
         object Map(object source, object destination, Type sourceType, Type destinationType);
     }
 }

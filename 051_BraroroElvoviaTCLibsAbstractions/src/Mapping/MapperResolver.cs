@@ -40,6 +40,12 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Mapping
 
         public object Map(object source, Type sourceType, Type destinationType) => inner.Map(source, null, sourceType, destinationType, null);
 
+        /// <summary>
+        /// afterMap receives the source and the new destination once the map is done.
+        /// </summary>
+        public object Map(object source, Type sourceType, Type destinationType, Action<object, object> afterMap)
+            => inner.Map(source, null, sourceType, destinationType, afterMap);
+
         public object Map(object source, object destination, Type sourceType, Type destinationType)
             => inner.Map(source, destination, sourceType, destinationType, null);
     }

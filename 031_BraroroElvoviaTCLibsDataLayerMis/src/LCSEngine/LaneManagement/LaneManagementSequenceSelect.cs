@@ -13,7 +13,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.LCSEngine.LaneManagement
         /// <summary>
         /// Initializes a new instance of the LaneManagementSequenceSelect class
         /// </summary>
-        public LaneManagementSequenceSelect(DataAccess.ISqlServerLink link) : base(link)
+        public LaneManagementSequenceSelect(DataAccess.SqlServerClient.ISqlServerLink link) : base(link)
         {
             this.link.Database = "Mistic";
         }

@@ -1,6 +1,6 @@
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive.Camera
 {
-    using System.Data;
+    using global::System.Data;
 
     using Braroro.Elvovia.TC.Libs.DataAccess;
     using Braroro.Elvovia.TC.Libs.DataAccess.SqlServerClient;

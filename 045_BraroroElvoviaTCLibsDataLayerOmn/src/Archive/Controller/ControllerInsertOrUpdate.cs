@@ -1,6 +1,6 @@
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive.Controller
 {
-    using System.Data;
+    using global::System.Data;
 
     using Braroro.Elvovia.TC.Libs.DataAccess;
     using Braroro.Elvovia.TC.Libs.DataAccess.SqlServerClient;

@@ -1,7 +1,6 @@
 using System.Data;
 using Braroro.Elvovia.TC.Libs.DataAccess;
 using Braroro.Elvovia.TC.Libs.DataAccess.SqlServerClient;
-using Braroro.Elvovia.TC.Libs.DataModels.Archive.Controller;
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive.Controller
 {

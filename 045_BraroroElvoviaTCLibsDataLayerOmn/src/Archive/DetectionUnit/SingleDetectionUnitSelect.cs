@@ -1,8 +1,8 @@
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive.DetectionUnit
 {
-    using System.Collections;
-    using System.Collections.Generic;
-    using System.Data;
+    using global::System.Collections;
+    using global::System.Collections.Generic;
+    using global::System.Data;
 
     using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
     using Braroro.Elvovia.TC.Libs.DataAccess;

@@ -1,5 +1,4 @@
 using Braroro.Elvovia.TC.Libs.DataModels;
-using Braroro.Elvovia.TC.Libs.Json.Newtonsoft.Converters;
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive.Detector
 {

@@ -20,7 +20,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive.Detector
         /// <summary>
         /// The explicit interface member returns the typed result as a non-generic sequence.
         /// </summary>
-        System.Collections.IEnumerable ISingleDeviceSelect.Execute() => base.Execute();
+        global::System.Collections.IEnumerable ISingleDeviceSelect.Execute() => base.Execute();
 
         /// <summary>
         /// Gets or sets the device identifier.

@@ -34,7 +34,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive.MeasurementStation
         {
             // Classifications are attached after the base read, so base.Select must return the
             // assets first.
-            return classifiedQuery.SetMeasurementClassifications(base.Select(), Omnia.DeviceType.MeasurementStation, "ParameterId");
+            return classifiedQuery.SetMeasurementClassifications(base.Select(), DeviceType.MeasurementStation, "ParameterId");
         }
 
         /// <summary>
@@ -43,13 +43,13 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive.MeasurementStation
         public override Libs.DataModels.Asset Select(string uid)
         {
             return classifiedQuery
-                .SetMeasurementClassifications(base.Select(uid), Omnia.DeviceType.MeasurementStation, "ParameterId");
+                .SetMeasurementClassifications(base.Select(uid), DeviceType.MeasurementStation, "ParameterId");
         }
 
         public override Libs.DataModels.Asset Select(int deviceId)
         {
             return classifiedQuery
-                .SetMeasurementClassifications(base.Select(deviceId), Omnia.DeviceType.MeasurementStation, "ParameterId");
+                .SetMeasurementClassifications(base.Select(deviceId), DeviceType.MeasurementStation, "ParameterId");
         }
 
         /// <summary>

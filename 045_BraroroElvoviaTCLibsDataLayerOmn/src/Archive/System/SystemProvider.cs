@@ -1,6 +1,5 @@
 using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
 using Braroro.Elvovia.TC.Libs.DataAccess;
-using Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive.TimePatterns;
 using Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Notifications;
 using Braroro.Elvovia.TC.Libs.DataModels;
 using Braroro.Elvovia.TC.Libs.MemoryStorage;

@@ -1,7 +1,6 @@
 using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
 using Braroro.Elvovia.TC.Libs.DataAccess;
 using Braroro.Elvovia.TC.Libs.DataAccess.SqlServerClient;
-using Braroro.Elvovia.TC.Libs.DataModels.RealTime;
 using System;
 using System.Data;
 using System.Text;

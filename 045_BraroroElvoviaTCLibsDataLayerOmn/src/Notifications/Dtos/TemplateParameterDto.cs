@@ -3,7 +3,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Notifications.Dtos
     /// <summary>
     /// A key and value pair that belongs to one template.
     /// </summary>
-    public class TemplateParameterDto
+    public class TemplateParameterDto : INotificationDto
     {
         public string ParameterKey { get; set; }
         public string ParameterValue { get; set; }

@@ -9,7 +9,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Notifications.Queries
     /// <summary>
     /// Stores one notification and its receivers through NM_AddNotification.
     /// </summary>
-    public class NotificationInsert : CommandBase<NotificationInsertDto>, INotificationInsert
+    public class NotificationInsert : CommandBase<NotificationInsertDto>, IInsertCommand<NotificationInsertDto>, INotificationInsert
     {
         /// <summary>
         /// The command type is set once here, so every execution of this instance runs as a stored

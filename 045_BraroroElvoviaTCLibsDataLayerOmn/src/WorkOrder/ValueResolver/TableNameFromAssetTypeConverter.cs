@@ -46,7 +46,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.WorkOrder.ValueResolver
                     AssetType.EnvironmentSensor, "EnvironmentSensor"
                 },
                 {
-                    AssetType.VMS, "VariableMessageSign"
+                    AssetType.VariableMessageSign, "VariableMessageSign"
                 }
             };
 

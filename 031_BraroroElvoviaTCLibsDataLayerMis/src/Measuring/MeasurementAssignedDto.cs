@@ -1,0 +1,30 @@
+using System;
+
+namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Measuring
+{
+    /// <summary>
+    /// Assigned arc values on the 15-minute grid.
+    /// </summary>
+    public class MeasurementAssignedDto
+    {
+        public DateTime MeasureDateTime { get; set; }
+
+        public string MeasureDate { get; set; }
+
+        public long Ticks { get => MeasureDateTime.Ticks; }
+
+        public int Step_Code { get; set; }
+
+        public int Id_Arc { get; set; }
+
+        public double Flow { get; set; }
+
+        public double T_Time { get; set; }
+
+        public double Speed { get; set; }
+
+        public double Dens { get; set; }
+
+        public double Flow_On_Cap { get; set; }
+    }
+}
