@@ -30,6 +30,9 @@ namespace Braroro.Elvovia.TC.Libs.MicroserviceChassis
     {
         public static IDependencyFactory UseMicroserviceDefaults(this IDependencyFactory dependencyFactory)
         {
+            // 023's geography point serializer (030) is registered beside 051's (017).
+            Geography.NetTopologySuite.DependencyFactoryExtensions.UseNetTopologySuiteGeoInfo(dependencyFactory);
+
             // Chains every standard component. Each call returns the same factory, so the order
             // here is the registration order.
             return dependencyFactory.UseDataAccess()

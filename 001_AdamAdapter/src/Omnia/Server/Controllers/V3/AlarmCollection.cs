@@ -17,6 +17,15 @@ namespace Omnia.Server.Controllers.V3
         }
 
         /// <summary>
+        /// Builds a collection holding exactly one alarm; a null alarm throws instead of adding a
+        /// null entry.
+        /// </summary>
+        public AlarmCollection(Alarm alarm)
+        {
+            Alarms = new List<Alarm> { alarm ?? throw new System.ArgumentNullException(nameof(alarm)) };
+        }
+
+        /// <summary>
         /// List of Alarm element
         /// </summary>
         public List<Alarm> Alarms { get; set; }

@@ -1,5 +1,6 @@
 using Braroro.Elvovia.Libs.DependencyInjection;
 using Braroro.Elvovia.TC.Libs.Abstractions.Config;
+using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
 using Braroro.Elvovia.TC.Omnia.OmniaServerGateway.Cameras;
 using Braroro.Elvovia.TC.Omnia.OmniaServerGateway.Config;
 using Braroro.Elvovia.TC.Omnia.OmniaServerGateway.Events;
@@ -23,6 +24,9 @@ namespace Braroro.Elvovia.TC.Omnia.OmniaServerGateway
             dependencyFactory.RegisterConfig<ICamerasRestConfig, CamerasRestConfig>();
             dependencyFactory.RegisterConfig<ITravelTimeRestConfig, TravelTimeRestConfig>();
             dependencyFactory.RegisterConfig<IParkingHousesRestConfig, ParkingHousesRestConfig>();
+            // The event agent's settings (EventsPath, map matching) are read from the same
+            // "OmniaServerGateway" section through the WazeAdapter view of it.
+            dependencyFactory.RegisterConfig<WazeAdapter.Config.IGatewayConfig, WazeAdapter.Config.GatewayConfig>();
 
             // Each client interface maps to its implementation so consumers resolve by interface.
             dependencyFactory.RegisterType<ICameraRestClient, CameraRestClient>();
@@ -30,6 +34,9 @@ namespace Braroro.Elvovia.TC.Omnia.OmniaServerGateway
             dependencyFactory.RegisterType<ParkingHouses.IParkingHousesRestClient, ParkingHouses.ParkingHousesRestClient>();
             dependencyFactory.RegisterType<TravelTimes.ITravelTimesRestClient, TravelTimes.TravelTimesRestClient>();
             dependencyFactory.RegisterType<VariableMessageSigns.IVmsRestClient, VariableMessageSigns.VmsRestClient>();
+            dependencyFactory.RegisterType<IActiveEvents, ActiveEvents>();
+            dependencyFactory.RegisterType<IEventAgent, EventAgent>();
+            dependencyFactory.RegisterTypeAsSingleton<IMapperConfig, Mapping.MapperConfig>(typeof(Mapping.MapperConfig).FullName);
 
             return dependencyFactory;
         }

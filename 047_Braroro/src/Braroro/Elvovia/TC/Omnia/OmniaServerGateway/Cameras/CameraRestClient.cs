@@ -31,7 +31,7 @@ namespace Braroro.Elvovia.TC.Omnia.OmniaServerGateway.Cameras
                 var client = GetClient();
                 var request = client.CreateRequest(config.EndPoint, Libs.Abstractions.Rest.RestMethod.GET, Libs.Abstractions.Rest.RestContentType.Xml)
                     .AddParameter("token", config.Token)
-                    .AddParameter("guid", guid);
+                    .AddParameter("guid", guid.ToString());
                 var resp = client.SendRequest(request);
                 var content = resp.Content.ReadAsString();
 

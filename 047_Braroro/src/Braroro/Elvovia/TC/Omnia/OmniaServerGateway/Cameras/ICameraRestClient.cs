@@ -1,7 +1,5 @@
 using Braroro.Elvovia.TC.Omnia.OmniaServerGateway.Config;
-using Braroro.Elvovia.TC.Libs.Abstractions.Strings;
 using Braroro.Elvovia.TC.Libs.Rest.Microsoft;
-using Braroro.Elvovia.TC.Libs.Rest.Microsoft.Request;
 using System;
 
 namespace Braroro.Elvovia.TC.Omnia.OmniaServerGateway.Cameras

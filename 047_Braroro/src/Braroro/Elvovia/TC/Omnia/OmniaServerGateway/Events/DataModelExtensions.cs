@@ -2,6 +2,7 @@ using OmniaServer.DataLayer.V3.Events;
 using OmniaServer.DataLayer.V4.Events;
 using Braroro.Elvovia.TC.Libs.Abstractions.Extensions;
 using Braroro.Elvovia.TC.Libs.Abstractions.SpatialReference;
+using Braroro.Italia.TC.Libs.GeoJson;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,8 +17,8 @@ namespace Braroro.Elvovia.TC.Omnia.OmniaServerGateway.Events
         /// </summary>
         public static void ValidateForOmnia(this Event @event)
         {
-            if (@event.Location.geometry.coordinates.Count > 2)
-                @event.Location.geometry.coordinates = @event.Location.geometry.coordinates.Take(2).ToList();
+            if (@event.Location.Geometry is GeoPoint point && point.Coordinates.Count > 2)
+                point.Coordinates = point.Coordinates.Take(2).ToList();
         }
 
         /// <summary>
@@ -76,12 +77,10 @@ namespace Braroro.Elvovia.TC.Omnia.OmniaServerGateway.Events
                 return;
 
             @event.Location = @event.Location ?? new Location();
-            @event.Location.properties = @event.Location.properties ?? new Properties();
-            @event.Location.geometry = @event.Location.geometry ?? new Geometry();
 
-            @event.Location.type = "1";
-            @event.Location.properties.Id = result.Arc.ToString();
-            @event.Location.geometry.coordinates = new List<float>(new[] { (float)result.Longitude, (float)result.Latitude });
+            @event.Location.Type = "1";
+            @event.Location.Arcs = new List<ArcProperty> { new ArcProperty(result.Arc.ToString()) };
+            @event.Location.Geometry = new GeoPoint(result.Longitude, result.Latitude);
         }
 
         /// <summary>

@@ -81,7 +81,7 @@ namespace Braroro.Elvovia.TC.Omnia.OmniaServerGateway.Events
             var results = actualEvents.Synchronize(usableEvents,
                 xy => xy.Event.Uid, xy => serializer.Serialize(xy.Event),
                 x => { actualEvents.Add(x); sendValues.Add(x); },
-                (x, y) => { actualEvents[actualEvents.IndexOf(y)].Event = x.Event; sendValues.Add(x); },
+                (x, y, _, _) => { actualEvents[actualEvents.IndexOf(y)].Event = x.Event; sendValues.Add(x); },
                 y => { actualEvents.Remove(y); y.Event.Close(); sendValues.Add(y); });
 
             if (!sendValues.Any())
@@ -92,7 +92,7 @@ namespace Braroro.Elvovia.TC.Omnia.OmniaServerGateway.Events
 
             // The matcher is loaded only when something is to be sent, and only once.
             if (config.EnableMapMapping && !mapMatching.IsInitialized)
-                mapMatching.Load(config.MaxArcDistance, statusMap.Node.GetAll(), statusMap.Arc.GetAll());
+                mapMatching.Load(config.MaxArcDistance, statusMap.Node.GetAll(), Libs.DataModels.Topology.ArcNetwork.ToTopographyArcs(statusMap.Arc.GetAll(), statusMap.ArcGeometry.GetAll()));
 
             // Trusted events are sent before untrusted ones, each as its own batch.
             bool[] arr = { true, false };
@@ -137,7 +137,7 @@ namespace Braroro.Elvovia.TC.Omnia.OmniaServerGateway.Events
             Logger.Info($"Events {dmEvents.Length} mapped and ready to send");
 
 
-            var reports = restClient.Send(dmEvents, trusted);
+            var reports = restClient.SendAsync(dmEvents, trusted).Result;
 
             // Replies are matched to events by position, so the client must return one report per
             // event in the same order.

@@ -1,7 +1,6 @@
 using OmniaServer.DataLayer.V4.Events;
 using OmniaServer.DataLayer.V5.Events;
 using Braroro.Elvovia.TC.Omnia.OmniaServerGateway.Events.DataModel;
-using Braroro.Elvovia.TC.Omnia.OmniaServerGateway.Events.DataModel.Mapping;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 

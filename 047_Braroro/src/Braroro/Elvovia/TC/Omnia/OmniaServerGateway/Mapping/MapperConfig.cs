@@ -7,7 +7,7 @@ using Braroro.Italia.TC.Libs.GeoJson;
 using Braroro.Elvovia.TC.Libs.Abstractions.Extensions;
 using Braroro.Elvovia.TC.Libs.Abstractions.SpatialReference;
 using Braroro.Elvovia.TC.Libs.Mapping.AutoMapper;
-using EventV4 = OmniaServer.DataLayer.V5.Events.Event;
+using EventV4 = OmniaServer.DataLayer.V4.Events.Event;
 using Point = Braroro.Elvovia.TC.Libs.DataModels.Topology.Point;
 using System.Collections.Generic;
 using System.Linq;

@@ -8,7 +8,7 @@ namespace Braroro.Elvovia.TC.Omnia.OmniaServerGateway.ParkingHouses
     /// </summary>
     public interface IParkingHousesRestClient
     {
-        (int, int, DateTime) GetLots(Guid guid, DateTime fromDate, DateTime toDate);
+        (int total, int occupied, DateTime measureTimeUTC) GetLots(Guid guid, DateTime fromDate, DateTime toDate);
         bool SetLots(Guid guid, int total, int occupied);
         bool SetLotsWidthMeasureTime(Guid guid, int total, int occupied, DateTime measureTimeUTC);
         bool SendAlarm(Guid guid);

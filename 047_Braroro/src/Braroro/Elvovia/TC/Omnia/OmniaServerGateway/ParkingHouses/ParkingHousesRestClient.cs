@@ -51,7 +51,7 @@ namespace Braroro.Elvovia.TC.Omnia.OmniaServerGateway.ParkingHouses
                 var client = GetClient();
                 var request = client.CreateRequest(config.EndPointMeasures, RestMethod.Get, RestContentType.ApplicationXml)
                     .AddParameter("token", config.Token)
-                    .AddParameter("guid", guid)
+                    .AddParameter("guid", guid.ToString())
                     .AddParameter("fromDate", fromDate.ToStringRestParam())
                     .AddParameter("toDate", toDate.ToStringRestParam())
                     .AddParameter("version", "1");
@@ -108,7 +108,7 @@ namespace Braroro.Elvovia.TC.Omnia.OmniaServerGateway.ParkingHouses
 
                 var client = GetClient();
                 var request = client.CreateRequest(config.EndPointAlarms, RestMethod.Post, RestContentType.ApplicationJson)
-                    .AddParameter("guid", guid)
+                    .AddParameter("guid", guid.ToString())
                     .AddParameter("token", config.Token)
                     .AddContent(content, RestContentType.ApplicationJson);
                 var response = client.SendRequest(request);
@@ -142,7 +142,7 @@ namespace Braroro.Elvovia.TC.Omnia.OmniaServerGateway.ParkingHouses
                 // endpoint.
                 var request = client.CreateRequest(config.EndPointMeasures, RestMethod.Get, RestContentType.ApplicationXml)
                     .AddParameter("token", config.Token)
-                    .AddParameter("guid", guid)
+                    .AddParameter("guid", guid.ToString())
                     .AddParameter("fromDate", fromDate.ToStringRestParam())
                     .AddParameter("toDate", toDate.ToStringRestParam());
                 var response = client.SendRequest(request);
@@ -181,7 +181,7 @@ namespace Braroro.Elvovia.TC.Omnia.OmniaServerGateway.ParkingHouses
                 var client = GetClient();
                 var request = client.CreateRequest(config.EndPointStatus, RestMethod.Post, RestContentType.ApplicationJson)
                     .AddParameter("token", config.Token)
-                    .AddParameter("guid", guid)
+                    .AddParameter("guid", guid.ToString())
                     .AddContent(content, RestContentType.ApplicationJson);
                 var response = client.SendRequest(request);
 
@@ -272,7 +272,7 @@ namespace Braroro.Elvovia.TC.Omnia.OmniaServerGateway.ParkingHouses
                 var client = GetClient();
                 var request = client.CreateRequest(config.EndPointMeasures, RestMethod.Post, RestContentType.ApplicationJson)
                     .AddParameter("token", config.Token)
-                    .AddParameter("guid", guid)
+                    .AddParameter("guid", guid.ToString())
                     .AddContent(content, RestContentType.ApplicationJson);
                 var response = client.SendRequest(request);
 

@@ -26,7 +26,7 @@ namespace Braroro.Elvovia.TC.Omnia.OmniaServerGateway.TravelTimes
                     config.EndPointMeasures, RestMethod.POST, RestContentType.Json)
                 .AddParameter("token", config.Token)
                 .AddParameter("guid", pathGuid)
-                .AddParameter("travelTime", travelTime)
+                .AddParameter("travelTime", travelTime.ToString())
                 .AddParameter("speed", "-5");
             var resp = client.SendRequest(request);
 
