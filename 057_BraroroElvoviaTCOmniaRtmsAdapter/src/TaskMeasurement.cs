@@ -13,12 +13,13 @@ using Braroro.Elvovia.TC.Libs.Abstractions.Util;
 using Braroro.Elvovia.TC.Libs.DataModels;
 using Braroro.Elvovia.TC.Libs.Messaging;
 using Braroro.Elvovia.TC.Libs.StatusMap;
-using Braroro.Elvovia.TC.Omnia.RtmsAdapter.Abstractions.Data;
+using Braroro.Elvovia.TC.Libs.Abstractions.DataPersistence;
 using Braroro.Elvovia.TC.Omnia.RtmsAdapter.Config;
 using Braroro.Elvovia.TC.Omnia.RtmsAdapter.Data.Models;
 using Braroro.Elvovia.TC.Omnia.RtmsAdapter.Network;
 using Braroro.Elvovia.TC.Omnia.RtmsAdapter.Rest;
 using Braroro.Elvovia.TC.Omnia.RtmsAdapter.WorkerService;
+using ITimer = Braroro.Elvovia.TC.Libs.Abstractions.Util.ITimer;
 
 
 
@@ -235,7 +236,7 @@ namespace Braroro.Elvovia.TC.Omnia.RtmsAdapter.Tasks
             GetAssetsFromCache();
             
             // The interval is in seconds, derived in the constructor from the configured minutes.
-            timerForRecovery = TimerFactory.CreateInstance(RecoverData, recoveryTimerInterval,
+            timerForRecovery = dependencyResolver.Resolve<ITimerFactory>().CreateInstance(RecoverData, recoveryTimerInterval,
                 "RecoveryMeasure");
             timerForRecovery.Start();
             
@@ -260,7 +261,7 @@ namespace Braroro.Elvovia.TC.Omnia.RtmsAdapter.Tasks
                     AssociatedAsset = item.Uid,
                     MeasurementTime = Clock.Now,
                     Classifications = new List<MeasurementClassificationData>(),
-                    Type = MeasurementType.TrafficMeasurements
+                    Type = MeasurementType.Traffic
                 };
                 
                 int numClasses = 6;
@@ -348,7 +349,7 @@ namespace Braroro.Elvovia.TC.Omnia.RtmsAdapter.Tasks
                         AssociatedAsset = item.Uid,
                         MeasurementTime = Clock.Now,
                         Samples = new List<Sample>(),
-                        Type = MeasurementType.TrafficMeasurements
+                        Type = MeasurementType.Traffic
                     };
 
                     
@@ -367,7 +368,7 @@ namespace Braroro.Elvovia.TC.Omnia.RtmsAdapter.Tasks
                         SampleTime = endPeriod,
                         Value = speedAvg,
                         Period = 300,
-                        Type = new SampleTypeInfo { Type = SampleType.AvgSpeed, Unit = SampleUnitType.Kmh }, // speed (km/h)
+                        Type = new SampleTypeInfo { Type = SampleType.AverageSpeed, Unit = SampleUnitType.KilometerPerHour }, // speed (km/h)
                         Accuracy = 100
                     };
 
@@ -582,7 +583,7 @@ namespace Braroro.Elvovia.TC.Omnia.RtmsAdapter.Tasks
             else
             {
                 // Wait blocks until the update completes, so the read below sees the new value.
-                configRepository.Update(new ConfigDB()
+                configRepository.UpdateAsync(new ConfigDB()
                 {
                     Key = "LastRun",
                     Value = timeToSet.ToString("yyyyMMdd-HHmm")

@@ -2,7 +2,9 @@ using Braroro.Elvovia.TC.Omnia.TomTomRealTimeDataFeed.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Threading.Tasks;
+using DataPersistence = Braroro.Elvovia.TC.Libs.Abstractions.DataPersistence;
 
 namespace Braroro.Elvovia.TC.Omnia.TomTomRealTimeDataFeed.Data
 {
@@ -10,7 +12,7 @@ namespace Braroro.Elvovia.TC.Omnia.TomTomRealTimeDataFeed.Data
     /// Every method opens and disposes its own context, so returned entities are detached and later
     /// changes need UpdateAsync.
     /// </summary>
-    public class MeasureRepository<TEntity> : IRepository<TEntity> where TEntity : class, IPersistenceEntity
+    public class MeasureRepository<TEntity> : IRepository<TEntity>, DataPersistence.IRepository<TEntity> where TEntity : class, IPersistenceEntity
     {
         protected readonly IDbContextFactory<MeasureDbContext> contextFactory;
 
@@ -107,6 +109,30 @@ namespace Braroro.Elvovia.TC.Omnia.TomTomRealTimeDataFeed.Data
 
                 return toRemove;
             }
+        }
+
+        public TEntity[] GetAll(Expression<Func<TEntity, bool>> expresion)
+        {
+            using (var context = this.contextFactory.GetDbContext())
+            {
+                return context.Set<TEntity>().Where(expresion).ToArray();
+            }
+        }
+
+        // The rest of the shared repository interface the managers are given, over the members above.
+        void DataPersistence.IRepository<TEntity>.Add(TEntity entity) => AddAsync(entity).Wait();
+
+        void DataPersistence.IRepository<TEntity>.Update(TEntity entity) => UpdateAsync(entity).Wait();
+
+        TEntity[] DataPersistence.IRepository<TEntity>.GetAll() => GetAll().ToArray();
+
+        void DataPersistence.IRepository<TEntity>.Delete(TEntity entity) => DeleteAsync(entity).Wait();
+
+        int DataPersistence.IRepository<TEntity>.Delete(IEnumerable<TEntity> entities)
+        {
+            var items = entities.ToArray();
+            DeleteAsync(items).Wait();
+            return items.Length;
         }
     }
 }

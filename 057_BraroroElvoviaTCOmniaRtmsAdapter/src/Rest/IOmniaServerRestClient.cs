@@ -1,0 +1,15 @@
+using System.Threading.Tasks;
+
+namespace Braroro.Elvovia.TC.Omnia.RtmsAdapter.Rest
+{
+    /// <summary>
+    /// REST link to the main OMNIA server.
+    /// </summary>
+    public interface IOmniaServerRestClient
+    {
+        /// <summary>
+        /// Posts the alarms of one detection unit or detector; a failed post throws.
+        /// </summary>
+        Task PostAlarmAsync(AlarmCollection alarm, string assetGuid);
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+using Newtonsoft.Json;
+
+namespace Braroro.Elvovia.TC.Omnia.RtmsAdapter.Rest
+{
+    public class OmniaServerRestClient : IOmniaServerRestClient
+    {
+        private static readonly HttpClient client = new HttpClient();
+        private readonly IOmniaServerRestClientConfig config;
+
+        public OmniaServerRestClient(IOmniaServerRestClientConfig config)
+        {
+            this.config = config ?? throw new ArgumentNullException(nameof(config));
+        }
+
+        /// <summary>
+        /// POST {OmniaRestEndpoint}detectionunits/{assetGuid}/alarms with the collection as JSON;
+        /// detectors are posted under detectionunits as well.
+        /// </summary>
+        public async Task PostAlarmAsync(AlarmCollection alarm, string assetGuid)
+        {
+            var content = new StringContent(JsonConvert.SerializeObject(alarm), Encoding.UTF8, "application/json");
+            var response = await client.PostAsync($"{config.OmniaRestEndpoint}detectionunits/{assetGuid}/alarms", content);
+
+            if (!response.IsSuccessStatusCode)
+            {
+                throw new Exception($"Unable to send alarm. Status code: {response.StatusCode}");
+            }
+        }
+    }
+}

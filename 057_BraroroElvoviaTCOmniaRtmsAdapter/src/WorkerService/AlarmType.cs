@@ -1,0 +1,9 @@
+namespace Braroro.Elvovia.TC.Omnia.RtmsAdapter.WorkerService
+{
+    public enum AlarmType
+    {
+        LastMeasurementNotFound,
+        DetectionUnitDisconnetted,
+        DetectionUnitOff
+    }
+}
