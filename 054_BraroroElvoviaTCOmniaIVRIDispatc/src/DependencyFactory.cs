@@ -4,6 +4,10 @@ using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
 using Braroro.Elvovia.TC.Libs.Abstractions.ServiceHosting;
 using Braroro.Elvovia.TC.Libs.DataModels.Adapters.ServiceRequest.Mapping;
 using Braroro.Elvovia.TC.Libs.Messaging.RabbitMq;
+using Braroro.Elvovia.TC.Libs.Messaging.RabbitMq.Config;
+using Braroro.Elvovia.TC.Libs.Abstractions.Rest;
+using Braroro.Elvovia.TC.Libs.Rest.Microsoft;
+using Braroro.Elvovia.TC.Libs.TcpClient.NetCoreServer;
 using Braroro.Elvovia.TC.Omnia.IVRIDispatcherAdapter.Config;
 
 namespace Braroro.Elvovia.TC.Omnia.IVRIDispatcherAdapter
@@ -23,6 +27,11 @@ namespace Braroro.Elvovia.TC.Omnia.IVRIDispatcherAdapter
             // interface and be told apart by key.
             RegisterType<IMapperConfig, ServiceRequestMapper>(typeof(ServiceRequestMapper).FullName);
             RegisterType<IRabbitMqClient, RabbitMqClient>();
+            this.RegisterConfig<IRabbitMqConfiguration, RabbitMqConfiguration>();
+            this.UseNetCoreServerTcpClient();
+            // The REST client reads the adapter's own settings (BaseAddress, Timeout...).
+            this.UseMicrosoftRestClient();
+            this.RegisterConfig<IRestClientConfiguration, IVRIDispatcherAdapterConfiguration>();
             this.RegisterService<IVRIDispatcherAdapter>();
         }
 

@@ -327,9 +327,7 @@ namespace Braroro.Elvovia.TC.Omnia.IVRIDispatcherAdapter
        
         private IRestRequest CreateAuthorizationRequest()
         {
-            var request = this._restClient.CreateRequest();
-            request.AddHeaderAccept("application/json");
-            request.Method = System.Net.Http.HttpMethod.Post;
+            var request = this._restClient.CreateRequest(null, RestMethod.Post, RestContentType.Json);
 
             AuthorizationRequest req = new AuthorizationRequest();
             req.Domain = this._configuration.AuthDomain;
@@ -340,10 +338,9 @@ namespace Braroro.Elvovia.TC.Omnia.IVRIDispatcherAdapter
             req.Details.TlcIdentifiers = this._configuration.TlcIdentifiers.ToArray();
 
             // The configured static token authenticates this request for the session token.
-            var header = new RestHeader("X-Authorization", this._configuration.AuthToken);
-            request.AddHeader(header);
+            request.AddHeader("X-Authorization", this._configuration.AuthToken);
 
-            request.AddStringContent(this._jsonSerializer.Serialize(req), "application/json");
+            request.AddContent(this._jsonSerializer.Serialize(req), RestContentType.Json);
 
             return request;
         }

@@ -53,7 +53,7 @@ namespace Braroro.Elvovia.TC.Omnia.SignalFeedbackExporter
             // Each tick drains every pending packet until ReceiveData returns zero or less.
             while (this.ipc.ReceiveData(out BB, "anysender") > 0)
             {
-                // Invalid packets are dropped without any log entry.
+                // Invalid packets are logged and dropped.
                 if (SignalGroupFeedbackMsg.IsPayloadValid(BB))
                 {
                     // A receiver is resolved for each packet, and because it is registered as
@@ -70,6 +70,10 @@ namespace Braroro.Elvovia.TC.Omnia.SignalFeedbackExporter
                     // case.
                     this.messageBroker.Send(this.serviceConfig.ExportQueue, exportDto);
 
+                }
+                else
+                {
+                    Logger.Warn($"Dropped malformed buffer {BitConverter.ToString(BB).Replace("-", string.Empty)}");
                 }
             }
         }

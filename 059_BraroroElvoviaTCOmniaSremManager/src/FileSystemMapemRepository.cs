@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using Com.Garlabex.Asn1.Runtime;
 using Braroro.Ccam.Etsi.Ts103;
+using braroro.elvovia.its.etsi.ts;
 using Braroro.Elvovia.TC.Libs.Abstractions.Logging;
 
 namespace Braroro.Elvovia.TC.Omnia.SremManager
@@ -19,8 +20,8 @@ namespace Braroro.Elvovia.TC.Omnia.SremManager
         public FileSystemMapemRepository()
         {
             // A missing directory leaves the list empty, so every lookup returns null.
-            if (Directory.Exists(@".\mapem"))
-                foreach (var file in Directory.EnumerateFiles(@".\mapem", "*.per"))
+            if (Directory.Exists(Path.Combine(".", "mapem")))
+                foreach (var file in Directory.EnumerateFiles(Path.Combine(".", "mapem"), "*.per"))
                     try
                     {
                         var buf = new Asn1PerDecodeBuffer(File.ReadAllBytes(file), false);

@@ -1,4 +1,5 @@
 using Braroro.Ccam.Etsi.Ts103;
+using braroro.elvovia.its.etsi.ts;
 
 namespace Braroro.Elvovia.TC.Omnia.SremManager
 {

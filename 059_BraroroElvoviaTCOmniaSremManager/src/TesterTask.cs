@@ -3,6 +3,8 @@ using System.Threading;
 using System.Threading.Tasks;
 using LfsNet;
 using Braroro.Ccam.Etsi.Ts103;
+using braroro.elvovia.its.etsi.ts;
+using DescriptiveName = braroro.elvovia.its.etsi.ts.DescriptiveName;
 using Braroro.Elvovia.TC.Libs.Abstractions;
 using Braroro.Elvovia.TC.Libs.Abstractions.ServiceHosting;
 using Braroro.Elvovia.TC.Libs.Abstractions.Util;

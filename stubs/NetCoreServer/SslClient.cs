@@ -35,7 +35,6 @@ namespace NetCoreServer
             var ssl = new SslStream(networkStream, false, ValidateServerCertificate);
             await ssl.AuthenticateAsClientAsync(Address, Context.Certificate.HasPrivateKey ? new X509CertificateCollection { Context.Certificate } : null,
                 Context.Protocols, false);
-            OnHandshaked();
             return ssl;
         }
 

@@ -103,6 +103,9 @@ namespace NetCoreServer
             {
                 var currentStream = await CreateStreamAsync(new NetworkStream(current, true));
                 stream = currentStream;
+                // As NetCoreServer does, the handshake is reported once the client can send on it.
+                if (currentStream is System.Net.Security.SslStream)
+                    OnHandshaked();
                 int read;
                 while ((read = await currentStream.ReadAsync(buffer, 0, buffer.Length)) > 0)
                     OnReceived(buffer, 0, read);

@@ -26,7 +26,7 @@ namespace Braroro.Elvovia.TC.Omnia.DataLakeAdapter.DataModel
 
         public CommandActivationData()
         {
-            IdSender = (uint)4;
+            IdSender = (int)4;
             IdAddress = 0;
             BClass = Convert.ToByte(4);
             BType = Convert.ToByte(1);

@@ -11,11 +11,17 @@ namespace Braroro.Elvovia.TC.Omnia.DataLakeAdapter.DataModel
 {
     internal static class DataModelExtensions
     {
+        /// <summary>
+        /// The key under which detectors list an asset of this type among their associated assets:
+        /// a controller's is <see cref="AssociatedAssetKeys.TrafficLightController"/>.
+        /// </summary>
+        public static string GetAssociationKey(this AssetType type) => type == AssetType.Controller ? AssociatedAssetKeys.TrafficLightController : type.ToString();
+
         public static string GetTypeForSend(this AssetType type) => type switch
         {
-            AssetType.controller => "TRAFFIC_LIGHT_CONTROLLER",
-            AssetType.detectionUnit => "DETECTION_UNIT",
-            AssetType.detector => "DETECTOR",
+            AssetType.Controller => "TRAFFIC_LIGHT_CONTROLLER",
+            AssetType.DetectionUnit => "DETECTION_UNIT",
+            AssetType.Detector => "DETECTOR",
             _ => "UNDEFINED"
         };
 
@@ -52,22 +58,22 @@ namespace Braroro.Elvovia.TC.Omnia.DataLakeAdapter.DataModel
         public static LookupString ToLookupString(this Sample sample) => sample.Value != null && sample.Value.ToString() != "-1" ?
          ((SampleType)sample.Type.Type switch
          {
-             SampleType.countPeriod =>
+             SampleType.OmniaVehicleCount =>
                  new LookupString("VOLUME", ((int)sample.Value * 3600 / sample.Period).ToString()),
 
-             SampleType.averageSpeed =>
+             SampleType.TrafficCharacteristicSpeed =>
                  new LookupString("SPEED", sample.Value.ToString()),
 
-             SampleType.occupancyTime =>
+             SampleType.TrafficCharacteristicOccupancy =>
                  new LookupString("OCCUPANCY", sample.Value.ToString()),
 
-             SampleType.averageGap =>
+             SampleType.TrafficCharacteristicGap =>
                  new LookupString("GAP", sample.Value.ToString()),
 
-             SampleType.averageHeadway =>
+             SampleType.TrafficCharacteristicHeadway =>
                  new LookupString("HEADWAY", sample.Value.ToString()),
 
-             SampleType.averageVehicleLength =>
+             SampleType.TrafficCharacteristicLength =>
                  new LookupString("LENGTH", sample.Value.ToString()),
 
              _=> null
@@ -97,16 +103,16 @@ namespace Braroro.Elvovia.TC.Omnia.DataLakeAdapter.DataModel
         /// Every alarm must carry an ASSET parameter, because a missing one throws instead of being
         /// skipped.
         /// </summary>
-        public static string GetAssetGUID(this List<Parameter> parameters) => parameters.FirstOrDefault(param => param.Key == AlarmParameterType.ASSET.ToString())?.Value?.ToString()
+        public static string GetAssetGUID(this List<Parameter> parameters) => parameters.FirstOrDefault(param => param.Key == AlarmParameterType.AssetGUID.ToString())?.Value?.ToString()
             ?? throw new System.ArgumentNullException("Missing AssetGUID");
 
-        public static string GetAlarmType(this List<Parameter> parameters) => parameters.FirstOrDefault(param => param.Key == AlarmParameterType.ALARM_TYPE.ToString())?.Value?.ToString();
+        public static string GetAlarmType(this List<Parameter> parameters) => parameters.FirstOrDefault(param => param.Key == AlarmParameterType.AlarmType.ToString())?.Value?.ToString();
 
         /// <summary>
         /// The type and asset parameters are already sent as their own fields, so they are left out
         /// here.
         /// </summary>
-        public static List<ParameterData> GetAlarmParameters(this List<Parameter> parameters) => parameters.Where(param => param.Key != AlarmParameterType.ALARM_TYPE.ToString() && param.Key != AlarmParameterType.ASSET.ToString())
+        public static List<ParameterData> GetAlarmParameters(this List<Parameter> parameters) => parameters.Where(param => param.Key != AlarmParameterType.AlarmType.ToString() && param.Key != AlarmParameterType.AssetGUID.ToString())
             .Select(param => new ParameterData(param.Key, param.Value?.ToString())).ToList();
 
         /// <summary>
@@ -131,9 +137,9 @@ namespace Braroro.Elvovia.TC.Omnia.DataLakeAdapter.DataModel
         /// </summary>
         private static string MapStatusId(AssetType assetType, int statusId) => assetType switch
         {
-            AssetType.controller => ((ControllerStatusType)statusId).ToString(),
-            AssetType.detectionUnit => ((DetectionUnitStatusType)statusId).ToString(),
-            AssetType.detector => ((DetectorStatusType)statusId).ToString(),
+            AssetType.Controller => ((ControllerStatusType)statusId).ToString(),
+            AssetType.DetectionUnit => ((Enums.DetectionUnitStatusType)statusId).ToString(),
+            AssetType.Detector => ((DetectorStatusType)statusId).ToString(),
             _ => null
         };
 

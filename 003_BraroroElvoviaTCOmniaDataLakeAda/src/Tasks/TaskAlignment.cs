@@ -202,7 +202,7 @@ namespace Braroro.Elvovia.TC.Omnia.DataLakeAdapter.Tasks
             // A detector is a child when its associated assets, keyed by the parent's type name,
             // contain the parent's Uid; a detector with no entry for that key is skipped.
             return DetectorList.Where(detector =>
-                    detector.AssociatedAssets.TryGetValue(asset.Type.ToString(), out var assetList) &&
+                    detector.AssociatedAssets.TryGetValue(asset.Type.GetAssociationKey(), out var assetList) &&
                     assetList.Any(associated => asset.Uid.Equals(associated)))
                 .Select(child => new ChildObjectData(child.Type.GetTypeForSend(), child.Uid)).ToList();
         }

@@ -126,7 +126,7 @@ namespace Braroro.Elvovia.TC.Omnia.DataLakeAdapter.Tasks
                     // list this asset's Uid and it has measurements in the window. DetectorList
                     // and MeasurementList load once per batch and are shared across assets.
                     measurements.AddRange(
-                           DetectorList.Where(detector => detector.AssociatedAssets.TryGetValue(asset.Type.ToString(), out assetChild) && assetChild.Any(associated => asset.Uid.Equals(associated)) && MeasurementList.ContainsKey(detector.Id))
+                           DetectorList.Where(detector => detector.AssociatedAssets.TryGetValue(asset.Type.GetAssociationKey(), out assetChild) && assetChild.Any(associated => asset.Uid.Equals(associated)) && MeasurementList.ContainsKey(detector.Id))
                             .SelectMany(detector =>
                                 MeasurementList[detector.Id].GroupBy(d => d.MeasurementTime).Select(group =>
                                 {

@@ -25,6 +25,8 @@ namespace Braroro.Elvovia.TC.Omnia.IVRIDispatcherAdapter.Config
 
         public string SecurityCertificationPassword { get; set; }
 
+        public bool UseGzipAutomaticDecompression { get; set; }
+
         /// <summary>
         /// Topics subscribed to only after the peer has echoed the protocol version.
         /// </summary>

@@ -61,7 +61,7 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
           // is raised.
           var wellKnownAlarm = alarmAgent.Select(du.Type, du.Uid)?.Where(a => a.Code == "Access Point not reachable")?.FirstOrDefault();
 
-          var ac = new AlarmCollection() { Items = new List<Alarm>() };
+          var ac = new List<Alarm>();
           if(isAlteredSensor1)
           {
             if(wellKnownAlarm != null)
@@ -72,11 +72,11 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
               wellKnownAlarm.ExternalId = string.Empty;
               wellKnownAlarm.Description = "Access Point not reachable";
               wellKnownAlarm.StartTime = Libs.Abstractions.Clock.Now;
-              ac.Items.Add(wellKnownAlarm);
+              ac.Add(wellKnownAlarm);
             }
             else
             {
-              ac.Items.Add(new Alarm()
+              ac.Add(new Alarm()
               {
                 AssociatedAsset = du.Uid,
                 Code = "Access Point not reachable",
@@ -97,9 +97,9 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
 
           // Empty collections are not sent, so a healthy unit with no open alarm produces no
           // message.
-          if(ac.Items.Any())
+          if(ac.Any())
           {
-            if(!messageBroker.Send(config.AlarmQueue, ac))
+            if(!messageBroker.Send(config.AlarmQueue, new AlarmCollection(ac)))
             {
               // A failed send is only logged; the next tick rebuilds and sends the collection
               // again.
@@ -114,7 +114,7 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
           // a detector entry; GetDevices always adds both together.
           if(detectorsCache[du.Id].Any())
           {
-            var ac = new AlarmCollection() { Items = new List<Alarm>() };
+            var ac = new List<Alarm>();
 
             var detectorsWithStatus3 = detectorsCache[du.Id]
               .Where(d => allDiagnosticStatuses.Any(s => s.AssociatedAsset == d.Uid && s.Parameters.Any(p => p.Key == ((int)ParameterName.ProcessId).ToString() && (int)p.Value == (int)DeviceStatusType.Altered))).Select(d => d.Code).ToList();
@@ -162,11 +162,11 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
                 { 
                   new Parameter { Key = "Not reporting sensor zones", Value = string.Join(",", detectorsWithStatus3) }
                 };
-                ac.Items.Add(wellKnownAlarmLv3);
+                ac.Add(wellKnownAlarmLv3);
               }
               else
               {
-                ac.Items.Add(new Alarm()
+                ac.Add(new Alarm()
                 {
                   AssociatedAsset = du.Uid,
                   Code = "Detector Failure",
@@ -199,11 +199,11 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
                 { 
                   new Parameter { Key = "Not reporting sensor zones", Value = string.Join(",", detectorsWithStatus3) }
                 };
-                ac.Items.Add(wellKnownAlarmLv4);
+                ac.Add(wellKnownAlarmLv4);
               }
               else
               {
-                ac.Items.Add(new Alarm()
+                ac.Add(new Alarm()
                 {
                   AssociatedAsset = du.Uid,
                   Code = "Severe Detector Failure",
@@ -234,11 +234,11 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
                 { 
                   new Parameter { Key = "Not reporting sensor zones", Value = string.Join(",", detectorsWithStatus3) }
                 };
-                ac.Items.Add(wellKnownAlarmLv5);
+                ac.Add(wellKnownAlarmLv5);
               }
               else
               {
-                ac.Items.Add(new Alarm()
+                ac.Add(new Alarm()
                 {
                   AssociatedAsset = du.Uid,
                   Code = "Critical Detector Failure",
@@ -258,9 +258,9 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
               TryToCloseAndInsert(wellKnownAlarmLv4, ac, du);
             }
 
-            if(ac.Items.Any())
+            if(ac.Any())
             {
-              if(!messageBroker.Send(config.AlarmQueue, ac))
+              if(!messageBroker.Send(config.AlarmQueue, new AlarmCollection(ac)))
               {
                 AbstractionsLogging.Logger.Warn($"Current alarms for detection unit {du.Id} have not been sent");
               }
@@ -281,7 +281,7 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
     /// Closes an alarm only while it is open (EndTime null) and queues it for sending. A null or
     /// already closed alarm is ignored, so closing is sent only once.
     /// </summary>
-    private void TryToCloseAndInsert(Alarm alarm, AlarmCollection alarmCollection, Asset du)
+    private void TryToCloseAndInsert(Alarm alarm, List<Alarm> alarmCollection, Asset du)
     {
       if(alarm != null)
       {
@@ -291,7 +291,7 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
           alarm.ExternalId = string.Empty;
           alarm.EndTime = Libs.Abstractions.Clock.Now;
 
-          alarmCollection.Items.Add(alarm);
+          alarmCollection.Add(alarm);
         }
       }
     }

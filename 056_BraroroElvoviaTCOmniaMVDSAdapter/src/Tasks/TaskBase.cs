@@ -31,9 +31,9 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
       detectionunitsCache.Clear();
       detectorsCache.Clear();
 
-      detectionunitsCache.AddRange(statusMap.Asset.GetAll(new DeviceKey(AssetType.DETECTIONUNIT, "SensysNetworks")));
+      detectionunitsCache.AddRange(statusMap.Asset.GetAll(new DeviceKey(AssetType.DetectionUnit, "SensysNetworks")));
 
-      var meters = statusMap.Asset.GetAll(AssetType.METER).ToList();
+      var meters = statusMap.Asset.GetAll(AssetType.Meter).ToList();
 
       foreach(var accessPoint in detectionunitsCache)
       {

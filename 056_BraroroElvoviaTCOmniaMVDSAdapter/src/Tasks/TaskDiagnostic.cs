@@ -1,5 +1,5 @@
 using Microsoft.Extensions.Configuration;
-using Braroro.Elvovia.TC.Libs.DataLayer.Measures;
+using Braroro.Elvovia.TC.Libs.DataLayer.Measuring;
 using Braroro.Elvovia.TC.Libs.DataModels;
 using Braroro.Elvovia.TC.Libs.Messaging;
 using Braroro.Elvovia.TC.Libs.StatusMap;
@@ -13,7 +13,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using static System.Math;
 using AbstractionsClock = Braroro.Elvovia.TC.Libs.Abstractions.Clock;
-using AbstractionsDebugLogger = Braroro.Elvovia.TC.Libs.Abstractions.Debug.Logger;
+using AbstractionsDebugLogger = Braroro.Elvovia.TC.Libs.Abstractions.Logging.Logger;
 using AbstractionsLogging = Braroro.Elvovia.TC.Libs.Abstractions.Logging;
 
 namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
@@ -109,9 +109,9 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
               (d => !detectorInFailure.Contains(d.Id) && measures.Any(m => Convert.ToInt32(m.DetectorHWId) == d.Id && m.FOM == 0));
 
             // A tie, including 0 and 0, gives Detection.
-            string resultCode = fomMeasures >= recoveryMeasures ?
+            string resultCode = (fomMeasures >= recoveryMeasures ?
                   WellKnownDetectionUnitStatusType.Detection
-                  : WellKnownDetectionUnitStatusType.Empty;
+                  : WellKnownDetectionUnitStatusType.Empty).ToString("D");
 
             AbstractionsLogging.Logger.Info($"Sending {resultCode} for  Detection unit {du.Id} - fom:{fomMeasures} - recovery:{recoveryMeasures}");
 

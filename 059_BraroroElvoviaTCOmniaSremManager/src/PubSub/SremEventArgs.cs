@@ -1,4 +1,5 @@
 using Braroro.Ccam.Etsi.Ts103;
+using braroro.elvovia.its.etsi.ts;
 using Braroro.Elvovia.TC.Libs.PubSub;
 
 namespace Braroro.Elvovia.TC.Omnia.SremManager.PubSub

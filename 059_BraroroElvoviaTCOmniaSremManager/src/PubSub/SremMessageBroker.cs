@@ -1,5 +1,6 @@
 using Com.Garlabex.Asn1.Runtime;
 using Braroro.Ccam.Etsi.Ts103;
+using braroro.elvovia.its.etsi.ts;
 using Braroro.Elvovia.TC.Libs.Abstractions.Logging;
 using Braroro.Elvovia.TC.Libs.PubSub;
 using Braroro.Elvovia.TC.Libs.PubSub.Config;

@@ -1,6 +1,4 @@
-using Braroro.Elvovia.TC.Libs.Abstractions.Caching;
 using Braroro.Elvovia.TC.Libs.Abstractions.Config;
-using Braroro.Elvovia.TC.Libs.Abstractions.Database;
 using Braroro.Elvovia.TC.Libs.Abstractions.ServiceHosting;
 using Braroro.Elvovia.TC.Libs.PubSub;
 using Braroro.Elvovia.TC.Omnia.SremManager.Config;

@@ -1,6 +1,7 @@
 using TattileAdapter.Rest.Model;
 using Braroro.Elvovia.TC.Libs.DataModels;
 using System.Threading.Tasks;
+using AlarmCollection = TattileAdapter.Rest.Model.AlarmCollection;
 
 namespace TattileAdapter.Rest
 {

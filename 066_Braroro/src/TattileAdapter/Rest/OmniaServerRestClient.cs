@@ -7,6 +7,7 @@ using System;
 using System.Net.Http;
 using System.Text;
 using System.Net.Http.Headers;
+using AlarmCollection = TattileAdapter.Rest.Model.AlarmCollection;
 
 namespace TattileAdapter.Rest
 {

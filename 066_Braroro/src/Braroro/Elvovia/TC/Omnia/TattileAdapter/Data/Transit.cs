@@ -1,5 +1,6 @@
 using Braroro.Elvovia.TC.Omnia.TattileAdapter.Abstractions.Data;
 using System;
+using Braroro.Elvovia.TC.Libs.Abstractions.DataPersistence;
 
 namespace Braroro.Elvovia.TC.Omnia.TattileAdapter.Data
 {

@@ -15,6 +15,8 @@ using System.Threading.Tasks;
 using TattileAdapter.Rest;
 using TattileAdapter.Rest.Model;
 using Clock = Braroro.Elvovia.TC.Libs.Abstractions.Clock;
+using Alarm = TattileAdapter.Rest.Model.Alarm;
+using AlarmCollection = TattileAdapter.Rest.Model.AlarmCollection;
 
 namespace Braroro.Elvovia.TC.Omnia.TattileAdapter.Tasks
 {
@@ -65,7 +67,7 @@ namespace Braroro.Elvovia.TC.Omnia.TattileAdapter.Tasks
                     Logger.Info($"[{currentIndex}/{detectionUnitCount}] Getting diagnostic info of detection unit {du.Value.Uid}");
                     // The cache key is the IP_ADDRESS value; a value that is not a valid IP makes
                     // Parse throw, which ends this tick's loop for the remaining units.
-                    var pinger = new Pinger(System.Net.IPAddress.Parse(du.Key), du.Value);
+                    var pinger = new Pinger(System.Net.IPAddress.Parse(du.Key), du.Value, config.MaxNumberOfTries);
                     pinger.StatusRetrieved += DetectionUnitStatusRetrieved;
                     pinger.SendAsync();
                     currentIndex++;

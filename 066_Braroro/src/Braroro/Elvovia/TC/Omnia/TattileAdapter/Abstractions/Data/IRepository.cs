@@ -1,6 +1,7 @@
 using Braroro.Elvovia.TC.Omnia.TattileAdapter.Abstractions.Data;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using Braroro.Elvovia.TC.Libs.Abstractions.DataPersistence;
 
 namespace Braroro.Elvovia.TC.Omnia.TattileAdapter.Abstractions.Data
 {

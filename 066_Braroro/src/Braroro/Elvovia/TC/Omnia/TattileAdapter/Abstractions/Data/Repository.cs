@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
+using Braroro.Elvovia.TC.Libs.Abstractions.DataPersistence;
 
 namespace Braroro.Elvovia.TC.Omnia.TattileAdapter.Abstractions.Data
 {
