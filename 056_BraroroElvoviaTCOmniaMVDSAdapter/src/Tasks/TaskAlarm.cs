@@ -99,7 +99,7 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
           // message.
           if(ac.Any())
           {
-            if(!messageBroker.Send(config.AlarmQueue, new AlarmCollection(ac)))
+            if(!messageBroker.Send(config.AlarmQueue, new AlarmCollection(new AssetAlarms { AssetUid = du.Uid, Alarms = ac })))
             {
               // A failed send is only logged; the next tick rebuilds and sends the collection
               // again.
@@ -260,7 +260,7 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
 
             if(ac.Any())
             {
-              if(!messageBroker.Send(config.AlarmQueue, new AlarmCollection(ac)))
+              if(!messageBroker.Send(config.AlarmQueue, new AlarmCollection(new AssetAlarms { AssetUid = du.Uid, Alarms = ac })))
               {
                 AbstractionsLogging.Logger.Warn($"Current alarms for detection unit {du.Id} have not been sent");
               }
