@@ -18,7 +18,7 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage
 			{
 				var partial = 0;
 				var countBulk = 0;
-				foreach (var chunk in entities.Batch(bulkSize.Value))
+				foreach (var chunk in IEnumerableTExtensions.Chunk(entities, bulkSize.Value))
 				{
 					provider.Set(chunk);
 					partial += chunk.Count();

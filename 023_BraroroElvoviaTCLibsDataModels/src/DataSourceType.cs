@@ -25,16 +25,10 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
         FCD,
 
         // Members used by the data layers and adapters (appended, so earlier values stay the same).
-        ClusteredCountPrediction,
         Computed,
-        Derived,
         Mistic,
-        OmniaOnLine,
         OmniaRawDataSource,
         OmniaUnknownModel,
-        OnboardSDK,
-        OriginalAssigned,
-        OriginalObserved,
         Predicted,
         RawData,
         UdTagRawData,

@@ -100,7 +100,7 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
             {
                 // Batches are counted in assets, not samples, so one asset's samples never span
                 // two matrices.
-                foreach (var measurementGroup in matrixGroup.GroupBy(mm => mm.AssociatedAsset).Batch(batchSize))
+                foreach (var measurementGroup in IEnumerableTExtensions.Chunk(matrixGroup.GroupBy(mm => mm.AssociatedAsset), batchSize))
                 {
                     // Unpack the group items to a list
                     var measurementsGroupList = measurementGroup.SelectMany(g => g).ToList();

@@ -82,9 +82,7 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
 
         // Members used by the data layers and adapters (appended, so earlier values stay the same).
         Count,
-        GramPerCubicMeter,
         None,
-        Unknown,
         Vehicle
     }
 }

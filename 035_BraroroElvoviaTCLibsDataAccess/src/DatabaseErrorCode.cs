@@ -12,8 +12,6 @@ namespace Braroro.Elvovia.TC.Libs.DataAccess
 		TransportLevel,
 		InvalidCredentials,
 		DuplicateRow,
-		NetworkRelatedOrInstanceSpecificError,
-		TransportLevelError,
 		UnknownError,
 		SqlServerError,
 		PostgresErrorDuplicateKey

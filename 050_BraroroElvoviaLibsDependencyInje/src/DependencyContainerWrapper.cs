@@ -48,7 +48,7 @@ namespace Braroro.Elvovia.Libs.DependencyInjection.Unity
             try
             {
 
-                // Each (Type, Name, Value) tuple becomes a ParameterOverride; a null array passes
+                // Each (Type, Name, Instance) tuple becomes a ParameterOverride; a null array passes
                 // no overrides.
                 return Container.Resolve(type, name, parameters?.Select(x => new ParameterOverride(x.Type, x.Name, x.Instance)).ToArray());
             }

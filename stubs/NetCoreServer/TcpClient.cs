@@ -92,16 +92,20 @@ namespace NetCoreServer
                 OnDisconnected();
                 return;
             }
+            var networkStream = new NetworkStream(current, true);
             lock (sync)
             {
                 connecting = false;
                 IsConnected = true;
+                // A plain client can send from OnConnected on; the TLS client once its handshake is done.
+                if (!(this is SslClient))
+                    stream = networkStream;
             }
             OnConnected();
             var buffer = new byte[8192];
             try
             {
-                var currentStream = await CreateStreamAsync(new NetworkStream(current, true));
+                var currentStream = await CreateStreamAsync(networkStream);
                 stream = currentStream;
                 // As NetCoreServer does, the handshake is reported once the client can send on it.
                 if (currentStream is System.Net.Security.SslStream)

@@ -64,7 +64,6 @@ namespace SnmpSharpNet
     public class OctetString : AsnType
     {
         public OctetString(byte[] value) { Type = 0x04; Value = value; }
-        public OctetString(string value) : this(Encoding.UTF8.GetBytes(value)) { }
         public byte[] Value { get; }
         internal override void Encode(AsnWriter writer) => writer.WriteOctetString(Value, Tag);
         protected virtual Asn1Tag? Tag => null;

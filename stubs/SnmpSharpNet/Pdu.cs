@@ -49,9 +49,6 @@ namespace SnmpSharpNet
         public PduType Type { get; set; } = PduType.Get;
         public int RequestId { get; set; }
         public int ErrorStatus { get; set; }
-        public int ErrorIndex { get; set; }
-        public int NonRepeaters { get; set; }
-        public int MaxRepetitions { get; set; }
         public VbCollection VbList { get; } = new VbCollection();
     }
 }

@@ -28,7 +28,6 @@ namespace SnmpSharpNet
         /// <summary>Resends after the first try.</summary>
         public int Retry { get; set; } = 2;
         public int MaxRepetitions { get; set; } = 50;
-        public int NonRepeaters { get; set; }
 
         public Dictionary<Oid, AsnType> Get(SnmpVersion version, Pdu pdu) => Request(version, pdu, PduType.Get);
 
@@ -114,7 +113,7 @@ namespace SnmpSharpNet
                 {
                     var bulk = pdu.Type == PduType.GetBulk;
                     writer.WriteInteger(pdu.RequestId);
-                    writer.WriteInteger(bulk ? NonRepeaters : 0);
+                    writer.WriteInteger(0);
                     writer.WriteInteger(bulk ? MaxRepetitions : 0);
                     using (writer.PushSequence())
                     {
@@ -146,9 +145,9 @@ namespace SnmpSharpNet
                 {
                     Type = (PduType)(0xA0 | tag.TagValue),
                     RequestId = (int)data.ReadInteger(),
-                    ErrorStatus = (int)data.ReadInteger(),
-                    ErrorIndex = (int)data.ReadInteger()
+                    ErrorStatus = (int)data.ReadInteger()
                 };
+                data.ReadInteger();
                 var list = data.ReadSequence();
                 while (list.HasData)
                 {

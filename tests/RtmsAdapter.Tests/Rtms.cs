@@ -36,7 +36,7 @@ namespace RtmsAdapter.Tests
     /// <summary>
     /// The program's factory joined as the service program (009) joins it, with the storage and broker
     /// that UseMicroserviceDefaults registers. Settings: the program's appsettings.json (copied as rtmsadapter.json), then
-    /// rtms-tests.json (redis db 11, the main server's stand-in started here on 127.0.0.1:5391, SQLite
+    /// rtms-tests.json (redis db 15, the main server's stand-in started here on 127.0.0.1:5391, SQLite
     /// rtms-tests.db).
     /// Needs on this machine: MariaDB with rtms.sql, redis-server and rabbitmq-server.
     /// </summary>

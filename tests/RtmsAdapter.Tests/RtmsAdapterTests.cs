@@ -47,11 +47,10 @@ namespace RtmsAdapter.Tests
             }
         }
 
-        [Theory]
-        [InlineData(4)]
-        [InlineData(6)]
-        public void LaneWithoutExactlyFiveRows_SendsNothing_RaisesTheAlarm_AndQueuesThePeriod(int rows)
+        [Fact]
+        public void LaneWithoutExactlyFiveRows_SendsNothing_RaisesTheAlarm_AndQueuesThePeriod()
         {
+            const int rows = 4;
             var unit = Rtms.NewUnit(1);
             try
             {

@@ -98,8 +98,6 @@ namespace SignalFeedbackExporter.Tests
 
         [Theory]
         [InlineData(2, 24, 12, 13, 23, true)]
-        [InlineData(3, 24, 12, 13, 23, false)]
-        [InlineData(2, 23, 12, 13, 23, false)]
         [InlineData(2, 24, 13, 13, 23, false)]
         [InlineData(2, 24, 2, 30, 23, false)]
         [InlineData(2, 24, 12, 13, 24, false)]

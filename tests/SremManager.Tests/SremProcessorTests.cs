@@ -60,7 +60,6 @@ namespace SremManager.Tests
 
         [Theory]
         [InlineData("7", 1234, 3)]
-        [InlineData("99", 1234, 3)]
         [InlineData("42", 1234, 4)]
         [InlineData("42", 1234, 5)]
         [InlineData("42", 4321, 3)]

@@ -35,9 +35,10 @@ namespace TattileAdapter.Tests
     /// <summary>
     /// The program's factory joined as the service program (009) joins it. Settings: the program's
     /// appsettings.json, then tattile-tests.json (redis db 13, alarms to the stand-in below on
-    /// 127.0.0.1:5393). The status map holds one reachable detection unit on a loopback address with
-    /// its detector and its LPR unit, and one unit on 255.255.255.255, which a ping cannot reach
-    /// (the send is refused on this machine, nothing goes out). Needs redis-server and rabbitmq-server.
+    /// 127.0.0.1:5394). The status map holds one reachable detection unit on a loopback address with
+    /// its detector and its LPR unit, and one unit on 127.255.255.255, the loopback broadcast address,
+    /// which a ping cannot reach (the kernel refuses the send, nothing goes out). Needs redis-server
+    /// and rabbitmq-server.
     /// </summary>
     internal static class Tattile
     {
@@ -63,7 +64,7 @@ namespace TattileAdapter.Tests
             f.Resolve<IMessageBroker>().Subscribe(queue, (s, e) => Statuses.Enqueue((DiagnosticStatusCollection)e.Message));
 
             var listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:5393/");
+            listener.Prefixes.Add("http://127.0.0.1:5394/");
             listener.Start();
             Task.Run(async () =>
             {
@@ -82,7 +83,7 @@ namespace TattileAdapter.Tests
             var ip = $"127.0.{Random.Shared.Next(1, 255)}.{Random.Shared.Next(1, 255)}";
             Reachable = Unit(AssetType.DetectionUnit, deviceType, ip);
             LprUnit = Unit(AssetType.LprUnit, deviceType, ip);
-            Unreachable = Unit(AssetType.DetectionUnit, deviceType, "255.255.255.255");
+            Unreachable = Unit(AssetType.DetectionUnit, deviceType, "127.255.255.255");
             Detector = Unit(AssetType.Detector, null, null);
             Detector.Parameters.Add(new AssetParameter("detectionunitid", Reachable.Id.ToString()));
             foreach (var asset in new[] { Reachable, LprUnit, Unreachable, Detector }) statusMap.Asset.Set(asset);

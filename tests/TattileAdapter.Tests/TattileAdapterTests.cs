@@ -42,8 +42,8 @@ namespace TattileAdapter.Tests
                 Tattile.WaitFor(() => Tattile.Statuses.Count >= before + 4);
 
                 var tries = Tattile.Factory.Resolve<ITaskDiagnosticConfig>().MaxNumberOfTries;
-                Assert.Equal(Enumerable.Range(1, tries).Select(i => $"Ping {i}/{tries} to 255.255.255.255 failed"),
-                    failedTries.Where(m => m.Contains("255.255.255.255")).Select(m => m.Substring(m.IndexOf("Ping ")).Split(':')[0]));
+                Assert.Equal(Enumerable.Range(1, tries).Select(i => $"Ping {i}/{tries} to 127.255.255.255 failed"),
+                    failedTries.Where(m => m.Contains("127.255.255.255")).Select(m => m.Substring(m.IndexOf("Ping ")).Split(':')[0]));
                 Assert.DoesNotContain(failedTries, m => m.Contains(Tattile.Reachable.Parameters[0].Value.ToString()));
             }
             finally

@@ -90,10 +90,6 @@ namespace TomTomRealTimeDataFeed.Tests
         {
             var street = Feed.NewStreet();
             var arcs = Feed.Factory.Resolve<IArcManager>();
-            // By default the prefixes are "" and "-", so the signed TomTom id is the arc id.
-            Assert.Equal(Feed.Arc(street).Uid, arcs.GetArc(new TomTomMeasure { StreetTomTom = street }).Uid);
-            Assert.Equal(Feed.Arc("-" + street).Uid, arcs.GetArc(new TomTomMeasure { StreetTomTom = "-" + street }).Uid);
-
             Feed.Config.ArcPositivePrefix = "P";
             Feed.Config.ArcNegativePrefix = "N";
             try

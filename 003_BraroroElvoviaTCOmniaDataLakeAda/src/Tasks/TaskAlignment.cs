@@ -199,7 +199,7 @@ namespace Braroro.Elvovia.TC.Omnia.DataLakeAdapter.Tasks
         /// <returns>List of child objects.</returns>
         private List<ChildObjectData> GetChildObjects(Asset asset)
         {
-            // A detector is a child when its associated assets, keyed by the parent's type name,
+            // A detector is a child when its associated assets, keyed by the parent's association key,
             // contain the parent's Uid; a detector with no entry for that key is skipped.
             return DetectorList.Where(detector =>
                     detector.AssociatedAssets.TryGetValue(asset.Type.GetAssociationKey(), out var assetList) &&

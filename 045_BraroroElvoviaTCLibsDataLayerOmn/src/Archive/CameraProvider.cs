@@ -75,7 +75,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive
             throw new NotImplementedException();
         }
 
-        public global::System.Data.DataTable Insert(Asset value)
+        public System.Data.DataTable Insert(Asset value)
         {
             // The DataTable returned by the insert command is handed back to the caller unchanged.
             return dependencyResolver.Resolve<IInsertCommand<CameraDto>>()

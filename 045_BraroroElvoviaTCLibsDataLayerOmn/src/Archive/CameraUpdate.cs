@@ -1,7 +1,7 @@
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive
 {
     using Braroro.Elvovia.TC.Libs.DataAccess.SqlServerClient;
-    using global::System.Data;
+    using System.Data;
 
     /// <summary>
     /// Update command for cameras. The shared base update supplies the common columns, and the

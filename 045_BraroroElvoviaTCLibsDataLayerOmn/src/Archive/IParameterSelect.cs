@@ -1,6 +1,6 @@
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive
 {
-    using global::System.Collections.Generic;
+    using System.Collections.Generic;
 
     /// <summary>
     /// Device select interface.

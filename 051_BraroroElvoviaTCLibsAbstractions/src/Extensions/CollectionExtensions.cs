@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 
 namespace Braroro.Elvovia.TC.Libs.Abstractions.Extensions
 {
@@ -13,7 +12,12 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Extensions
             }
         }
 
-        /// <summary> Splits the sequence into batches of at most <paramref name="size"/> items. </summary>
-        public static IEnumerable<IEnumerable<T>> Batch<T>(this IEnumerable<T> source, int size) => Enumerable.Chunk(source, size);
+        /// <summary>
+        /// Adds the value when absent; false when it was already there.
+        /// </summary>
+        public static bool TryAdd<T>(this HashSet<T> source, T value)
+        {
+            return source.Add(value);
+        }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace Braroro.Elvovia.TC.Libs.Abstractions.Extensions
 {
@@ -9,5 +11,13 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Extensions
         /// </summary>
         public static string ClarifyMessage(this Exception exception)
             => exception.InnerException == null ? exception.Message : exception.Message + " -> " + exception.InnerException.ClarifyMessage();
+
+        /// <summary>
+        /// The exceptions joined in one AggregateException; none gives null.
+        /// </summary>
+        public static AggregateException ToAggregateException(this IEnumerable<Exception> exceptions)
+        {
+            return exceptions.Any() ? new AggregateException(exceptions) : null;
+        }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Linq;
 
 namespace Braroro.Elvovia.TC.Libs.Abstractions.Extensions
 {
@@ -22,5 +24,19 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Extensions
 
         /// <summary> Whether values of the type are written and parsed through a culture. </summary>
         public static bool IsRequiringCultureInfo(this Type type) => type.IsDecimal() || Underlying(type) == typeof(DateTime);
+
+        /// <summary>
+        /// An empty table with one column per readable public property of the type, named after it,
+        /// the shape the mapper fills when it maps an object to a <see cref="DataRow"/>.
+        /// </summary>
+        public static DataTable ToDataTable(this Type type)
+        {
+            var table = new DataTable(type.Name);
+            foreach (var prop in type.GetProperties().Where(p => p.CanRead && p.GetIndexParameters().Length == 0))
+            {
+                table.Columns.Add(prop.Name, Underlying(prop.PropertyType));
+            }
+            return table;
+        }
     }
 }

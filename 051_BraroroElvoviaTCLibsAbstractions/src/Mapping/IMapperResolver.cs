@@ -17,10 +17,6 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Mapping
 
         TDestination Map<TDestination>(object source, Action<TDestination> afterMap);
 
-        TDestination Map<TSource, TDestination>(TSource source);
-
-        TDestination Map<TSource, TDestination>(TSource source, TDestination destination);
-
         TDestination Map<TSource, TDestination>(TSource source, Action<TSource, TDestination> afterMap);
 
         object Map(object source, Type sourceType, Type destinationType);

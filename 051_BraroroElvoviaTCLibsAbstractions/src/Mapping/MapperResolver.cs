@@ -31,10 +31,6 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Mapping
         public TDestination Map<TDestination>(object source, Action<TDestination> afterMap)
             => inner.Map<TDestination>(source, (src, dest) => afterMap((TDestination)dest));
 
-        public TDestination Map<TSource, TDestination>(TSource source) => inner.Map<TDestination>(source);
-
-        public TDestination Map<TSource, TDestination>(TSource source, TDestination destination) => inner.Map(source, destination);
-
         public TDestination Map<TSource, TDestination>(TSource source, Action<TSource, TDestination> afterMap)
             => (TDestination)inner.Map(source, null, typeof(TSource), typeof(TDestination), (src, dest) => afterMap((TSource)src, (TDestination)dest));
 

@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using Omnia.Server.Controllers.V3;
 
 namespace Braroro.Elvovia.TC.Omnia.RtmsAdapter.Rest
 {

@@ -3,6 +3,7 @@ using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
+using Omnia.Server.Controllers.V3;
 
 namespace Braroro.Elvovia.TC.Omnia.RtmsAdapter.Rest
 {
@@ -17,13 +18,14 @@ namespace Braroro.Elvovia.TC.Omnia.RtmsAdapter.Rest
         }
 
         /// <summary>
-        /// POST {OmniaRestEndpoint}detectionunits/{assetGuid}/alarms with the collection as JSON;
-        /// detectors are posted under detectionunits as well.
+        /// POST {OmniaRestEndpoint}detectionunits/{assetGuid}/alarms with the collection as JSON and the
+        /// main server's fixed token, as the Tattile adapter posts them; detectors are posted under
+        /// detectionunits as well.
         /// </summary>
         public async Task PostAlarmAsync(AlarmCollection alarm, string assetGuid)
         {
             var content = new StringContent(JsonConvert.SerializeObject(alarm), Encoding.UTF8, "application/json");
-            var response = await client.PostAsync($"{config.OmniaRestEndpoint}detectionunits/{assetGuid}/alarms", content);
+            var response = await client.PostAsync($"{config.OmniaRestEndpoint}detectionunits/{assetGuid}/alarms?token=123", content);
 
             if (!response.IsSuccessStatusCode)
             {

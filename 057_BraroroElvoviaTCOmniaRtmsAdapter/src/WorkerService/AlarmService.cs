@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using Braroro.Elvovia.TC.Libs.Abstractions;
 using Braroro.Elvovia.TC.Libs.Abstractions.Logging;
 using Braroro.Elvovia.TC.Omnia.RtmsAdapter.Rest;
+using Omnia.Server.Controllers.V3;
 
 namespace Braroro.Elvovia.TC.Omnia.RtmsAdapter.WorkerService
 {
@@ -43,7 +44,7 @@ namespace Braroro.Elvovia.TC.Omnia.RtmsAdapter.WorkerService
 
             try
             {
-                omniaServerRestClient.PostAlarmAsync(new AlarmCollection { Alarms = { alarm } }, uid).Wait();
+                omniaServerRestClient.PostAlarmAsync(new AlarmCollection(alarm), uid).Wait();
                 if (active)
                 {
                     raised[key] = alarm;

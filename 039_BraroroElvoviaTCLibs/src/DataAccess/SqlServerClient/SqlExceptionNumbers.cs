@@ -19,9 +19,9 @@ namespace Braroro.Elvovia.TC.Libs.DataAccess.SqlServerClient
                 case UniqueConstraintViolation:
                     return DatabaseErrorCode.DuplicateRow;
                 case NetworkRelated:
-                    return DatabaseErrorCode.NetworkRelatedOrInstanceSpecificError;
+                    return DatabaseErrorCode.NetworkRelated;
                 case TransportLevel:
-                    return DatabaseErrorCode.TransportLevelError;
+                    return DatabaseErrorCode.TransportLevel;
                 default:
                     return DatabaseErrorCode.UnknownError;
             }
