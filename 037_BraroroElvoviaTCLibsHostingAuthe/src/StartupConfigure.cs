@@ -85,7 +85,7 @@ namespace Braroro.Elvovia.TC.Libs.Hosting.Authentication
             }
             if (config.JwtAuthentication?.Enabled == true)
             {
-                app.UseAuthentication().UseCors();
+                app.UseAuthentication().UseCors("allowAny");
                 if (config.JwtAuthentication.Type == JwtMiddlewareType.Simple)
                 {
                     app.UseMiddleware<SimpleHeaderAuthorizationMiddleware>();

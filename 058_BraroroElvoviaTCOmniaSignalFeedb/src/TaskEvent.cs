@@ -47,6 +47,13 @@ namespace Braroro.Elvovia.TC.Omnia.SignalFeedbackExporter
         }
 
         /// <inheritdoc/>
+        public override async System.Threading.Tasks.Task StopAsync(System.Threading.CancellationToken cancellationToken)
+        {
+            await base.StopAsync(cancellationToken);
+            this.ipc.Close_SPX();
+        }
+
+        /// <inheritdoc/>
         protected override void OnTimerElapsed(object state)        
         {
             byte[] BB = null;

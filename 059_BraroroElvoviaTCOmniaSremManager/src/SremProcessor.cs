@@ -40,7 +40,8 @@ namespace Braroro.Elvovia.TC.Omnia.SremManager
         /// <summary>
         /// For a requestor whose line (its route name) is enabled in LINEERIF, each request gives one
         /// message 78 per signal group that the intersection's MAPEM connects its inbound lane to and
-        /// that has a LINK record. No SSEM is made.
+        /// that has a LINK record. The SSEM answers each request: processing when it gave a message 78,
+        /// rejected otherwise.
         /// </summary>
         public SremProcessingResult Process(SREM srem)
         {
@@ -53,8 +54,10 @@ namespace Braroro.Elvovia.TC.Omnia.SremManager
             if (line == null)
             {
                 Logger.Info($"Line {lineCode} is not enabled for priority");
-                return new SremProcessingResult(messages, null);
+                return new SremProcessingResult(messages, Ssem(srem, p => false));
             }
+
+            var processed = new List<SignalRequestPackage>();
 
             foreach (var package in srem.srm.requests?.elements ?? new SignalRequestPackage[0])
             {
@@ -71,10 +74,11 @@ namespace Braroro.Elvovia.TC.Omnia.SremManager
                 if (!signalGroups.Any())
                     Logger.Info($"No signal group for lane {lane} of intersection {intersectionId}");
 
-                // The request's minute of the UTC year and its second in that minute, as TesterTask
-                // sets them.
+                // The request's minute of the UTC year and its millisecond in that minute, as
+                // TesterTask sets them.
                 var arrival = new DateTimeOffset(Clock.Now.Year, 1, 1, 0, 0, 0, TimeSpan.Zero)
-                    .AddMinutes(package.minute?.mValue ?? 0).AddSeconds(package.second?.mValue ?? 0);
+                    .AddMinutes(package.minute?.mValue ?? 0).AddMilliseconds(package.second?.mValue ?? 0);
+                var written = messages.Count;
                 foreach (var signalGroup in signalGroups)
                 {
                     var link = linkRepository.Get(signalGroup, intersectionId);
@@ -88,9 +92,32 @@ namespace Braroro.Elvovia.TC.Omnia.SremManager
                         new UtopiaTransmissionCode((int) link.Miori8, (int) link.Senso8, (int) link.Linkk8),
                         arrival, line.Peso, 0, 0, 0, 0, lineCode, string.Empty, vehicle, intersectionId));
                 }
+                if (messages.Count > written)
+                    processed.Add(package);
             }
 
-            return new SremProcessingResult(messages, null);
+            return new SremProcessingResult(messages, Ssem(srem, processed.Contains));
+        }
+
+        /// <summary>
+        /// The SSEM answering the SREM, stamped now: per intersection that its requests name, one
+        /// signal status with one package per request, processing or rejected.
+        /// </summary>
+        private static SSEM Ssem(SREM srem, Func<SignalRequestPackage, bool> processing)
+        {
+            var sequenceNumber = srem.srm.sequenceNumber?.mValue ?? 0;
+            var statuses = (srem.srm.requests?.elements ?? new SignalRequestPackage[0])
+                .GroupBy(package => package.request.id)
+                .Select(intersection => new SignalStatus(sequenceNumber, intersection.Key, new SignalStatusPackageList(intersection
+                    .Select(package => new SignalStatusPackage(
+                        new SignalRequesterInfo(srem.srm.requestor?.id, package.request.requestID, new MsgCount(sequenceNumber)),
+                        package.request.inBoundLane, null, package.minute, package.second, null,
+                        processing(package) ? PrioritizationResponseStatus.processing() : PrioritizationResponseStatus.rejected(), null))
+                    .ToArray())))
+                .ToArray();
+            var now = Clock.Now;
+            return new SSEM(new ItsPduHeader(1, 10, 0), new SignalStatusMessage(new MinuteOfTheYear(now.MinuteOfYear()),
+                new DSecond(now.MsInTheMinute()), null, new SignalStatusList(statuses), null));
         }
     }
 }

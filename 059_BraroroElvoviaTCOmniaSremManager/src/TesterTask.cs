@@ -66,14 +66,14 @@ namespace Braroro.Elvovia.TC.Omnia.SremManager
             };
             var intersectionReferenceId = new IntersectionReferenceID(testerTaskConfig.IntersectionReferenceId);
             // The request is timed SecondDelay seconds after now. The SREM header carries only the
-            // second of the current time.
+            // millisecond of the current minute.
             var requestTime = Clock.Now.AddSeconds(testerTaskConfig.SecondDelay);
             var timestamp = Clock.Now;
             var requestPackage = new SignalRequestPackage(new SignalRequest(
                     intersectionReferenceId, 1,
                     PriorityRequestType.priorityRequest(), inboundAccessPoint, new IntersectionAccessPoint(), null),
-                requestTime.MinuteOfYear(), requestTime.Second, 10, null);
-            var requestMessage = new SignalRequestMessage(timestamp.Second,
+                requestTime.MinuteOfYear(), requestTime.MsInTheMinute(), 10, null);
+            var requestMessage = new SignalRequestMessage(timestamp.MsInTheMinute(),
                 new RequestorDescription(vehicleId)
                 {
                     routeName = new DescriptiveName(testerTaskConfig.RequestorRouteName)

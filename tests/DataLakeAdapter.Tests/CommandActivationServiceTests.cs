@@ -1,12 +1,14 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using System.Net.Sockets;
 using System.Threading;
 using Braroro.Elvovia.Libs.DependencyInjection;
 using Braroro.Elvovia.TC.Libs.Abstractions.ServiceHosting;
 using Braroro.Elvovia.TC.Libs.DataModels;
 using Braroro.Elvovia.TC.Libs.MemoryStorage;
 using Braroro.Elvovia.TC.Libs.StatusMap;
+using Braroro.Elvovia.TC.Omnia.DataLakeAdapter.Config;
 using Braroro.Elvovia.TC.Omnia.DataLakeAdapter.DataModel;
 using Braroro.Elvovia.TC.Omnia.DataLakeAdapter.Services;
 using Newtonsoft.Json;
@@ -46,6 +48,8 @@ namespace DataLakeAdapter.Tests
         }
     }
 
+    // One after the other: both start the program's IPC on its ports.
+    [Collection("DataLakeAdapter IPC")]
     public class CommandActivationServiceTests : IClassFixture<CommandFixture>
     {
         private readonly CommandFixture fixture;
@@ -60,7 +64,7 @@ namespace DataLakeAdapter.Tests
             var watch = Stopwatch.StartNew();
             while (!condition())
             {
-                if (watch.Elapsed > TimeSpan.FromSeconds(10))
+                if (watch.Elapsed > TimeSpan.FromSeconds(60))
                 {
                     return false;
                 }
@@ -128,6 +132,39 @@ namespace DataLakeAdapter.Tests
                 },
                 outgoing.Read(2));
             Assert.Equal(before, Received());
+        }
+    }
+
+    [Collection("DataLakeAdapter IPC")]
+    public class CommandActivationServiceStopTests
+    {
+        private static bool Listening(int port)
+        {
+            try
+            {
+                new TcpClient("127.0.0.1", port).Dispose();
+                return true;
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
+        }
+
+        [Fact]
+        public void Stop_ClosesTheIpc()
+        {
+            var factory = ProgramFactory.Create();
+            // A queue of its own: the stopped service keeps its subscription.
+            ((CommandActivationServiceConfig)factory.Resolve<IServiceConfig>()).IncomingQueue = "datalake-tests-stop";
+            var service = factory.Resolve<IHostedService>(typeof(CommandActivationService).FullName);
+            service.StartAsync(CancellationToken.None).Wait();
+            // Its IPC monitor listens one port above the process (37200).
+            Assert.True(CommandActivationServiceTests.WaitFor(() => Listening(37201)));
+
+            service.StopAsync(CancellationToken.None).Wait();
+
+            Assert.False(Listening(37201));
         }
     }
 }

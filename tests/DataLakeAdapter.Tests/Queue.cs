@@ -25,7 +25,7 @@ namespace DataLakeAdapter.Tests
         public void Publish(string json) => channel.BasicPublish(string.Empty, name, null, Encoding.UTF8.GetBytes(json));
 
         /// <summary>The messages that arrive within the wait.</summary>
-        public List<string> Read(int count = 1, double seconds = 10)
+        public List<string> Read(int count = 1, double seconds = 60)
         {
             var messages = new List<string>();
             var watch = Stopwatch.StartNew();

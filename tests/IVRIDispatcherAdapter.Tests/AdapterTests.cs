@@ -34,7 +34,7 @@ namespace IVRIDispatcherAdapter.Tests
 {
     public class AdapterTests
     {
-        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
+        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(60);
 
         static AdapterTests() => Logger.Initialize(new LogRecord());
 

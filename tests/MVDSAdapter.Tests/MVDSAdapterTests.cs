@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Braroro.Elvovia.TC.Libs.DataModels;
+using Braroro.Elvovia.TC.Libs.StatusMap;
 using Braroro.Elvovia.TC.Omnia.MVDSAdapter.Data;
 using Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks;
 using Xunit;
@@ -15,14 +16,17 @@ namespace MVDSAdapter.Tests
         public void UnprocessedMeasures_GiveTheUnitsStatus_SentWhenItChanges_StoredAndMarkedProcessed()
         {
             var (unit, detectors) = Mvds.NewUnit<TaskDiagnostic>();
+            var (other, otherDetectors) = Mvds.NewUnit<TaskDiagnostic>(alone: false);
             var t = DateTime.UtcNow;
-            // One detector with a detection, one with a recovery: a tie gives Detection.
+            // One detector with a detection, one with a recovery: a tie gives Detection. The other
+            // unit, idle in this tick, is passed over and keeps no status.
             Mvds.Measure(detectors[0], (t, 7));
             Mvds.Measure(detectors[1], (t, 0));
             Mvds.Tick<TaskDiagnostic>();
 
             var sent = Assert.Single(Mvds.Received<DetectionUnitStatusType>(s => s.StartTime == t.Ticks));
             Assert.Equal((Code(WellKnownDetectionUnitStatusType.Detection), 1, 1, 0, 2), (sent.Code, sent.FOMSum, sent.RecoverySum, sent.DetectorFailures, sent.NumberOfDetectors));
+            Assert.Null(Mvds.Factory.Resolve<IStatusMap>().DetectionUnitStatusType.Get(other.Id, "MVDS"));
             Assert.Empty(Mvds.Measures.SelectLatestUnprocessed(detectors.Select(d => d.Id).ToList()));
             using (var context = new DbContextFactory().GetDbContext())
             {
@@ -33,12 +37,17 @@ namespace MVDSAdapter.Tests
             Mvds.Measure(detectors[0], (t.AddSeconds(1), 3));
             Mvds.Measure(detectors[1], (t.AddSeconds(1), 0));
             Mvds.Tick<TaskDiagnostic>();
+            // In that tick the other unit's second detector has five nonzero FOM within the 5 minutes,
+            // two of its measures showing it in failure: it counts once, for its own unit only.
             Mvds.Measure(detectors[0], (t.AddSeconds(2), 0));
             Mvds.Measure(detectors[1], (t.AddSeconds(2), 0));
+            Mvds.Measure(otherDetectors[1], (t.AddMinutes(-4), 1), (t.AddMinutes(-3), 1), (t.AddMinutes(-2), 1), (t.AddMinutes(-1), 1), (t.AddSeconds(3), 1));
             Mvds.Tick<TaskDiagnostic>();
 
             var empty = Assert.Single(Mvds.Received<DetectionUnitStatusType>(s => s.StartTime == t.AddSeconds(2).Ticks));
-            Assert.Equal(Code(WellKnownDetectionUnitStatusType.Empty), empty.Code);
+            Assert.Equal((Code(WellKnownDetectionUnitStatusType.Empty), 0), (empty.Code, empty.DetectorFailures));
+            var failed = Assert.Single(Mvds.Received<DetectionUnitStatusType>(s => s.StartTime == t.AddSeconds(3).Ticks));
+            Assert.Equal((Code(WellKnownDetectionUnitStatusType.Detection), 1), (failed.Code, failed.DetectorFailures));
             Assert.Empty(Mvds.Received<DetectionUnitStatusType>(s => s.StartTime == t.AddSeconds(1).Ticks, wait: 1000));
         }
 

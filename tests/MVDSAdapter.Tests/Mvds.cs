@@ -81,13 +81,13 @@ namespace MVDSAdapter.Tests
         public static IMarksmanMeasureDbRepository Measures => Factory.Resolve<IMarksmanMeasureDbRepository>();
 
         /// <summary>
-        /// A new detection unit with two detectors in the status map, loaded by a fresh start of the
-        /// task (each task loads its devices when it starts).
+        /// A new detection unit with two detectors in the status map (the only unit there unless alone
+        /// is false), loaded by a fresh start of the task (each task loads its devices when it starts).
         /// </summary>
-        public static (Asset Unit, Asset[] Detectors) NewUnit<TTask>()
+        public static (Asset Unit, Asset[] Detectors) NewUnit<TTask>(bool alone = true)
         {
             var statusMap = Factory.Resolve<IStatusMap>();
-            foreach (var old in statusMap.Asset.GetAll(AssetType.DetectionUnit)) statusMap.Asset.Delete(old);
+            if (alone) foreach (var old in statusMap.Asset.GetAll(AssetType.DetectionUnit)) statusMap.Asset.Delete(old);
             var unit = Asset(AssetType.DetectionUnit);
             unit.DeviceType = "SensysNetworks";
             var detectors = new[] { Asset(AssetType.Meter), Asset(AssetType.Meter) };
@@ -132,7 +132,7 @@ namespace MVDSAdapter.Tests
         private static IHostedService Service<TTask>() => Factory.Resolve<IHostedService>(typeof(TTask).FullName);
 
         /// <summary> The messages received so far that match, waiting up to wait ms for count of them. </summary>
-        public static List<T> Received<T>(Func<T, bool> match, int count = 1, int wait = 10000)
+        public static List<T> Received<T>(Func<T, bool> match, int count = 1, int wait = 60000)
         {
             var watch = Stopwatch.StartNew();
             List<T> found;

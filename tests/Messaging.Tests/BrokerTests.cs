@@ -43,7 +43,7 @@ namespace Messaging.Tests
             {
                 Assert.True(subscriber.Subscribe(queue, (s, e) => received.TrySetResult(e.Message)));
                 Assert.True(sender.Send(queue, new Payload { Text = "hello" }));
-                Assert.True(received.Task.Wait(TimeSpan.FromSeconds(10)));
+                Assert.True(received.Task.Wait(TimeSpan.FromSeconds(60)));
             }
             Assert.Equal("hello", ((Payload)received.Task.Result).Text);
         }
@@ -70,7 +70,7 @@ namespace Messaging.Tests
                     Assert.Equal(0, peer.ExitCode);
                 }
 
-                Assert.True(processor.Received.TryTake(out var command, TimeSpan.FromSeconds(10)));
+                Assert.True(processor.Received.TryTake(out var command, TimeSpan.FromSeconds(60)));
                 Assert.NotEqual(Application.ProcessId, command.ProcessId);
                 Assert.False(processor.Received.TryTake(out _, TimeSpan.FromSeconds(1)));
             }

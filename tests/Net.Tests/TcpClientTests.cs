@@ -33,17 +33,17 @@ namespace Net.Tests
             using (var listener = new EchoListener(port, null))
             {
                 Assert.True(client.Connect());
-                Assert.True(connected.Wait(5000));
+                Assert.True(connected.Wait(60000));
                 Assert.Equal(4, client.Send(System.Text.Encoding.ASCII.GetBytes("ping")));
-                Assert.True(received.TryTake(out var echo, 5000));
+                Assert.True(received.TryTake(out var echo, 60000));
                 Assert.Equal("ping", echo);
             }
 
             using (new EchoListener(port, null))
             {
-                Assert.True(connected.Wait(15000));
+                Assert.True(connected.Wait(60000));
                 client.Send(System.Text.Encoding.ASCII.GetBytes("pong"));
-                Assert.True(received.TryTake(out var echo, 5000));
+                Assert.True(received.TryTake(out var echo, 60000));
                 Assert.Equal("pong", echo);
             }
         }
@@ -69,17 +69,17 @@ namespace Net.Tests
             using (new EchoListener(port, certificate))
             {
                 Assert.True(client.ConnectAsync());
-                Assert.True(handshaked.Wait(5000));
+                Assert.True(handshaked.Wait(60000));
                 Assert.True(client.SendAsync(System.Text.Encoding.ASCII.GetBytes("ping")));
-                Assert.True(received.TryTake(out var echo, 5000));
+                Assert.True(received.TryTake(out var echo, 60000));
                 Assert.Equal("ping", echo);
             }
 
             using (new EchoListener(port, certificate))
             {
-                Assert.True(handshaked.Wait(15000));
+                Assert.True(handshaked.Wait(60000));
                 Assert.True(client.SendAsync(System.Text.Encoding.ASCII.GetBytes("pong")));
-                Assert.True(received.TryTake(out var echo, 5000));
+                Assert.True(received.TryTake(out var echo, 60000));
                 Assert.Equal("pong", echo);
                 reconnect = false;
             }

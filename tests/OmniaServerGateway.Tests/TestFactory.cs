@@ -16,8 +16,6 @@ using Braroro.Elvovia.TC.Libs.Mapping.AutoMapper;
 using Braroro.Elvovia.TC.Libs.Rest.Microsoft;
 using Braroro.Elvovia.TC.Libs.StatusMap;
 using Braroro.Elvovia.TC.Omnia.OmniaServerGateway;
-using Braroro.Elvovia.TC.Omnia.OmniaServerGateway.Config;
-using Braroro.Elvovia.TC.Omnia.OmniaServerGateway.TravelTimes;
 using Microsoft.AspNetCore.Builder;
 using OmniaServer;
 using Xunit;
@@ -28,9 +26,9 @@ using Xunit;
 namespace OmniaServerGateway.Tests
 {
     /// <summary>
-    /// A program's factory: the base libraries the start registers, the REST client, the gateway,
-    /// and the alarms client the gateway leaves to the program. Settings: appsettings.json beside
-    /// the assembly. The status map and the map matcher are given (no program here builds them).
+    /// A program's factory: the base libraries the start registers, the REST client and the gateway.
+    /// Settings: appsettings.json beside the assembly. The status map and the map matcher are given
+    /// (no program here builds them).
     /// </summary>
     public class TestFactory : DependencyFactoryBase<TestFactory>
     {
@@ -40,8 +38,6 @@ namespace OmniaServerGateway.Tests
             f.UseDependencyInjectionUnity().UseIO().UseJsonNewtonsoft().UseJsonConfigAdapter();
             ((JsonAdapter)f.Resolve<IConfigValueProvider>()).ConfigPath = AppContext.BaseDirectory;
             f.UseSerialization().UseAbstractions().UseAutoMapper().UseMicrosoftRestClient().UseOmniaServerGateway();
-            f.RegisterConfig<IAlarmsRestConfig, AlarmsRestConfig>();
-            f.RegisterType<IAlarmRestClient, AlarmRestClient>();
             f.RegisterInstance(DispatchProxy.Create<IStatusMap, Unused>());
             f.RegisterInstance(mapMatching ?? DispatchProxy.Create<IMapMatchingRouter, Unused>());
             register?.Invoke(f);

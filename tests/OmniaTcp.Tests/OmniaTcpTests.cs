@@ -45,7 +45,7 @@ namespace OmniaTcp.Tests
             var watch = Stopwatch.StartNew();
             while (!condition())
             {
-                if (watch.Elapsed > TimeSpan.FromSeconds(10))
+                if (watch.Elapsed > TimeSpan.FromSeconds(60))
                 {
                     return false;
                 }

@@ -14,6 +14,7 @@ using Braroro.Elvovia.TC.Libs.Abstractions.Util;
 using Braroro.Elvovia.TC.Libs.Hosting.AspNetCore;
 using Braroro.Elvovia.TC.Libs.Hosting.Authentication;
 using Braroro.Elvovia.TC.Libs.Swagger;
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Xunit;
 
@@ -23,6 +24,9 @@ namespace Rest.Tests
     {
         [HttpGet, Route("api/[controller]/ping")]
         public ActionResult<string> Ping() => OnPing();
+
+        [Authorize, HttpGet, Route("api/[controller]/private")]
+        public ActionResult<string> Private() => OnPing();
     }
 
     /// <summary>
@@ -39,7 +43,7 @@ namespace Rest.Tests
     }
 
     /// <summary>
-    /// A program with web hosting, login and Swagger turned on, serving on the port its settings give.
+    /// A program with web hosting, login, JWT Bearer and Swagger turned on, serving on the port its settings give.
     /// </summary>
     public sealed class WebHostFixture : IDisposable
     {
@@ -96,8 +100,14 @@ namespace Rest.Tests
 
             var login = Login("secret");
             Assert.Equal(HttpStatusCode.NoContent, login.StatusCode);
-            var token = new System.IdentityModel.Tokens.Jwt.JwtSecurityTokenHandler().ReadJwtToken(login.Headers.GetValues("JWT-Token").Single());
+            var jwt = login.Headers.GetValues("JWT-Token").Single();
+            var token = new System.IdentityModel.Tokens.Jwt.JwtSecurityTokenHandler().ReadJwtToken(jwt);
             Assert.Equal("operator", token.Claims.First(c => c.Type == System.Security.Claims.ClaimTypes.Name).Value);
+
+            Assert.Equal(HttpStatusCode.Unauthorized, client.GetAsync("api/Echo/private").Result.StatusCode);
+            var request = new HttpRequestMessage(HttpMethod.Get, "api/Echo/private");
+            request.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", jwt);
+            Assert.Equal(HttpStatusCode.OK, client.SendAsync(request).Result.StatusCode);
 
             var swagger = client.GetStringAsync("swagger/v1/swagger.json").Result;
             Assert.Contains("/api/Echo/ping", swagger);

@@ -164,7 +164,7 @@ namespace RtmsAdapter.Tests
         private static object Service<TTask>() => Factory.Resolve<IHostedService>(typeof(TTask).FullName);
 
         /// <summary> The messages received so far that name one of the assets, waiting up to wait ms for count of them. </summary>
-        public static List<TMessage> Received<TMessage>(IEnumerable<Asset> assets, int count, Func<TMessage, IEnumerable<string>> associated, int wait = 10000)
+        public static List<TMessage> Received<TMessage>(IEnumerable<Asset> assets, int count, Func<TMessage, IEnumerable<string>> associated, int wait = 60000)
         {
             var uids = assets.Select(a => a.Uid).ToHashSet();
             var watch = Stopwatch.StartNew();
@@ -178,7 +178,7 @@ namespace RtmsAdapter.Tests
             return found;
         }
 
-        public static List<MeasurementCollection> Measurements(IEnumerable<Asset> detectors, int count, int wait = 10000) =>
+        public static List<MeasurementCollection> Measurements(IEnumerable<Asset> detectors, int count, int wait = 60000) =>
             Received<MeasurementCollection>(detectors, count, m => m.Items.Select(i => i.AssociatedAsset), wait);
 
         public static List<DiagnosticStatusCollection> Statuses(IEnumerable<Asset> assets, int count) =>

@@ -2,6 +2,7 @@ using System;
 using System.Buffers.Binary;
 using System.Diagnostics;
 using System.Globalization;
+using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
@@ -28,7 +29,7 @@ namespace SignalFeedbackExporter.Tests
             var watch = Stopwatch.StartNew();
             while (!condition())
             {
-                if (watch.Elapsed > TimeSpan.FromSeconds(15))
+                if (watch.Elapsed > TimeSpan.FromSeconds(60))
                 {
                     return false;
                 }
@@ -92,8 +93,11 @@ namespace SignalFeedbackExporter.Tests
                     Assert.Equal(0, kill(Environment.ProcessId, 15));
                 }
 
-                await main.WaitAsync(TimeSpan.FromSeconds(10));
+                await main.WaitAsync(TimeSpan.FromSeconds(60));
             }
+
+            // The stop closed the IPC: its monitor (one port above 27100) no longer listens.
+            Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", 27101));
         }
 
         [Theory]

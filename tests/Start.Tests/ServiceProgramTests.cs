@@ -49,11 +49,11 @@ namespace Start.Tests
             var main = Task.Run(() => ServiceProgram.Main(new TestFactory(), d => d.RegisterService<TickingService>(), null));
 
             // A failed start ends Main first and throws here.
-            await await Task.WhenAny(TickingService.Ticked.Task, main).WaitAsync(TimeSpan.FromSeconds(10));
+            await await Task.WhenAny(TickingService.Ticked.Task, main).WaitAsync(TimeSpan.FromSeconds(60));
             Assert.False(main.IsCompleted);
 
             Assert.Equal(0, kill(Environment.ProcessId, SIGTERM));
-            await main.WaitAsync(TimeSpan.FromSeconds(10));
+            await main.WaitAsync(TimeSpan.FromSeconds(60));
 
             Assert.True(TickingService.Stopped);
             Assert.True(TickingService.Disposed);

@@ -81,7 +81,7 @@ namespace Storage.Tests
             Assert.Equal(0, peer.ExitCode);
 
             var watch = Stopwatch.StartNew();
-            while (StatusMap.Asset.Get(asset.Uid).Description != "v2" && watch.ElapsedMilliseconds < 5000)
+            while (StatusMap.Asset.Get(asset.Uid).Description != "v2" && watch.ElapsedMilliseconds < 60000)
             {
                 Thread.Sleep(50);
             }

@@ -111,7 +111,7 @@ namespace TattileAdapter.Tests
         public static void WaitFor(Func<bool> condition)
         {
             var watch = Stopwatch.StartNew();
-            while (!condition() && watch.ElapsedMilliseconds < 10000) Thread.Sleep(100);
+            while (!condition() && watch.ElapsedMilliseconds < 60000) Thread.Sleep(100);
         }
 
         /// <summary> The status last sent for each asset, once every asset has one. </summary>

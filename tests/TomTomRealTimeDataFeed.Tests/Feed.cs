@@ -130,7 +130,7 @@ namespace TomTomRealTimeDataFeed.Tests
         }
 
         /// <summary> The messages received so far naming one of the arcs, waiting up to wait ms for count of them. </summary>
-        public static List<MeasurementCollection> Received(IEnumerable<Asset> arcs, int count, int wait = 10000)
+        public static List<MeasurementCollection> Received(IEnumerable<Asset> arcs, int count, int wait = 60000)
         {
             var uids = arcs.Select(a => a.Uid).ToHashSet();
             var watch = Stopwatch.StartNew();

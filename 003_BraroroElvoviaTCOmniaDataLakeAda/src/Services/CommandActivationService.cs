@@ -57,6 +57,12 @@ namespace Braroro.Elvovia.TC.Omnia.DataLakeAdapter.Services
             return Task.CompletedTask;
         }
 
+        public override async Task StopAsync(CancellationToken cancellationToken)
+        {
+            await base.StopAsync(cancellationToken);
+            ipc.Close_SPX();
+        }
+
         private void OnCommands(object sender, EvdavelMessageEventArgs e)
         {
             foreach (var command in ((CommandActivationCollection)e.Message).CommandActivations)

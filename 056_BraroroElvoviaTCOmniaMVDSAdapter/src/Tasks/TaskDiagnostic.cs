@@ -89,15 +89,24 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
         {
           if(detectorsCache[du.Id].Any())
           {
+            // A unit with no unprocessed measure of its own is passed over; its status stays as stored.
+            List<MarksmanMeasure> unitMeasures = measures.Where(m => detectorsCache[du.Id].Any(d => d.Id == Convert.ToInt32(m.DetectorHWId))).ToList();
+            if(!unitMeasures.Any())
+            {
+              continue;
+            }
+
             // The look-back window is DetectorFailureTime minutes, for example 5 gives 00:05:00.
             var ms = new TimeSpan(0, 0, config.DetectorFailureTime, 0, 0);
             // A detector is in failure when, within the window ending at a measure's timestamp,
             // more than Sensitivity measures have a nonzero FOM. With Sensitivity 3, four nonzero
-            // readings mark it. Measures are queried once per measure, not once per detector.
-            List<int> detectorInFailure = measures.Where
+            // readings mark it. Measures are queried once per measure of the unit, and each detector
+            // counts once.
+            List<int> detectorInFailure = unitMeasures.Where
               (d =>
                 marksmanMeasureDbRepository.GetMarksmanMeasures(d.DetectorHWId, d.Timestamp - ms, d.Timestamp).Count(a => a.FOM != 0) > config.Sensitivity)
               .Select(dd => Convert.ToInt32(dd.DetectorHWId))
+              .Distinct()
               .ToList();
 
             // Failed detectors are left out of both counts. A detector can count as FOM and as
@@ -124,7 +133,7 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
               WorkSum = 0,
               NumberOfDetectors = detectorsCache[du.Id].Count,
               DurationMs = 0,
-              StartTime = measures.Where(m => Convert.ToInt32(m.DetectorHWId) == detectorsCache[du.Id][0].Id).OrderByDescending(m => m.Timestamp).First().Timestamp.Ticks
+              StartTime = (unitMeasures.Where(m => Convert.ToInt32(m.DetectorHWId) == detectorsCache[du.Id][0].Id).OrderByDescending(m => m.Timestamp).FirstOrDefault() ?? unitMeasures.OrderByDescending(m => m.Timestamp).First()).Timestamp.Ticks
             };
 
             marksmanResults.Add(new MarksmanResult()

@@ -24,6 +24,7 @@ namespace Braroro.Elvovia.TC.Omnia.OmniaServerGateway
             dependencyFactory.RegisterConfig<ICamerasRestConfig, CamerasRestConfig>();
             dependencyFactory.RegisterConfig<ITravelTimeRestConfig, TravelTimeRestConfig>();
             dependencyFactory.RegisterConfig<IParkingHousesRestConfig, ParkingHousesRestConfig>();
+            dependencyFactory.RegisterConfig<IAlarmsRestConfig, AlarmsRestConfig>();
             // The event agent's settings (EventsPath, map matching) are read from the same
             // "OmniaServerGateway" section through the WazeAdapter view of it.
             dependencyFactory.RegisterConfig<WazeAdapter.Config.IGatewayConfig, WazeAdapter.Config.GatewayConfig>();
@@ -34,6 +35,7 @@ namespace Braroro.Elvovia.TC.Omnia.OmniaServerGateway
             dependencyFactory.RegisterType<ParkingHouses.IParkingHousesRestClient, ParkingHouses.ParkingHousesRestClient>();
             dependencyFactory.RegisterType<TravelTimes.ITravelTimesRestClient, TravelTimes.TravelTimesRestClient>();
             dependencyFactory.RegisterType<VariableMessageSigns.IVmsRestClient, VariableMessageSigns.VmsRestClient>();
+            dependencyFactory.RegisterType<IAlarmRestClient, AlarmRestClient>();
             dependencyFactory.RegisterType<IActiveEvents, ActiveEvents>();
             dependencyFactory.RegisterType<IEventAgent, EventAgent>();
             dependencyFactory.RegisterTypeAsSingleton<IMapperConfig, Mapping.MapperConfig>(typeof(Mapping.MapperConfig).FullName);
