@@ -21,6 +21,7 @@ using Braroro.Elvovia.TC.Libs.DataModels;
 using Braroro.Elvovia.TC.Libs.Json.Newtonsoft;
 using Braroro.Elvovia.TC.Libs.Logging.Serilog;
 using Braroro.Elvovia.TC.Libs.Mapping.AutoMapper;
+using Braroro.Elvovia.TC.Libs.MemoryStorage;
 using Braroro.Elvovia.TC.Libs.MicroserviceChassis;
 using Braroro.Elvovia.TC.Libs.Messaging;
 using Braroro.Elvovia.TC.Libs.StatusMap;
@@ -77,8 +78,9 @@ namespace TattileAdapter.Tests
                 }
             });
 
+            // Redis db 13 emptied: units left by an earlier run share the unreachable unit's address.
+            f.Resolve<IMemoryStorageDatabase>().Flush();
             var statusMap = f.Resolve<IStatusMap>();
-            statusMap.Clear();
             var deviceType = f.Resolve<IOmniaMappingConfiguration>().DeviceType;
             var ip = $"127.0.{Random.Shared.Next(1, 255)}.{Random.Shared.Next(1, 255)}";
             Reachable = Unit(AssetType.DetectionUnit, deviceType, ip);
@@ -107,7 +109,7 @@ namespace TattileAdapter.Tests
         public static void Tick() => typeof(HostedServiceBase).GetMethod("OnTimerElapsed", BindingFlags.NonPublic | BindingFlags.Instance)
             .Invoke(Factory.Resolve<IHostedService>(typeof(TaskDiagnostic).FullName), new object[] { null });
 
-        /// <summary> Waits up to 10 s for the condition. </summary>
+        /// <summary> Waits up to 60 s for the condition. </summary>
         public static void WaitFor(Func<bool> condition)
         {
             var watch = Stopwatch.StartNew();
