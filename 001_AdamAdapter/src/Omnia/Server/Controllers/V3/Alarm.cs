@@ -80,8 +80,8 @@ namespace Omnia.Server.Controllers.V3
           }
 
           // Equality uses only Code and Description, so two alarms with different GUIDs or times
-          // compare equal. A null Code or Description throws here rather than returning false.
-          if (Code.Equals(((Alarm)obj).Code) && Description.Equals(((Alarm)obj).Description))
+          // compare equal. A null Code or Description equals only another null.
+          if (string.Equals(Code, ((Alarm)obj).Code) && string.Equals(Description, ((Alarm)obj).Description))
           {
               return true;
           }
@@ -91,11 +91,11 @@ namespace Omnia.Server.Controllers.V3
 
         /// <summary>
         /// Hashing on Code alone keeps equal alarms in one bucket, since equal alarms always share
-        /// a Code. It throws when Code is null.
+        /// a Code. A null Code hashes to 0.
         /// </summary>
         public override int GetHashCode()
         {
-            return Code.GetHashCode();
+            return Code?.GetHashCode() ?? 0;
         }
     }
 }
