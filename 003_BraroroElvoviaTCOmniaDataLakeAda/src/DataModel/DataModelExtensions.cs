@@ -45,9 +45,9 @@ namespace Braroro.Elvovia.TC.Omnia.DataLakeAdapter.DataModel
 
         public static List<LookupString> ToClassData(this List<Sample> samples)
         {
-            // The accuracy entry comes from the first sample only, so an empty list throws. Union
+            // The accuracy entry comes from the first sample only, so an empty list has none. Union
             // removes equal references, and null entries are filtered out afterwards.
-            var result = samples.Select(sample => ToLookupString(sample)).Union(new LookupString[] { GetAccuracy(samples.First()) }).Where(sample => sample != null).ToList();
+            var result = samples.Select(sample => ToLookupString(sample)).Union(new LookupString[] { samples.Count > 0 ? GetAccuracy(samples[0]) : null }).Where(sample => sample != null).ToList();
             return result;
         }
 
