@@ -28,6 +28,8 @@ namespace Braroro.Elvovia.TC.Omnia.DataLakeAdapter.Tasks
 
         private Dictionary<string, string> classMap;
 
+        private bool loadFailed;
+
         /// <summary>
         /// Stores a list of detectors.
         /// The detector is an asset.
@@ -155,18 +157,26 @@ namespace Braroro.Elvovia.TC.Omnia.DataLakeAdapter.Tasks
         protected override void SendData(List<MeasurementData> dataList)
         {
             base.SendData(dataList);
-            // The checkpoint is the latest MeasureTimeUTC parsed back as UTC; this relies on
-            // TimeToSendFormat sorting the same as string and date order (e.g. a year-first
-            // format), since Max compares strings. An empty batch stores default instead.
-            checkPointManager.CurrentLastSentTime = dataList.Count > 0 ? DateTime.ParseExact(dataList.Max(data => data.MeasureTimeUTC), config.TimeToSendFormat, provider: null, style: DateTimeStyles.AssumeUniversal) : default;
-            // Runs after the checkpoint is set, so the stored state covers this batch; endSentTime
-            // is passed so a window with no data still moves on.
-            checkPointManager.UpdateData(taskExecutionTime, endSentTime);
+            if (!loadFailed)
+            {
+                // The checkpoint is the latest MeasureTimeUTC parsed back as UTC; this relies on
+                // TimeToSendFormat sorting the same as string and date order (e.g. a year-first
+                // format), since Max compares strings. An empty batch stores default instead.
+                checkPointManager.CurrentLastSentTime = dataList.Count > 0 ? DateTime.ParseExact(dataList.Max(data => data.MeasureTimeUTC), config.TimeToSendFormat, provider: null, style: DateTimeStyles.AssumeUniversal) : default;
+                // Runs after the checkpoint is set, so the stored state covers this batch; endSentTime
+                // is passed so a window with no data still moves on.
+                checkPointManager.UpdateData(taskExecutionTime, endSentTime);
+            }
+            loadFailed = false;
 
             // Clearing the caches makes the next run reload detectors and measurements for its new
-            // window; the class map stays cached for the life of the task.
+            // window; the class map stays cached for the life of the task once it holds classes.
             detectorList = null;
             measurementList = null;
+            if (classMap?.Count == 0)
+            {
+                classMap = null;
+            }
         }
 
         private List<Asset> GetDetectorList()
@@ -180,6 +190,7 @@ namespace Braroro.Elvovia.TC.Omnia.DataLakeAdapter.Tasks
             catch (Exception ex)
             {
                 Logger.Warn($"Error on getting Detectors:\n{ex.Message}", ex);
+                loadFailed = true;
                 return new List<Asset>();
             }
         }
@@ -198,6 +209,7 @@ namespace Braroro.Elvovia.TC.Omnia.DataLakeAdapter.Tasks
             catch (Exception ex)
             {
                 Logger.Warn($"Error on getting Measurements:\n{ex.Message}", ex);
+                loadFailed = true;
                 return new Dictionary<int, List<Measurement>>();
             }
         }
@@ -212,8 +224,8 @@ namespace Braroro.Elvovia.TC.Omnia.DataLakeAdapter.Tasks
         {
             try
             {
-                // Built once on first use and kept; duplicate keys would throw and leave the map
-                // empty, so every class then gets the default name.
+                // Built once and kept; duplicate keys would throw and leave the map empty for this
+                // run, so every class then gets the default name and the map is read again next run.
                 var classes = assetAgent.SelectParameteres(Braroro.Elvovia.TC.Libs.DataModels.AssetType.Detector, "ClassifiedClassesDetails")
                     .ToDictionary(classData => classData.Key, classData => classData.Value.ToString());
                 Logger.Info($"Got <{classes.Count}> Classes from db...");
