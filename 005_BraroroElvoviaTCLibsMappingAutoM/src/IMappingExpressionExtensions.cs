@@ -164,11 +164,11 @@ namespace Braroro.Elvovia.TC.Libs.Mapping.AutoMapper
             }
             else if (propertyType.Equals(typeof(DateTime?)))
             {
-                result = ((DateTime?)result).Value.ToUniversalTime();
+                result = ((DateTime?)result)?.ToUniversalTime();
             }
 
-            // The exception object is returned as the value, not thrown.
-            return result ?? new ArgumentException("MapFromDataRow: can't parse " + name + " " + value.GetType().FullName + " to " + propertyType.FullName);
+            // Nullable targets keep null; otherwise the exception object is returned as the value, not thrown.
+            return result ?? (Nullable.GetUnderlyingType(propertyType) != null ? null : new ArgumentException("MapFromDataRow: can't parse " + name + " " + value.GetType().FullName + " to " + propertyType.FullName));
         }
 
         private static bool GetTypeConverter(Type src, out TypeConverter converter)
