@@ -126,9 +126,9 @@ namespace Braroro.Elvovia.TC.Libs.Mapping.AutoMapper
         {
             if (sources != null)
             {
-                // Each KeyValuePair is mapped as a whole, so the profile needs a map from the pair
-                // type, not from TSource.
-                sources.ToList().ForEach(x => destination.Add(Map<TDestination>(x)));
+                // Only the value of each KeyValuePair is mapped, so the profile needs a map from
+                // TSource.
+                sources.ToList().ForEach(x => destination.Add(Map<TDestination>(x.Value)));
             }
         }
 
