@@ -187,7 +187,7 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage.StackExchange
 
         public void ListRemoveFirst(string key, int count)
         {
-            link.Database.ListTrim(key, 0, count);
+            link.Database.ListTrim(key, count, -1);
         }
 
         public IEnumerable<T> ListRange<T>(string key, int start, int stop)
