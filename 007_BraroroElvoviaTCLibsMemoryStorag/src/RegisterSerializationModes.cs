@@ -80,7 +80,8 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage.StackExchange
 
         public void Set(string key, SerializationMode mode)
         {
-            RegisterModes.AddOrUpdate(key, mode);
+            lock (lockObj)
+                RegisterModes.AddOrUpdate(key, mode);
 
             link.Database.HashSet(SerializationHashKey, new HashEntry[] {
                 new HashEntry(key, mode.ToString())
@@ -89,11 +90,14 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage.StackExchange
 
         public SerializationMode Get<T>(string key)
         {
-            if (RegisterModes.TryGetValue(key, out var mode))
-                return mode;
-            
-            if (RegisterModes.TryGetValue(typeof(T).FullName, out mode))
-                return mode;
+            lock (lockObj)
+            {
+                if (RegisterModes.TryGetValue(key, out var mode))
+                    return mode;
+
+                if (RegisterModes.TryGetValue(typeof(T).FullName, out mode))
+                    return mode;
+            }
 
             return config.Serialization;
         }
