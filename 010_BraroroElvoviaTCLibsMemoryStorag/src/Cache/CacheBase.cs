@@ -31,7 +31,24 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage.Cache
         }
 
         /// <inheritdoc />
-        public int Count => keyCache.Count;
+        public int Count
+        {
+            get
+            {
+                lock (keyCache)
+                {
+                    return keyCache.Count;
+                }
+            }
+        }
+
+        private bool TryGetCached(string key, out T value)
+        {
+            lock (keyCache)
+            {
+                return keyCache.TryGetValue(key, out value);
+            }
+        }
 
         /// <inheritdoc />
         public bool TryAdd(string key, Func<T> valueFactory)
@@ -40,7 +57,11 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage.Cache
             stopWatch.Start();
             // Depends on the TryAdd extension; when the key already exists the result is false and
             // the existing entry is kept.
-            var result = keyCache.TryAdd(key, valueFactory);
+            bool result;
+            lock (keyCache)
+            {
+                result = keyCache.TryAdd(key, valueFactory);
+            }
             stopWatch.Stop();
 
             if (result)
@@ -58,13 +79,19 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage.Cache
         /// <inheritdoc />
         public bool Delete(string key)
         {
-            return keyCache.Remove(key);
+            lock (keyCache)
+            {
+                return keyCache.Remove(key);
+            }
         }
 
         /// <inheritdoc />
         public void Clear()
         {
-            keyCache.Clear();
+            lock (keyCache)
+            {
+                keyCache.Clear();
+            }
         }
 
         /// <inheritdoc />
@@ -80,7 +107,7 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage.Cache
         protected TResult Execute<TResult>(string key, Func<T, TResult> func)
         {
             // A missing key gives default(TResult), for example false for a bool result.
-            if (!keyCache.TryGetValue(key, out var cache))
+            if (!TryGetCached(key, out var cache))
             {
                 return default;
             }
@@ -98,7 +125,7 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage.Cache
         /// </summary>
         protected void ExecuteIfExist(string key, Action<T> action)
         {
-            if (!keyCache.TryGetValue(key, out var cache))
+            if (!TryGetCached(key, out var cache))
             {
                 return;
             }
@@ -115,7 +142,10 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage.Cache
         protected bool DeleteAllHandler(UpdateEventArgs e)
         {
             // Drops the whole local copy; the next read loads it again from storage.
-            return keyCache.Remove(e.Key);
+            lock (keyCache)
+            {
+                return keyCache.Remove(e.Key);
+            }
         }
 
         /// <summary>
@@ -132,43 +162,46 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage.Cache
         protected T GetCache(string key, Func<ISharedStorage, string, T> provider)
         {
             //double validation, on the first try we free the Execute lock for write cache, only one process gave in
-            if (keyCache.TryGetValue(key, out var source))
+            if (TryGetCached(key, out var source))
             {
                 return source;
             }
 
-            try
+            lock (keyCache)
             {
-                // The load runs inside the factory, so a key that is absent in storage is never
-                // added to the cache.
-                TryAdd(key,
-                    () =>
-                    {
-                        var r = provider(storage, key);
-                        if (r == null)
+                try
+                {
+                    // The load runs inside the factory, so a key that is absent in storage is never
+                    // added to the cache.
+                    TryAdd(key,
+                        () =>
                         {
-                            // A null load is turned into an exception so TryAdd leaves the key
-                            // out; it is caught below and the caller gets default.
-                            throw new ValidationException();
-                        }
+                            var r = provider(storage, key);
+                            if (r == null)
+                            {
+                                // A null load is turned into an exception so TryAdd leaves the key
+                                // out; it is caught below and the caller gets default.
+                                throw new ValidationException();
+                            }
 
-                        return r;
-                    });
-            }
-            catch (ValidationException)
-            {
-                Abstractions.Logging.Logger.Debug($"{key} don't exist");
-                return default;
-            }
+                            return r;
+                        });
+                }
+                catch (ValidationException)
+                {
+                    Abstractions.Logging.Logger.Debug($"{key} don't exist");
+                    return default;
+                }
 
-            // The value is read again because the caller may have lost the race; if no entry is
-            // present after TryAdd, an error is raised.
-            if (!keyCache.TryGetValue(key, out source))
-            {
-                throw new ArgumentException($"{key}: Error on cache synchronization");
-            }
+                // The value is read again because the caller may have lost the race; if no entry is
+                // present after TryAdd, an error is raised.
+                if (!keyCache.TryGetValue(key, out source))
+                {
+                    throw new ArgumentException($"{key}: Error on cache synchronization");
+                }
 
-            return source;
+                return source;
+            }
         }
     }
 }
