@@ -59,7 +59,8 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage.Cache
         /// <inheritdoc />
         public T Get<T>(string key, string id)
         {
-            return (T)GetCache<T>(key)?.GetOrDefault(id);
+            var value = GetCache<T>(key)?.GetOrDefault(id);
+            return value == null ? default(T) : (T)value;
         }
 
         /// <inheritdoc />
@@ -79,7 +80,10 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage.Cache
 
             // Each value is cast to T; a cache filled with another type throws
             // InvalidCastException here.
-            return source.ToDictionary(x => x.Key, x => (T)x.Value);
+            lock (source)
+            {
+                return source.ToDictionary(x => x.Key, x => (T)x.Value);
+            }
         }
 
         /// <inheritdoc />
@@ -93,7 +97,10 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage.Cache
 
             // The pattern is a .NET regular expression over field names, built on every call.
             var regExp = new Regex(pattern);
-            return source.Where(x => regExp.IsMatch(x.Key)).ToDictionary(x => x.Key, x => (T)x.Value);
+            lock (source)
+            {
+                return source.Where(x => regExp.IsMatch(x.Key)).ToDictionary(x => x.Key, x => (T)x.Value);
+            }
 
         }
 
@@ -141,7 +148,7 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage.Cache
                 // the entry is dropped and loaded again later.
                 if (!allValues.Any())
                 {
-                    keyCache.Remove(e.Key);
+                    Delete(e.Key);
                     return true;
                 }
             
