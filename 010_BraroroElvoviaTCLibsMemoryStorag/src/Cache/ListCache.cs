@@ -37,8 +37,12 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage.Cache
                 return null;
             }
 
-            // Cast is lazy, so the returned sequence reads the live cached list outside the lock.
-            return list.Cast<T>();
+            // Copy the items under the list's lock so the caller does not enumerate the live cached
+            // list.
+            lock (list)
+            {
+                return list.Cast<T>().ToList();
+            }
         }
 
         /// <inheritdoc />
