@@ -112,10 +112,11 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage.Cache
         /// <inheritdoc />
         public void HashSet<T>(string key, IEnumerable<string> ids, IEnumerable<T> values)
         {
+            var existedInStore = storage.KeyExists(key);
             storage.HashSet(key, ids, values);
-            // With the key not yet cached, the given ids and values become the whole local hash;
-            // otherwise they are merged in.
-            if (!hashCache.TryAdd(key, () => new Tuple<IEnumerable<string>, IEnumerable<object>>(ids, values.Cast<object>()).ToDictionary()))
+            // With the key new to the store and not yet cached, the given ids and values become the
+            // whole local hash; otherwise they are merged in.
+            if (existedInStore || !hashCache.TryAdd(key, () => new Tuple<IEnumerable<string>, IEnumerable<object>>(ids, values.Cast<object>()).ToDictionary()))
             {
                 hashCache.Set(key, ids, values);
             }
@@ -327,10 +328,10 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage.Cache
 
         private void UpdateHandler(object sender, UpdateEventArgs e)
         {
-            // A truncate only clears the hash cache; set and list caches keep their entries.
+            // A truncate clears the hash, set and list caches.
             if (e.Action == UpdateAction.DatabaseTrucate)
             {
-                hashCache.Clear();
+                Clear();
                 Update?.Invoke(this, e);
                 return;
             }
