@@ -53,7 +53,8 @@ namespace Braroro.Elvovia.Libs.Serialization
                     }
 
                     stream.Seek(0, SeekOrigin.Begin);
-                    return encoding.GetString(stream.ToArray());
+                    using (var reader = new StreamReader(stream, encoding, true, 1024, true))
+                        return reader.ReadToEnd();
                 }
             }
         }
