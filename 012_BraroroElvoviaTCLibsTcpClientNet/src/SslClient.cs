@@ -229,8 +229,10 @@ namespace Braroro.Elvovia.TC.Libs.TcpClient.NetCoreServer
         {
             // Every connect builds a fresh wrapper and replaces the field. The protocol, endpoint
             // and certificate name therefore apply only to this connection, and later calls do not
-            // reuse them.
+            // reuse them. The previous wrapper is released, and its disconnect is not forwarded.
+            var previous = client;
             client = new NetCoreServerSslClientWrapper(serverIP, port, protocol, certificateName);
+            previous?.Dispose();
 
             // Buffer sizes are set once the connection exists. The values are captured from this
             // call's arguments, not re-read from the configuration.
@@ -258,7 +260,8 @@ namespace Braroro.Elvovia.TC.Libs.TcpClient.NetCoreServer
 
             client.Disconnected += (sender, e) =>
             {
-                Disconnected?.Invoke(this, e);
+                if (sender == client)
+                    Disconnected?.Invoke(this, e);
             };
 
             client.SocketError += (sender, e) =>
