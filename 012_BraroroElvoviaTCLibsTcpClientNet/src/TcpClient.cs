@@ -239,14 +239,29 @@ namespace Braroro.Elvovia.TC.Libs.TcpClient.NetCoreServer
                 // Integer division shows whole seconds, for example 6000 ms is logged as 6.
                 Logger.Info($"Retrying in {reconnectDelay / 1000} seconds.");
                 await Task.Delay(reconnectDelay);
+                // A Disconnect or Dispose during the delay cancels this attempt.
+                if (shutdownRequested)
+                {
+                    return;
+                }
                 Connect();
                 // The delay grows in 5 s steps up to a 60 s cap: 1000, 6000, 11000, ..., 56000,
                 // then 60000.
                 reconnectDelay = Math.Min(reconnectDelay + 5000, 60000);
             }
+            catch (ObjectDisposedException)
+            {
+                // The client was disposed while this attempt was pending.
+            }
             finally
             {
-                reconnectSemaphore.Release();
+                try
+                {
+                    reconnectSemaphore.Release();
+                }
+                catch (ObjectDisposedException)
+                {
+                }
             }
         }
 
