@@ -27,12 +27,12 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.StrategyManager.ActionPoints
             // Single quotes are doubled so the value stays inside the SQL string literal, e.g.
             // O'Neil becomes O''Neil.
             var type = Type?.Replace("'", "''");
-            // A null list means no id filter; an empty list yields "in ()", so callers pass null
+            // A null list means no id filter; an empty list matches no rows, so callers pass null
             // rather than an empty list to mean all.
             if (ActionPointIds != null)
             {                
                 // Only enabled action points are returned in either branch.
-                return queryString + $" WHERE type = '"+ type +"' AND actionPointId in ("+ String.Join(",", ActionPointIds) + ") AND enabled = 'True'";
+                return queryString + $" WHERE type = '"+ type +"' AND actionPointId in ("+ (ActionPointIds.Count > 0 ? String.Join(",", ActionPointIds) : "NULL") + ") AND enabled = 'True'";
             }
             return queryString + $" WHERE type = '"+ type + "' AND enabled = 'True'";
         }

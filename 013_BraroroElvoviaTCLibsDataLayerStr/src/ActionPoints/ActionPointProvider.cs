@@ -55,7 +55,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.StrategyManager.ActionPoints
 
         /// <summary>
         /// A null actionPointIds returns every enabled action point of that type; an empty list
-        /// yields an "in ()" clause.
+        /// returns none.
         /// </summary>
         public IEnumerable<ActionPoint> SelectByType(string type, List<int> actionPointIds)
         {
