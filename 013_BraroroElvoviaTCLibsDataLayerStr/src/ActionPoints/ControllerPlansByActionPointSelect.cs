@@ -37,9 +37,13 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.StrategyManager.ActionPoints
 
         protected override string GetExecuteQuery()
         {
-            // Null means all matching controllers; an empty list produces "in ()".
+            // Null means all matching controllers; an empty list matches no rows.
             if (ActionPointIds != null)
             {
+                if (ActionPointIds.Count == 0)
+                {
+                    return queryString + " and 1 = 0";
+                }
                 return queryString + " and ap.actionPointId in (" + String.Join(",", ActionPointIds) + ")";
             }
             return queryString;
