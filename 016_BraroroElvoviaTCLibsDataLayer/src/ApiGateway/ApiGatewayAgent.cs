@@ -31,9 +31,8 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.ApiGateway
 
     public IEnumerable<Alarm> GetAlarms(Asset asset)
     {
-        // A null guid with bounce period 0 is what the alarm providers receive; what that selects
-        // is up to them.
-        return alarmAgent.Select(asset.Type, (string)null, 0);
+        // The asset's uid with bounce period 0 is what the alarm providers receive.
+        return alarmAgent.Select(asset.Type, asset.Uid, 0);
     }
 
     public Asset GetDetectionUnitById(string subsystem, string externalId)
@@ -43,9 +42,10 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.ApiGateway
       {
         return null;
       }
-      // A unit with no external id matches any external id within the subsystem, so it can be
-      // returned ahead of an exact match that comes later.
-      var detUnit = detList.Find(x => x.SystemUid == subsystem && (x.ExternalId != null ? x.ExternalId == externalId : true));
+      // A unit with no external id matches any external id within the subsystem, but an exact
+      // match is preferred.
+      var detUnit = detList.Find(x => x.SystemUid == subsystem && x.ExternalId == externalId)
+                    ?? detList.Find(x => x.SystemUid == subsystem && (x.ExternalId != null ? x.ExternalId == externalId : true));
 
       return detUnit;
     }
@@ -83,7 +83,8 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.ApiGateway
       {
         return null;
       }
-      var detUnit = detList.Find(x => x.SystemUid == subsystem && (x.ExternalId != null ? x.ExternalId == externalId : true));
+      var detUnit = detList.Find(x => x.SystemUid == subsystem && x.ExternalId == externalId)
+                    ?? detList.Find(x => x.SystemUid == subsystem && (x.ExternalId != null ? x.ExternalId == externalId : true));
 
       return detUnit;
     }
