@@ -33,7 +33,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Archive
       // StartsWith matches any name beginning with the asset type text, so an asset type whose
       // name is a prefix of another also picks up that type's providers.
       var list = dependency.Registrations.Where(a => a.RegisteredType.Equals(typeof(IAssetProvider)) && a.Name.StartsWith($"{assetType}"))
-          .OrderBy(a => a.Name.Split('|')[1])
+          .OrderBy(a => int.Parse(a.Name.Split('|')[1]))
           .Select(a => dependency.Resolve(a.MappedToType) as IAssetProvider)
           .NotNullOrEmpty($"Asset Provider not found for {assetType}");
       return list.ToArray();
