@@ -30,6 +30,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.EAMS
         {
             return providerManager.GetProviders<IEAMSProvider>()
                 ?.SelectSafe(x => x.Insert(EAMSGISStatus))
+                ?.DefaultIfEmpty(true)
                 ?.Min()
                 ?? true;  // if no provider available, billet it as true (ok)
         }
@@ -37,6 +38,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.EAMS
         {
             return providerManager.GetProviders<IEAMSProvider>()
                 ?.SelectSafe(x => x.Update(EAMSGISStatus))
+                ?.DefaultIfEmpty(true)
                 ?.Min()
                 ?? true; // if no provider available, billet it as true (ok)
         }
