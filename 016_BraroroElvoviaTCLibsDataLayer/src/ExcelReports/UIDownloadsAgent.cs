@@ -32,6 +32,6 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.ExcelReports
         /// Every provider is asked to insert, but only the first provider's returned value is kept;
         /// with no providers it yields 0.
         /// </summary>
-        public int Insert(UIDownloads uiDownload) => this.providerManager.GetProviders<IUIDownloadsProvider>().Select(p => p.Insert(uiDownload)).FirstOrDefault();
+        public int Insert(UIDownloads uiDownload) => this.providerManager.GetProviders<IUIDownloadsProvider>().Select(p => p.Insert(uiDownload)).ToList().FirstOrDefault();
     }
 }
