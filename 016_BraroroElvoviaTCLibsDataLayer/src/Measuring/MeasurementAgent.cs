@@ -46,19 +46,21 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Measuring
                 return false;
             }
 
-            // The result is true only if every provider that completed returned true; one false
-            // makes the whole insert false.
+            // The result is true only if at least one provider completed and every provider that
+            // completed returned true; one false makes the whole insert false.
             bool returnValue = true;
+            bool anyCompleted = false;
 
             foreach (var x in providers)
             {
                 // A provider that throws is logged and skipped, so it neither stops the remaining
-                // providers nor turns the result false.
+                // providers nor turns the result false while another provider completes.
                 try
                 {
                     bool provideRes = x.Insert(value);
                     Logger.Debug($"Insert provider {x.GetType().Name} returns {provideRes} | {value.ToStringLog()}", nameof(this.Insert));
                     returnValue &= provideRes;
+                    anyCompleted = true;
                 }
                 catch (Exception ex)
                 {
@@ -66,7 +68,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Measuring
                 }
             }
 
-            return returnValue;
+            return returnValue && anyCompleted;
         }
 
         /// <inheritdoc cref="IMeasurementAgent.Select(string, DateTime, DateTime)" />
