@@ -81,12 +81,13 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Notifications
 
         public bool Save(Notification notification, IEnumerable<ActionInstance> actions, IEnumerable<int> receivers)
         {
-            // True when at least one provider returned a non-null result; the value of each bool
-            // is not inspected, so a false from a provider still counts.
+            // True when at least one provider returned a non-null result and none of the non-null
+            // results is false.
             return providerManager.GetProviders<INotificationProvider>()?
                                   .Select(x => x.Save(notification, actions, receivers))
                                   .WhereNotNull()
-                                  .Any() == true;
+                                  .DefaultIfEmpty(false)
+                                  .All(x => x == true) == true;
         }
 
         /// <summary>
