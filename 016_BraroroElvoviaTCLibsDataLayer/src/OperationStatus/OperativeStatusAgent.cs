@@ -19,9 +19,9 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.OperationStatus
         public bool Insert(AssetType assetType, DataModels.OperativeStatus operativeStatus)
         {
             // Min over bool returns false if any provider's Insert returns false, but every
-            // provider still runs. With no providers registered, Min throws
-            // InvalidOperationException.
-            bool result = providerManager.GetProviders<IOperativeStatusProvider>().Min(x => x.Insert(assetType, operativeStatus));
+            // provider still runs. With no providers registered, the result is
+            // false.
+            bool result = providerManager.GetProviders<IOperativeStatusProvider>().Select(x => x.Insert(assetType, operativeStatus)).DefaultIfEmpty(false).Min();
             return result;
         }
     }
