@@ -34,7 +34,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Plausability
 
         public IEnumerable<PlausabilityData> GetOpenPlausability(string detectorIdList)
         {
-            return providerManager.GetProviders<IPlausabilityProvider>().Min(p => p.GetOpenPlausability(detectorIdList));
+            return providerManager.GetProviders<IPlausabilityProvider>().SelectMany(p => p.GetOpenPlausability(detectorIdList)).ToList();
         }
 
         public bool SavePlausabilityStatus(PlausabilityCheckStatus plausabilityCheck)
