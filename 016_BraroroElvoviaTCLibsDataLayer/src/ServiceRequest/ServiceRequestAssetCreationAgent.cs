@@ -53,6 +53,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.ServiceRequest
                 .GetProviders<IServiceRequestAssetCreationProvider>()
                 .NotNullOrEmpty(() => $"not providers found for {nameof(IServiceRequestAssetCreationProvider)}")
                 .Select(x => x.SelectByExternalId(externalId))
+                .WhereNotNull()
                 .SingleOrDefault();
     }
 }
