@@ -44,15 +44,15 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.UTCInterface
         }
 
         /// <summary>
-        /// Min is applied to whole lists here, not to elements. It needs the list type to be
-        /// comparable, and it throws on zero providers.
+        /// Result rows from all providers are merged into one list, which is empty when no
+        /// provider is registered.
         /// </summary>
         public IReadOnlyList<UpdatePlanDtoResult> SelectUpdatePlan(UpdatePlanDto updatePlanDto)
         {
             return providerManager
                 .GetProviders<IUTCInterfaceProvider>()
-                .Select(p => p.SelectUpdatePlan(updatePlanDto))
-                .Min();
+                .SelectMany(p => p.SelectUpdatePlan(updatePlanDto))
+                .ToList();
         }
     }
 }
