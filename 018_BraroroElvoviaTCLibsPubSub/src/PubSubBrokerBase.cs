@@ -51,9 +51,12 @@ namespace Braroro.Elvovia.TC.Libs.PubSub
 		public bool Subscribe(string[] topics, Action<object, TEventArgs> handler)
 		{
 			var subscribed = Subscribe(topics);
-			foreach (var topic in topics)
+			lock (subscribedActions)
 			{
-				subscribedActions.AddOrUpdate(topic, key => new List<Action<object, TEventArgs>> { handler }, (key, value) => { value.Add(handler); return value; });
+				foreach (var topic in topics)
+				{
+					subscribedActions.AddOrUpdate(topic, key => new List<Action<object, TEventArgs>> { handler }, (key, value) => { value.Add(handler); return value; });
+				}
 			}
 
 			return subscribed;
@@ -176,7 +179,10 @@ namespace Braroro.Elvovia.TC.Libs.PubSub
 		{
 			lock (lockObj)
 			{
-				subscribedActions.Clear();
+				lock (subscribedActions)
+				{
+					subscribedActions.Clear();
+				}
 				subscribedTopics.Clear();
 				CloseClient();
 				Disconnected?.SafeInvoke(this, new ConnectionEventArgs());
@@ -277,14 +283,15 @@ namespace Braroro.Elvovia.TC.Libs.PubSub
 
 		private void MessageReceivedHandler(object sender, MessageProtocolEventArgs e)
 		{
-			concurrencySemaphore.Wait();
+			var semaphore = concurrencySemaphore;
+			semaphore.Wait();
 			var task = Task.Factory.StartNew(() =>
 			{
 				Logger.Trace(LogPrefix + "Received message", nameof(MessageReceivedHandler), GetType().Name);
 				TEventArgs eventArgs = default;
 				try
 				{
-					counters.MessageReceived(concurrencySemaphore.CurrentCount);
+					counters.MessageReceived(semaphore.CurrentCount);
 					eventArgs = CreateEventArgs(e);
 					if (!IsValid(eventArgs.Message))
 						return;
@@ -292,7 +299,13 @@ namespace Braroro.Elvovia.TC.Libs.PubSub
 					MessageReceived?.SafeInvoke(this, eventArgs, ex => Logger.Warn(LogPrefix + "Procesing message error", ex, nameof(MessageReceivedHandler), GetType().Name));
 
 					// Check callbacks
-					if (subscribedActions.TryGetValue(e.Topic, out var list))
+					List<Action<object, TEventArgs>> list = null;
+					lock (subscribedActions)
+					{
+						if (subscribedActions.TryGetValue(e.Topic, out var actions))
+							list = actions.ToList();
+					}
+					if (list != null)
 						list.ForEachSafe(a => a(this, eventArgs), ex => Logger.Warn(LogPrefix + "Procesing message error", ex, nameof(MessageReceivedHandler), GetType().Name));
 				}
 				catch (Exception ex)
@@ -301,7 +314,7 @@ namespace Braroro.Elvovia.TC.Libs.PubSub
 				}
 				finally
 				{
-					concurrencySemaphore.Release();
+					semaphore.Release();
 					MessageProcessed?.SafeInvoke(this, eventArgs, ex => Logger.Error(LogPrefix + ex.Message, ex, nameof(MessageReceivedHandler), GetType().Name));
 				}
 			});
@@ -324,7 +337,13 @@ namespace Braroro.Elvovia.TC.Libs.PubSub
 				if (!e.AutoRecovery)
 				{
 					CloseClient();
-					Subscribe(subscribedTopics);
+					string[] topics;
+					lock (lockObj)
+					{
+						topics = subscribedTopics.ToArray();
+						subscribedTopics.Clear();
+					}
+					Subscribe(topics);
 				}
 			}
 			catch (Exception ex)
