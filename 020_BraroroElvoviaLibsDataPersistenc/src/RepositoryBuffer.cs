@@ -36,7 +36,9 @@ namespace Braroro.Elvovia.Libs.DataPersistence.SQLite {
 
          // The size check runs after adding, so a single large call can push the count past
          // BufferSize before one flush writes it all.
-         buffer.AddRange(entities);
+         lock(buffer) {
+            buffer.AddRange(entities);
+         }
 
          if(buffer.Count >= options.BufferSize) {
             Flush("MaxRows");
@@ -148,7 +150,9 @@ namespace Braroro.Elvovia.Libs.DataPersistence.SQLite {
          catch(Exception ex) {
             // On failure the whole batch goes back into the buffer and is retried on the next
             // flush; the exception is logged, not rethrown.
-            buffer.AddRange(tempBuffer);
+            lock(buffer) {
+               buffer.AddRange(tempBuffer);
+            }
 
             Logger.Error($"{typeof(TEntity).Name} - {sender}: {ex.Message}", ex);
          }
