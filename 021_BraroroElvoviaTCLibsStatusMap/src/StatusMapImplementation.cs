@@ -92,9 +92,9 @@ namespace Braroro.Elvovia.TC.Libs.StatusMap
             lock (lockObj)
             {
                 // Primary keys are lower-cased, so lookups by Uid ignore case.
-                return alarm ?? storageDatabase
+                return alarm ?? (alarm = storageDatabase
                     .CreateProvider<DataModels.Alarm>(config.Get(nameof(Alarm)), x => x.Uid.ToLowerInvariant())
-                    .AddSecondaryIndex(nameof(DataModels.Alarm.AssociatedAsset),        x => x.AssociatedAsset);
+                    .AddSecondaryIndex(nameof(DataModels.Alarm.AssociatedAsset),        x => x.AssociatedAsset));
             }
         }
 
@@ -104,13 +104,13 @@ namespace Braroro.Elvovia.TC.Libs.StatusMap
             {
                 // ExternalKey is unique per asset; DeviceType is indexed upper-cased, and a null
                 // DeviceType gives a null index key.
-                return asset ?? storageDatabase
+                return asset ?? (asset = storageDatabase
                     .CreateProvider<DataModels.Asset>(config.Get(nameof(Asset)), x => x.Uid.ToLowerInvariant())
                     .AddUniqueIndex(nameof(DataModels.Asset.ExternalKey),           x => x.ExternalKey)
                     .AddSecondaryIndex(nameof(DataModels.Asset.DeviceKey),          x => x.DeviceKey)
                     .AddSecondaryIndex(nameof(DataModels.Asset.SystemKey),          x => x.SystemKey)
                     .AddSecondaryIndex(nameof(DataModels.Asset.DeviceType),         x => x.DeviceType?.ToUpperInvariant())
-                    .AddSecondaryIndex(nameof(DataModels.Asset.Type),               x => x.Type);
+                    .AddSecondaryIndex(nameof(DataModels.Asset.Type),               x => x.Type));
             }
         }
 
@@ -120,8 +120,8 @@ namespace Braroro.Elvovia.TC.Libs.StatusMap
             {
                 // Keyed by the associated asset, so each asset holds at most one diagnostic
                 // status.
-                return diagnosticStatus ?? storageDatabase
-                    .CreateProvider<DataModels.DiagnosticStatus>(config.Get(nameof(DiagnosticStatus)), x => x.AssociatedAsset.ToLowerInvariant());
+                return diagnosticStatus ?? (diagnosticStatus = storageDatabase
+                    .CreateProvider<DataModels.DiagnosticStatus>(config.Get(nameof(DiagnosticStatus)), x => x.AssociatedAsset.ToLowerInvariant()));
             }
         }
 
@@ -129,9 +129,9 @@ namespace Braroro.Elvovia.TC.Libs.StatusMap
         {
             lock (lockObj)
             {
-                return arc ?? storageDatabase
+                return arc ?? (arc = storageDatabase
                     .CreateProvider<DataModels.Topology.Arc>(config.Get(nameof(Arc)), x => x.Uid.ToLowerInvariant())
-                    .AddUniqueIndex(nameof(DataModels.Topology.Arc.ExternalKey), x => x.ExternalKey);
+                    .AddUniqueIndex(nameof(DataModels.Topology.Arc.ExternalKey), x => x.ExternalKey));
             }
         }
         
@@ -140,8 +140,8 @@ namespace Braroro.Elvovia.TC.Libs.StatusMap
             lock (lockObj)
             {
                 // Geometry and nodes are keyed by their Code as text, without case folding.
-                return arcGeometry ?? storageDatabase
-                    .CreateProvider<DataModels.Topology.ArcGeometry>(config.Get(nameof(ArcGeometry)), x => x.Code.ToString());
+                return arcGeometry ?? (arcGeometry = storageDatabase
+                    .CreateProvider<DataModels.Topology.ArcGeometry>(config.Get(nameof(ArcGeometry)), x => x.Code.ToString()));
             }
         }
         
@@ -149,8 +149,8 @@ namespace Braroro.Elvovia.TC.Libs.StatusMap
         {
             lock (lockObj)
             {
-                return node ?? storageDatabase
-                    .CreateProvider<DataModels.Topology.Node>(config.Get(nameof(Node)), x => x.Code.ToString());
+                return node ?? (node = storageDatabase
+                    .CreateProvider<DataModels.Topology.Node>(config.Get(nameof(Node)), x => x.Code.ToString()));
             }
         }
 
@@ -159,8 +159,8 @@ namespace Braroro.Elvovia.TC.Libs.StatusMap
             lock (lockObj)
             {
                 // Keyed by the embedded asset's Uid, so Asset must be set before storing.
-                return diagnosticStatusUI ?? storageDatabase
-                    .CreateProvider<DataModels.UserInterface.DiagnosticStatusUI>(config.Get(nameof(DiagnosticStatusUI)), x => x.Asset.Uid.ToLowerInvariant());
+                return diagnosticStatusUI ?? (diagnosticStatusUI = storageDatabase
+                    .CreateProvider<DataModels.UserInterface.DiagnosticStatusUI>(config.Get(nameof(DiagnosticStatusUI)), x => x.Asset.Uid.ToLowerInvariant()));
             }
         }
 
@@ -168,8 +168,8 @@ namespace Braroro.Elvovia.TC.Libs.StatusMap
         {
             lock (lockObj)
             {
-                return translation ?? storageDatabase
-                    .CreateProvider<DataModels.Translation>(config.Get(nameof(Translation)), x => x.Uid.ToLowerInvariant());
+                return translation ?? (translation = storageDatabase
+                    .CreateProvider<DataModels.Translation>(config.Get(nameof(Translation)), x => x.Uid.ToLowerInvariant()));
             }
         }
 
@@ -177,8 +177,8 @@ namespace Braroro.Elvovia.TC.Libs.StatusMap
         {
             lock (lockObj)
             {
-                return logicalNode ?? storageDatabase
-                    .CreateProvider<DataModels.Topology.LogicalNode>(config.Get(nameof(LogicalNode)), x => x.Uid.ToLowerInvariant());
+                return logicalNode ?? (logicalNode = storageDatabase
+                    .CreateProvider<DataModels.Topology.LogicalNode>(config.Get(nameof(LogicalNode)), x => x.Uid.ToLowerInvariant()));
             }
         }
 
@@ -186,8 +186,8 @@ namespace Braroro.Elvovia.TC.Libs.StatusMap
         {
             lock (lockObj)
             {
-                return path ?? storageDatabase
-                    .CreateProvider<DataModels.Topology.Path>(config.Get(nameof(Path)), x => x.Uid.ToLowerInvariant());
+                return path ?? (path = storageDatabase
+                    .CreateProvider<DataModels.Topology.Path>(config.Get(nameof(Path)), x => x.Uid.ToLowerInvariant()));
             }
         }
 
@@ -196,8 +196,8 @@ namespace Braroro.Elvovia.TC.Libs.StatusMap
             lock (lockObj)
             {
                 // One entry per detection unit, keyed by its Uid.
-                return detectionUnitLogicalNode ?? storageDatabase
-                    .CreateProvider<DataModels.AssetAssociation.DetectionUnitLogicalNode>(config.Get(nameof(DetectionUnitLogicalNode)), x => x.DetectionUnitUid.ToLowerInvariant());
+                return detectionUnitLogicalNode ?? (detectionUnitLogicalNode = storageDatabase
+                    .CreateProvider<DataModels.AssetAssociation.DetectionUnitLogicalNode>(config.Get(nameof(DetectionUnitLogicalNode)), x => x.DetectionUnitUid.ToLowerInvariant()));
             }
         }
     }
