@@ -62,7 +62,9 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Neo.Measuring
 			// min fand jeg bedst at bruge, da den returnere "false" hvis der er fejl.
 			return GetResolver(((ICommand)insert).ExecuteType)
 			   .Invoke(measurement, asset)          // IEnumerable<object>
-			   .Min(o => ((ICommand)insert).Execute(o));
+			   .Select(o => ((ICommand)insert).Execute(o))
+			   .DefaultIfEmpty(true)
+			   .Min();
 		}
 
 		private Asset GetAsset(Measurement measurement) => statusMap.Asset.Get(measurement.AssociatedAsset).NotNull(() => $"No associate asset exist for Measurement with AssetUid {measurement.AssociatedAsset}");
