@@ -102,7 +102,7 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
 
             // Values are compared by their string form, so 1 and "1" count as equal and no update
             // is made. The method returns true only when something was added or changed.
-            if (p.Value.ToString() != value.ToString())
+            if (p.Value?.ToString() != value?.ToString())
             {
                 p.Value = value;
                 return true;
@@ -171,7 +171,7 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
                 // Flattens every associated set into one comma list and drops the type keys. For
                 // example, {"a":{x}, "b":{y,x}} yields three entries with x twice; the order
                 // follows dictionary and set enumeration.
-                AssociatedAssets =string.Join(",",asset.AssociatedAssets.SelectMany(c=>c.Value));
+                AssociatedAssets =string.Join(",",asset.AssociatedAssets?.SelectMany(c=>c.Value) ?? Enumerable.Empty<string>());
                 Type = asset.Type.ToString();
             }
 
