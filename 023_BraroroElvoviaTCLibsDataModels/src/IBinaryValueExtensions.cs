@@ -20,7 +20,11 @@ namespace Braroro.Elvovia.TC.Libs.DataModels {
             {typeof(String), Encoding.Unicode.GetString},
             {typeof(UInt16), bytes => BitConverter.ToUInt16(bytes, 0)},
             {typeof(UInt32), bytes => BitConverter.ToUInt32(bytes, 0)},
-            {typeof(UInt64), bytes => BitConverter.ToUInt64(bytes, 0)}
+            {typeof(UInt64), bytes => BitConverter.ToUInt64(bytes, 0)},
+            {typeof(Int64), bytes => Int64.Parse(Encoding.Unicode.GetString(bytes))},
+            {typeof(Byte), bytes => Byte.Parse(Encoding.Unicode.GetString(bytes))},
+            {typeof(Decimal), bytes => Decimal.Parse(Encoding.Unicode.GetString(bytes))},
+            {typeof(DateTime), bytes => DateTime.Parse(Encoding.Unicode.GetString(bytes))}
         };
 
         private static readonly Dictionary<Type, Func<object, byte[]>> Serializers = new Dictionary<Type, Func<object, byte[]>>
