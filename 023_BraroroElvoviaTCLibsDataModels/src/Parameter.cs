@@ -74,9 +74,9 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
                 // A null Key never equals anything, not even another parameter with a null key.
                 if (this.Key?.Equals(param.Key) ?? false)
                 {
-                    // A null Value is never equal, so two parameters with the same key and null
-                    // values differ.
-                    return this.Value?.Equals(param.Value) ?? false;
+                    // Two null values are equal, so two parameters with the same key and null
+                    // values match.
+                    return this.Value?.Equals(param.Value) ?? param.Value == null;
                 }
             }
 
