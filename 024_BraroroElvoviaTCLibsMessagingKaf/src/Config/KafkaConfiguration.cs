@@ -60,23 +60,24 @@ namespace Braroro.Elvovia.TC.Libs.Messaging.Kafka.Config
                     throw new ArgumentException("Invalid type " + typeof(T).Name);
             }
 
-            // Passwords are stored encrypted and decrypted in place on the shared settings object,
-            // so calling this twice for the same block would decrypt an already decrypted value.
-            settings.SaslPassword = !string.IsNullOrWhiteSpace(settings.SaslPassword)
+            // Passwords are stored encrypted on the shared settings object and are decrypted only
+            // into the returned config, so the shared settings keep their encrypted values.
+            var saslPassword = !string.IsNullOrWhiteSpace(settings.SaslPassword)
                 ? crypter.Decrypt(settings.SaslPassword) : null;
 
-            settings.SslKeyPassword = !string.IsNullOrWhiteSpace(settings.SslKeyPassword)
+            var sslKeyPassword = !string.IsNullOrWhiteSpace(settings.SslKeyPassword)
                 ? crypter.Decrypt(settings.SslKeyPassword) : null;
 
-            settings.SslKeystorePassword = !string.IsNullOrWhiteSpace(settings.SslKeystorePassword)
+            var sslKeystorePassword = !string.IsNullOrWhiteSpace(settings.SslKeystorePassword)
                 ? crypter.Decrypt(settings.SslKeystorePassword) : null;
 
             // With no group id, each client instance gets its own group, e.g.
             // "[myservice-<guid>]", so every instance receives all messages rather than sharing
             // partitions.
+            string groupId = null;
             if (settings is ConsumerSettings consumerSettings && consumerSettings.GroupId == null)
             {
-                consumerSettings.GroupId = $"[{consumerSettings.ClientId}-{guid}]";
+                groupId = $"[{consumerSettings.ClientId}-{guid}]";
             }
 
             // A per-client broker list overrides the top-level BootstrapServers.
@@ -89,6 +90,13 @@ namespace Braroro.Elvovia.TC.Libs.Messaging.Kafka.Config
             // Copies matching properties onto the library config object; only names matching those
             // of the library config take effect.
             clientConfig.CopyPropertyValues(settings, true);
+            clientConfig.SaslPassword = saslPassword;
+            clientConfig.SslKeyPassword = sslKeyPassword;
+            clientConfig.SslKeystorePassword = sslKeystorePassword;
+            if (groupId != null && clientConfig is ConsumerConfig consumerConfig)
+            {
+                consumerConfig.GroupId = groupId;
+            }
             return clientConfig;
         }
     }
