@@ -34,6 +34,8 @@ namespace Braroro.Elvovia.TC.Libs.Messaging.Kafka
 
         private CancellationTokenSource cancellation;
 
+        private Task receiveLoop;
+
         private IConsumer<Ignore, byte[]> consumer;
 
         private IProducer<Null, byte[]> producer;
@@ -66,9 +68,13 @@ namespace Braroro.Elvovia.TC.Libs.Messaging.Kafka
             // reads; reading cancellation before this line would be null on first use.
             Consumer.Subscribe(topics);
             Logger.Trace("Subscribe to " + string.Join("; ", topics));
-            // Each successful call starts another receive loop on the same consumer, so repeated
-            // subscriptions run several loops.
-            Task.Run(() => MessageReceivedHandler(), cancellation.Token);
+            // A receive loop is started only when none is running, so repeated subscriptions
+            // share one loop on the same consumer.
+            lock (lockObj)
+            {
+                if (receiveLoop == null || receiveLoop.IsCompleted)
+                    receiveLoop = Task.Run(() => MessageReceivedHandler(), cancellation.Token);
+            }
             return true;
         }
 
@@ -84,6 +90,7 @@ namespace Braroro.Elvovia.TC.Libs.Messaging.Kafka
             if (cancellation != null)
             {
                 cancellation.Cancel();
+                WaitForReceiveLoop();
                 cancellation = null;
             }
 
@@ -100,6 +107,7 @@ namespace Braroro.Elvovia.TC.Libs.Messaging.Kafka
 
             if (producer != null)
             {
+                producer.Flush(TimeSpan.FromMilliseconds(sendTimeout));
                 producer.Dispose();
                 producer = null;
             }
@@ -188,12 +196,15 @@ namespace Braroro.Elvovia.TC.Libs.Messaging.Kafka
             {
                 try
                 {
-                    // Consume blocks without a token, so cancellation is only noticed after the
-                    // next message or exception.
-                    var receivedMessage = Consumer.Consume();
+                    // Consume observes the token, so cancellation ends a blocked call.
+                    var receivedMessage = Consumer.Consume(cancellation.Token);
                     var messagePacket = new MessageProtocolEventArgs(receivedMessage.Topic, receivedMessage.Message.Value);
                     Logger.Trace($"Message received. {messagePacket}");
                     MessageReceived?.Invoke(this, messagePacket);
+                }
+                catch (OperationCanceledException)
+                {
+                    break;
                 }
                 catch (AccessViolationException ex)
                 {
@@ -261,14 +272,35 @@ namespace Braroro.Elvovia.TC.Libs.Messaging.Kafka
 
         /// <summary>
         /// Produces one line per non-null setting, sorted by name, and masks any key containing
-        /// Password so decrypted secrets never reach the log.
+        /// Password, Secret or Pem so decrypted secrets never reach the log.
         /// </summary>
         private static IEnumerable<string> ToLog(object config)
         {
             return config.GetPropertyValues()
                 .Where(x => x.Value != null)
                 .OrderBy(x => x.Key)
-                .Select(x => $"   - {x.Key}={(x.Key.IndexOf("Password", StringComparison.OrdinalIgnoreCase) >= 0 ? "***" : x.Value)}");
+                .Select(x => $"   - {x.Key}={(IsSecret(x.Key) ? "***" : x.Value)}");
+        }
+
+        private static bool IsSecret(string key)
+        {
+            return key.IndexOf("Password", StringComparison.OrdinalIgnoreCase) >= 0
+                || key.IndexOf("Secret", StringComparison.OrdinalIgnoreCase) >= 0
+                || key.IndexOf("Pem", StringComparison.OrdinalIgnoreCase) >= 0;
+        }
+
+        private void WaitForReceiveLoop()
+        {
+            var loop = receiveLoop;
+            if (loop == null || Task.CurrentId == loop.Id)
+                return;
+            try
+            {
+                loop.Wait();
+            }
+            catch (AggregateException)
+            {
+            }
         }
 
         public override string ToString()
@@ -279,10 +311,16 @@ namespace Braroro.Elvovia.TC.Libs.Messaging.Kafka
         #region dispose
 
         /// <summary>
-        /// The same cleanup runs from the finalizer, where disposing is false.
+        /// The same cleanup runs from the finalizer, where disposing is false and the receive loop
+        /// is not awaited.
         /// </summary>
         protected virtual void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                cancellation?.Cancel();
+                WaitForReceiveLoop();
+            }
             cancellation?.Dispose();
             cancellation = null;
 
