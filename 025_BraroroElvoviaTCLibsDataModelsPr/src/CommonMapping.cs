@@ -149,7 +149,7 @@ namespace Braroro.Elvovia.TC.Libs.DataModels.Protobuf
             // trip.
             this.CreateMap<ElvoviaDataModels.WIM.WimTransaction, ElvoviaPdm.WimTransaction>()
                 .ForMember(dest => dest.TransactionDateTime, opt => opt.MapFrom(src => src.TransactionDateTime.ToTimestamp()))
-                .ForMember(dest => dest.DetectionDateTime, opt => opt.MapFrom(src => (src.DetectionDateTime ?? DateTime.MinValue).ToTimestamp()))
+                .ForMember(dest => dest.DetectionDateTime, opt => opt.MapFrom(src => (src.DetectionDateTime ?? DateTime.SpecifyKind(DateTime.MinValue, DateTimeKind.Utc)).ToTimestamp()))
                 .AfterMap((src, dest) => Map(src.Axles, dest.Axles))
                 .AfterMap((src, dest) => Map(src.LegalStatus, dest.LegalStatus))
                 .AfterMap((src, dest) => Map(src.Images, dest.Images));
