@@ -50,6 +50,7 @@ namespace Braroro.Elvovia.TC.Libs.DataModels.Protobuf
             CreateMap<Libs.DataModels.Request, Request>()
                 .ForMember(dest => dest.Content, opt => opt.Ignore())
                 .AfterMap((src, dest) => dest.Content = src.Content.ToAny(converter))
+                .AfterMap((src, dest) => Map(src.Parameters, dest.Parameters))
                 ;
 
             CreateMap<Libs.DataModels.Response, Response>()
