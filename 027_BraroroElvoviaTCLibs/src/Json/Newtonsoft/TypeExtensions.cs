@@ -9,7 +9,9 @@ namespace Braroro.Elvovia.TC.Libs.Json.Newtonsoft
     {
         internal static bool IsJArray(this Type type)
         {
-            return type.IsArray || type.IsGenericType(typeof(List<>)) || type.IsGenericType(typeof(IEnumerable<>));
+            return type.IsArray || type.IsGenericType(typeof(List<>)) || type.IsGenericType(typeof(IEnumerable<>))
+                || type.IsGenericType(typeof(IList<>)) || type.IsGenericType(typeof(ICollection<>))
+                || type.IsGenericType(typeof(IReadOnlyList<>)) || type.IsGenericType(typeof(IReadOnlyCollection<>));
         }
 
         private static bool IsGenericType(this Type type, Type genericType)
@@ -21,8 +23,8 @@ namespace Braroro.Elvovia.TC.Libs.Json.Newtonsoft
                 {
                     return true;
                 }
-                // Interfaces have no base type, so only IEnumerable<T> itself matches, not types
-                // that implement it.
+                // Interfaces have no base type, so only the listed collection interfaces themselves
+                // match, not types that implement them.
                 type = type.BaseType;
             }
 
