@@ -103,8 +103,8 @@ namespace Braroro.Elvovia.Libs.Net.Ftp
 					throw new ArgumentException($"{nameof(FtpClient)}::{nameof(this.Download)}::The type {type} is not supported");
 				}
 
-				// For Stream the loader returns the response stream itself, which the using blocks
-				// dispose on return.
+				// For Stream the loader returns an in-memory copy, which stays usable after the using
+				// blocks dispose the response stream.
 				return loaderImplementation(stream);
 			}
 		}
@@ -165,7 +165,10 @@ namespace Braroro.Elvovia.Libs.Net.Ftp
 
 		private static Stream ReadStream(Stream stream)
 		{
-			return stream;
+			var ms = new MemoryStream();
+			stream.CopyTo(ms);
+			ms.Position = 0;
+			return ms;
 		}
 
 		private static byte[] ReadByteArray(Stream stream)
