@@ -24,13 +24,10 @@ namespace Braroro.Elvovia.Libs.Net.Ftp
 		{
 			this.connection = connection ?? throw new ArgumentNullException(nameof(connection));
 			this.timeout = timeout;
-			if (this.client == null)
-			{
-				// The client is built once from the first connection; later calls update the
-				// stored fields but keep the existing client with its original host, port,
-				// credentials and timeout.
-				this.client = this.GetSftpClient();
-			}
+			// The client is rebuilt on every call, so a later Connect with other details or another
+			// timeout takes effect.
+			this.client?.Dispose();
+			this.client = this.GetSftpClient();
 		}
 
 		/// <summary>
@@ -140,10 +137,28 @@ namespace Braroro.Elvovia.Libs.Net.Ftp
 
 		private SftpClient GetSftpClient()
 		{
-			var client = new SftpClient(this.connection.Url.Replace("ftp://", string.Empty), this.connection.Port, this.connection.Username, this.connection.Password);
+			var client = new SftpClient(GetHost(this.connection.Url), this.connection.Port, this.connection.Username, this.connection.Password);
 			// Applies to each SFTP operation, not to opening the connection.
 			client.OperationTimeout = TimeSpan.FromMilliseconds(this.timeout);
 			return client;
+		}
+
+		private static string GetHost(string url)
+		{
+			var host = url;
+			var schemeIndex = host.IndexOf("://", StringComparison.Ordinal);
+			if (schemeIndex >= 0)
+			{
+				host = host.Substring(schemeIndex + 3);
+			}
+
+			var pathIndex = host.IndexOf('/');
+			if (pathIndex >= 0)
+			{
+				host = host.Substring(0, pathIndex);
+			}
+
+			return host;
 		}
 
 		/// <summary>
