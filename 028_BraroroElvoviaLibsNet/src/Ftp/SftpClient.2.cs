@@ -29,13 +29,10 @@ namespace Braroro.Elvovia.Libs.Net.Ftp
             this.connection = connection ?? throw new ArgumentNullException("connection");
             this.timeout = timeout;
 
-            // The inner client is built only on the first call. A later Connect with other details
-            // or another timeout does not rebuild it, so the first connection and timeout stay in
-            // force.
-            if (sftpClient == null)
-            {
-                sftpClient = GetSftpClient();
-            }
+            // The inner client is rebuilt on every call, so a later Connect with other details
+            // or another timeout takes effect.
+            sftpClient?.Dispose();
+            sftpClient = GetSftpClient();
         }
 
         /// <summary>
