@@ -41,8 +41,8 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Diagnostic
 
         -- Last Status
         SELECT S_VMS_PANELS.GUID as AssociatedAsset
-            ,D_VMS_DIAGNOSTIC.validFrom as DiagnosticTime
-            ,D_VMS_DIAGNOSTIC.status as DiagnosticStatus
+            ,D_VMS_DIAGNOSTIC.validFrom as StatusTime
+            ,D_VMS_DIAGNOSTIC.status as Status
             ,D_VMS_DIAGNOSTIC.lastUpdate as LastUpdateTime
             ,D_VMS_DIAGNOSTIC.panelId
         FROM D_VMS_DIAGNOSTIC
