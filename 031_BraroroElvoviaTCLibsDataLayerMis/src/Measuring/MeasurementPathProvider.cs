@@ -56,7 +56,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Measuring
             // Step codes above 1400 are moved back one table interval first, e.g. 00:03 with
             // 5-minute tables reads the previous day's table.
             serviceResolver.TableDate = stepCode > 1400
-                ? date.Value.AddMinutes(-serviceResolver.TableMinute).GetCorrespondingDayNameForMisticHystoricalTables()
+                ? date.Value.AddMinutes(-serviceResolver.TableMinute).GetCorrespondingDayNameForMisticHystoricalTables(isUTC: true)
                 : date.Value.GetCorrespondingDayNameForMisticHystoricalTables(isUTC: true);
 
             return serviceResolver.Execute().Cast<Object>().Select(dto => mapper.Map<Measurement>(dto));
