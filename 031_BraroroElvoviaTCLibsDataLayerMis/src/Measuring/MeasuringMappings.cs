@@ -226,14 +226,10 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Measuring
                     model.MeasurementTime = dto.StartDate;
                 });
 
-            // This row map is built with a plain CreateMap and not the row helper. PathID,
-            // Measure, MeasureTime and Type are ignored, so they keep their defaults, and only
-            // other members with matching names are filled.
+            // This row map is built with the shared row helper, so PathID, Measure, MeasureTime
+            // and Type are filled from the row like the other members.
             CreateMap<DataRow, MeasurementNetworkPathDto>()
-                .ForMember(m => m.PathID, e => e.Ignore())
-                .ForMember(m => m.Measure, e => e.Ignore())
-                .ForMember(m => m.MeasureTime, e => e.Ignore())
-                .ForMember(m => m.Type, e => e.Ignore());
+                .MapFromDataRow(true);
 
             // MeasureTime, Type and Measure are ignored, so a DTO built from a Sample leaves them
             // at their defaults. Only members whose names match Sample are copied.
