@@ -13,12 +13,11 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.ProfilerManager
     {
         internal static IProfileSelect[] GetProfileSelects(this IDependencyFactory dependency, AssetType assetType, DataSourceType dataSourceType)
         {
-            // The match is StartsWith on a name with no closing separator, so one source name that
-            // is a prefix of another also matches. For example "ShortTermPredicted" matches
-            // "ShortTermPredicted2" entries. A new instance is resolved per match, so
-            // ShortTermPredicted returns two selects.
+            // The match requires the whole source name, either ending the name or followed by a
+            // separator, so "ShortTermPredicted" does not match "ShortTermPredicted2" entries.
+            // A new instance is resolved per match.
             return [.. dependency.Registrations.Where(a => a.RegisteredType.Equals(typeof(IProfileSelect))
-                && a.Name.StartsWith($"{assetType}|{dataSourceType}")).Select(a => dependency.Resolve(a.MappedToType) as IProfileSelect)];
+                && (a.Name == $"{assetType}|{dataSourceType}" || a.Name.StartsWith($"{assetType}|{dataSourceType}|"))).Select(a => dependency.Resolve(a.MappedToType) as IProfileSelect)];
         }
 
         internal static IProfileUpsertMassive[] GetProfileUpsertsMassive(
@@ -27,10 +26,10 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.ProfilerManager
             DataSourceType dataSourceType,
             int minutesInterval)
         {
-            // The minutes are part of the prefix with no closing separator, so 1 also matches
-            // names holding 15.
+            // The minutes must match whole, either ending the name or followed by a separator,
+            // so 1 does not match names holding 15.
             return [.. dependency.Registrations.Where(a => a.RegisteredType.Equals(typeof(IProfileUpsertMassive))
-                && a.Name.StartsWith($"{assetType}|{dataSourceType}|{minutesInterval}")).Select(a => dependency.Resolve(a.MappedToType) as IProfileUpsertMassive)];
+                && (a.Name == $"{assetType}|{dataSourceType}|{minutesInterval}" || a.Name.StartsWith($"{assetType}|{dataSourceType}|{minutesInterval}|"))).Select(a => dependency.Resolve(a.MappedToType) as IProfileUpsertMassive)];
         }
 
         internal static IConsideredAssetsSelect[] GetConsideredAssetsSelects(this IDependencyFactory dependency, AssetType assetType, DataSourceType dataSourceType)
