@@ -36,10 +36,11 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Situations
         public string[] Guids { get; set; }
         protected override string GetExecuteQuery()
         {
-            // Null means no filter. An empty array still adds a WHERE clause with an empty IN
-            // list, which SQL Server rejects.
+            // Null means no filter. An empty array matches no rows.
             if (Guids != null)
             {
+                if (Guids.Length == 0)
+                    return queryString + " WHERE 1 = 0";
                 var guidParameters = new List<string>();
                 for (int i = 0; i < Guids.Length; i++)
                 {
