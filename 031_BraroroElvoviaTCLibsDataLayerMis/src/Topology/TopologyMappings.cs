@@ -148,9 +148,9 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Topology
                 for (var i = 0; i < wkt2.Length; i++)
                 {
                     float[] aux = new float[2];
-                    // The split is on single spaces, so the chunk must contain exactly the two
-                    // numbers at indexes 0 and 1 with a single space between them.
-                    string[] pts = wkt2[i].Split(' ');
+                    // The split on spaces drops empty entries, so the chunk's two numbers land at
+                    // indexes 0 and 1 whatever spaces surround them.
+                    string[] pts = wkt2[i].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
                     try
                     {
