@@ -35,8 +35,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.TrafficEventManager
 		/// </summary>
 		public void AddOrUpdateMany(IReadOnlyList<NotificationHistoryEntryDataModel> notificationHistoryEntries)
 		{
-			// The mapping calls LastNotificationTime.Value, so an entry whose time is null throws
-			// here and nothing from the batch is queued.
+			// An entry whose LastNotificationTime is null is mapped with a null time.
 			var dtos = this.mapper.Map<IEnumerable<NotificationHistoryMassiveCommandDto>>(notificationHistoryEntries);
 			foreach(var dto in dtos)
 			{

@@ -21,8 +21,8 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.TrafficEventManager
 				.ForMember(d => d.lastNotificationTime, o =>
 				{
 					// The stored time is converted to the local time zone. A null
-					// LastNotificationTime throws when .Value is read.
-					o.MapFrom(s => s.LastNotificationTime.Value.ToLocalTime());
+					// LastNotificationTime is passed through as null.
+					o.MapFrom(s => s.LastNotificationTime.HasValue ? s.LastNotificationTime.Value.ToLocalTime() : s.LastNotificationTime);
 				});
 			// The DTO is turned into a DataRow, which is the form the massive command queues.
 			this.CreateMap<NotificationHistoryMassiveCommandDto, DataRow>().MapToDataRow();
