@@ -32,7 +32,9 @@ namespace Braroro.Elvovia.TC.Libs.DataAccess
 
         public int CommandTimeout { get => commandTimeout ?? config.Timeout; set => commandTimeout = value; }
 
-        public string Database { get; set; }
+        private string database;
+
+        public string Database { get => database; set { database = value; connectionString = null; } }
 
         /// <summary>
         ///     Añade un parámetro de entrada a la lista de parámetros de la query
@@ -214,18 +216,25 @@ namespace Braroro.Elvovia.TC.Libs.DataAccess
         {
             lock (locker)
             {
-                using (TConnection connection = NewConnection)
+                try
                 {
-                    using (TCommand command = NewCommand(query, connection))
+                    using (TConnection connection = NewConnection)
                     {
-                        using (IDataReader reader = command.ExecuteReader())
+                        using (TCommand command = NewCommand(query, connection))
                         {
-                            while (reader.Read())
+                            using (IDataReader reader = command.ExecuteReader())
                             {
-                                yield return reader;
+                                while (reader.Read())
+                                {
+                                    yield return reader;
+                                }
                             }
                         }
                     }
+                }
+                finally
+                {
+                    ClearParameters();
                 }
             }
         }
