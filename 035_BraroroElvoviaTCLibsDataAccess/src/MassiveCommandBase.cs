@@ -115,7 +115,14 @@ namespace Braroro.Elvovia.TC.Libs.DataAccess
             {
                 foreach (T execute in buffer)
                 {
-                    DataTable.Rows.Add(mapper.Map(execute, DataTable.NewRow(), execute.GetType(), typeof(DataRow)) as DataRow);
+                    try
+                    {
+                        DataTable.Rows.Add(mapper.Map(execute, DataTable.NewRow(), execute.GetType(), typeof(DataRow)) as DataRow);
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.Log(ex, nameof(Flush), GetType().Name);
+                    }
                 }
                 Execute(sender, DataTable);
                 DataTable.Clear();
@@ -124,6 +131,7 @@ namespace Braroro.Elvovia.TC.Libs.DataAccess
             catch (Exception ex)
             {
                 Logger.Log(ex, nameof(Flush), GetType().Name);
+                dataTable?.Clear();
             }
             finally
             {
@@ -171,6 +179,7 @@ namespace Braroro.Elvovia.TC.Libs.DataAccess
             catch (Exception ex)
             {
                 Logger.Log(ex, nameof(Execute), GetType().Name);
+                throw;
             }
         }
 
@@ -189,6 +198,13 @@ namespace Braroro.Elvovia.TC.Libs.DataAccess
 
         protected virtual void Dispose(bool disposing)
         {
+            if (disposing && buffer.Count > 0)
+            {
+                lock (locker)
+                {
+                    Flush("Dispose");
+                }
+            }
             dataTable?.Dispose();
             dataTable = null;
             timerFlush?.Stop();
