@@ -64,7 +64,7 @@ namespace Braroro.Elvovia.TC.Libs.Hosting.Authentication.Controllers
             try
             {
                 IRestRequest restRequest = restClient.CreateRequest();
-                restRequest.EndPoint = $"auth/realms/Braroro/protocol/openid-connect/token";
+                restRequest.EndPoint = $"auth/realms/{config.Realm}/protocol/openid-connect/token";
                 restRequest.Method = HttpMethod.Post;
 
                 restRequest.AddHeader(new RestHeader("Cache-Control", "no-cache"));
