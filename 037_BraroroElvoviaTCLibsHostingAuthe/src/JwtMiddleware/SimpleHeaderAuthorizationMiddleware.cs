@@ -45,7 +45,8 @@ namespace Braroro.Elvovia.TC.Libs.Hosting.Authentication.JwtMiddleware
         private bool ValidateToken(string token)
         {
             var tokenHandler = new JwtSecurityTokenHandler();
-            var signatureParameters = config.JwtAuthentication.GetTokenValidationParameters().Clone();
+            var validationParameters = config.JwtAuthentication.GetTokenValidationParameters();
+            var signatureParameters = validationParameters.Clone();
             signatureParameters.ValidateIssuer = false;
             signatureParameters.ValidateAudience = false;
             signatureParameters.ValidateLifetime = false;
@@ -59,6 +60,10 @@ namespace Braroro.Elvovia.TC.Libs.Hosting.Authentication.JwtMiddleware
             {
                 return false;
             }
+            catch (ArgumentException)
+            {
+                return false;
+            }
             if (jwtToken == null)
             {
                 return false;
@@ -67,13 +72,13 @@ namespace Braroro.Elvovia.TC.Libs.Hosting.Authentication.JwtMiddleware
             {
                 return false;
             }
-            if (config.JwtAuthentication.TokenValidationParameters?.ValidateIssuer == false)
+            if (validationParameters?.ValidateIssuer == false)
             {
                 return true;
             }
 
-            return config.JwtAuthentication.TokenValidationParameters.ValidIssuer == jwtToken.Issuer ||
-                   config.JwtAuthentication.TokenValidationParameters.ValidIssuers?.Contains(jwtToken.Issuer) == true;
+            return validationParameters.ValidIssuer == jwtToken.Issuer ||
+                   validationParameters.ValidIssuers?.Contains(jwtToken.Issuer) == true;
         }
     }
 }
