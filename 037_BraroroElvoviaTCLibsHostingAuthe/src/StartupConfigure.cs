@@ -3,6 +3,8 @@ using Microsoft.AspNetCore.Authentication.JwtBearer;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Cors.Infrastructure;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.DependencyInjection;
 using Braroro.Elvovia.TC.Libs.Hosting.AspNetCore;
 using Braroro.Elvovia.TC.Libs.Hosting.Authentication.Config;
@@ -74,7 +76,11 @@ namespace Braroro.Elvovia.TC.Libs.Hosting.Authentication
 
         public void Configure(IApplicationBuilder app)
         {
-            app.UseDeveloperExceptionPage();
+            var env = app.ApplicationServices.GetService<IWebHostEnvironment>();
+            if (env?.IsDevelopment() == true)
+            {
+                app.UseDeveloperExceptionPage();
+            }
             if (config == null)
             {
                 return;
