@@ -134,7 +134,7 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Rest
             StringBuilder stringBuilder = new StringBuilder();
             Dictionary<string, string> formData = this.ReadAsFormData();
             // Pairs are written in dictionary enumeration order, and keys and values are added
-            // without URL encoding, so {a:1, b:2} becomes "a=1&b=2".
+            // URL encoded, so {a:1, b:2} becomes "a=1&b=2".
             var formDataEnumerator = formData.GetEnumerator();
             int i = 0;
             while (formDataEnumerator.MoveNext())
@@ -145,9 +145,9 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Rest
                 {
                     stringBuilder.Append("&");
                 }
-                stringBuilder.Append(formDataEnumerator.Current.Key);
+                stringBuilder.Append(Uri.EscapeDataString(formDataEnumerator.Current.Key));
                 stringBuilder.Append("=");
-                stringBuilder.Append(formDataEnumerator.Current.Value);
+                stringBuilder.Append(Uri.EscapeDataString(formDataEnumerator.Current.Value ?? string.Empty));
                 i++;
             }
 
