@@ -67,7 +67,7 @@ namespace Braroro.Elvovia.TC.Libs.Rest.Microsoft.Config
         /// <value>
         /// <c>true</c> if [bypass HTTPS]; otherwise, <c>false</c>.
         /// </value>
-        public bool BypassHttps { get; }
+        public bool BypassHttps { get; set; }
         /// <summary>
         /// Gets a value indicating whether [use HTTPS].
         /// </summary>
