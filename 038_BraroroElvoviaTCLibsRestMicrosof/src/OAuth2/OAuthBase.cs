@@ -216,9 +216,9 @@ namespace Braroro.Elvovia.TC.Libs.Rest.Microsoft.OAuth2
         /// <returns></returns>
         protected virtual bool TokenIsExpired()
         {
-            // A null Expiration makes the comparison false, so a token without an expiry is reused
-            // until the process restarts.
-            return accessToken == null || lastRefresh == null || accessToken.Expiration <= Clock.Now;
+            // A null Expiration makes the comparison false, so a token without an expiry is treated
+            // as expired and fetched again.
+            return accessToken == null || lastRefresh == null || !(accessToken.Expiration > Clock.Now);
         }
         #endregion
 

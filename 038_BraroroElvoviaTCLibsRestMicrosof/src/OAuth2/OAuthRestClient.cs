@@ -40,8 +40,8 @@ namespace Braroro.Elvovia.TC.Libs.Rest.Microsoft.OAuth2
 
             var lExpires = RestSerializer.ReadJson<long>(value, this.Config.GenerateTokenRequest.ExpirationPath).FirstOrDefault();
 
-            // A missing or zero expiry leaves Expiration null, so the token is never considered
-            // expired.
+            // A missing or zero expiry leaves Expiration null, so the token is treated as expired
+            // and fetched again on the next request.
             if (lExpires == default) return at;
 
             switch (this.Config.GenerateTokenRequest.ExpirationType)
