@@ -204,7 +204,7 @@ namespace Braroro.Elvovia.TC.Libs.Rest.Microsoft
             foreach (var param in parameters)
             {
                 if (index != 0) urlBuilder.Append("&");
-                urlBuilder.Append(param.Key); urlBuilder.Append("="); urlBuilder.Append(param.Value);
+                urlBuilder.Append(Uri.EscapeDataString(param.Key)); urlBuilder.Append("="); urlBuilder.Append(Uri.EscapeDataString(param.Value ?? string.Empty));
                 index += 1;
             }
 
