@@ -101,7 +101,7 @@ namespace Braroro.Elvovia.TC.Libs.Rest.Microsoft
             {
                 Content = (Content != null) ? ((Content.ReadAsFormData() != null) ?
                             // merge form
-                            new RestContent(Content.ReadAsFormData().Union(content).ToDictionary(o => o.Key, o => o.Value),
+                            new RestContent(Content.ReadAsFormData().Union(content).GroupBy(o => o.Key).ToDictionary(g => g.Key, g => g.Last().Value),
                                                     contentType, encoding)
                                 :
                             throw new ArgumentException("Invalid value form Rest Content"))
