@@ -32,7 +32,14 @@ namespace Braroro.Elvovia.TC.Libs.Rest.Microsoft
         {
             bool IsJArray(Type type)
             {
-                return type.IsArray || IsGenericType(type, typeof(List<>)) || IsGenericType(type, typeof(IEnumerable<>));
+                return type.IsArray || IsGenericType(type, typeof(List<>)) || IsGenericType(type, typeof(IEnumerable<>))
+                    || (ImplementsGeneric(type, typeof(ICollection<>)) && !ImplementsGeneric(type, typeof(IDictionary<,>)));
+            }
+
+            bool ImplementsGeneric(Type type, Type genericType)
+            {
+                return new[] { type }.Concat(type.GetInterfaces())
+                    .Any(i => i.IsGenericType && i.GetGenericTypeDefinition() == genericType);
             }
 
             bool IsGenericType(Type type, Type genericType)
