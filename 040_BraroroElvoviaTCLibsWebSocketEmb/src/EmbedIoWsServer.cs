@@ -28,6 +28,8 @@ namespace Braroro.Elvovia.TC.Libs.WebSocket.EmbedIo
         /// </summary>
         private readonly List<EmbedIoWsSession> sessions = new List<EmbedIoWsSession>();
 
+        private readonly object sessionsLock = new object();
+
         public EmbedIoWsServer(IWebSocketConfiguration config) : base(true, 0)
         {
             this.config = config ?? throw new ArgumentNullException(nameof(config));
@@ -71,14 +73,20 @@ namespace Braroro.Elvovia.TC.Libs.WebSocket.EmbedIo
             // Handlers run before the session is added to the list, so GetSession cannot find it
             // yet while they run.
             Connected?.Invoke(this, new ConnectedEventArgs(session, localEndPoint ?? remoteEndPoint));
-            sessions.Add(session);
+            lock (sessionsLock)
+            {
+                sessions.Add(session);
+            }
         }
 
         protected override void OnClientDisconnected(IWebSocketContext context)
         {
             var session = GetSession(context);
             // The session leaves the list before Disconnected is raised.
-            sessions.Remove(session);
+            lock (sessionsLock)
+            {
+                sessions.Remove(session);
+            }
             Logger.Info($"Web Socket - client disconnected: Session Id={session.SessionId}");
 
             Disconnected?.Invoke(this, new DisconnectedEventArgs(session));
@@ -102,7 +110,10 @@ namespace Braroro.Elvovia.TC.Libs.WebSocket.EmbedIo
         private EmbedIoWsSession GetSession(IWebSocketContext context)
         {
             // Returns null for a context that has no session in the list.
-            return sessions.FirstOrDefault(s => s.Context == context);
+            lock (sessionsLock)
+            {
+                return sessions.FirstOrDefault(s => s.Context == context);
+            }
         }
     }
 }
