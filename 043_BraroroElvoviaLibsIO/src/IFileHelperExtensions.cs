@@ -26,9 +26,9 @@ namespace Braroro.Elvovia.Libs.IO
         public static void WriteToFile(this IFileHelper helper, string path, WriteMode mode, IEnumerable<string> contents, Func<IEnumerable<string>> newFileAction)
         {
             // newFileAction runs only when the file is missing, so its lines are written once.
-            // Union drops repeated lines for a new file: header ["id"] with contents ["a","a"]
-            // writes "id","a".
-            helper.WriteToFile(path, mode, helper.FileExists(path) ? contents : newFileAction().Union(contents));
+            // A new file gets the header lines first, then contents with repeats kept: header ["id"]
+            // with contents ["a","a"] writes "id","a","a".
+            helper.WriteToFile(path, mode, helper.FileExists(path) ? contents : newFileAction().Concat(contents));
         }
 
         public static bool TryWriteToFile(this IFileHelper helper, string path, WriteMode mode, IEnumerable<string> contents, Func<IEnumerable<string>> newFileAction, out Exception exception)
