@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using Braroro.Elvovia.TC.Libs.DataAccess;
 using Braroro.Elvovia.TC.Libs.DataAccess.SqlServerClient;
 
@@ -15,14 +17,23 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Alarms
             return base.GetExecuteQuery(
                 Table.Equals("Controller") ?
             @"UPDATE D_{0}Alarms 
-            SET AlarmEndTime ='{1}' 
+            SET AlarmEndTime ={1} 
             WHERE {0}AlarmId ={2}"
             :
             @"UPDATE D_{0}Alarms 
-            SET AlarmEndTime ='{1}' 
+            SET AlarmEndTime ={1} 
             WHERE {0}AlarmInstanceId ={2}"
             , 
-            Table, dto.AlarmEndTime, dto.AlarmInstanceID);
+            Table, ToSqlDateLiteral(dto.AlarmEndTime), dto.AlarmInstanceID);
+        }
+
+        private static string ToSqlDateLiteral(object value)
+        {
+            if (value == null)
+                return "NULL";
+            if (value is DateTime)
+                return "'" + ((DateTime)value).ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "'";
+            return "'" + value + "'";
         }
     }
 }
