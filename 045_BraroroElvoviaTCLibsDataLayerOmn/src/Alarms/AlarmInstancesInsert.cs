@@ -1,6 +1,7 @@
 using Braroro.Elvovia.TC.Libs.DataAccess;
 using Braroro.Elvovia.TC.Libs.DataAccess.SqlServerClient;
 using System.Data;
+using System.Globalization;
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Alarms
 {
@@ -64,7 +65,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Alarms
                 GETDATE()
             )
             SELECT TOP 1 AlarmInstanceID FROM @AlarmInstances",
-            Table, dto.AlarmId, dto.ObjId, dto.AlarmTime, !dto.AlarmEndTime.HasValue ? "NULL" : $"'{dto.AlarmEndTime}'");
+            Table, dto.AlarmId, dto.ObjId, dto.AlarmTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture), !dto.AlarmEndTime.HasValue ? "NULL" : $"'{dto.AlarmEndTime.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}'");
         }
     }
 }
