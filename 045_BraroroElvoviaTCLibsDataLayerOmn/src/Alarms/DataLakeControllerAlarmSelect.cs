@@ -45,8 +45,8 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Alarms
                 CASE 
                     WHEN (len(ISNULL(ISNULL(NULLIF(ISNULL(D.Description, ''), ''), NULLIF(ISNULL(A.Description, ''), '')), '') + 'X') - len(replace(ISNULL(ISNULL(NULLIF(ISNULL(D.Description, ''), ''), NULLIF(ISNULL(A.Description, ''), '')), ''),'%d','')+'X')) = 4
                         THEN stuff(
-	                            stuff(ISNULL(ISNULL(NULLIF(ISNULL(D.Description, ''), ''), NULLIF(ISNULL(A.Description,''), '')),''), charindex('%d', ISNULL(ISNULL(NULLIF(ISNULL(D.Description,''), ''),NULLIF(ISNULL(A.Description, ''), '')), '')) ,len(D.InfoByte1)+1, D.InfoByte1)
-	                            ,charindex('%d', ISNULL(NULLIF(ISNULL(D.Description,''), ''),NULLIF(ISNULL(A.Description,''), '')), charindex('%d', ISNULL(NULLIF(ISNULL(D.Description,''), ''), NULLIF(ISNULL(A.Description,''), ''))) +1) - 1, len(D.InfoByte2)+1, D.InfoByte2)
+	                            stuff(ISNULL(ISNULL(NULLIF(ISNULL(D.Description, ''), ''), NULLIF(ISNULL(A.Description,''), '')),''), charindex('%d', ISNULL(ISNULL(NULLIF(ISNULL(D.Description,''), ''),NULLIF(ISNULL(A.Description, ''), '')), '')) ,2, D.InfoByte1)
+	                            ,charindex('%d', ISNULL(NULLIF(ISNULL(D.Description,''), ''),NULLIF(ISNULL(A.Description,''), '')), charindex('%d', ISNULL(NULLIF(ISNULL(D.Description,''), ''), NULLIF(ISNULL(A.Description,''), ''))) +1) + len(D.InfoByte1) - 2, 2, D.InfoByte2)
                     WHEN (len(ISNULL(ISNULL(NULLIF(D.Description, ''), NULLIF(A.Description, '')),'')+'X') - len(replace(ISNULL(ISNULL(NULLIF(D.Description, ''), NULLIF(A.Description, '')),''),'%d','')+'X')) = 2
                         THEN REPLACE(ISNULL(ISNULL(NULLIF(ISNULL(D.Description,''), ''), NULLIF(ISNULL(A.Description,''), '')), ''), '%d', D.InfoByte1)
                     ELSE ISNULL(ISNULL(NULLIF(ISNULL(D.Description,''), ''), NULLIF(ISNULL(A.Description, ''), '')), '')
