@@ -246,15 +246,15 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive
             }
 
             // The END closes the IF(@Insert=1) block, so the SELECT runs for both inserted and
-            // revived rows. It finds the row by subsystem and ExternalId, so a blank ExternalId
-            // can match more than one row.
+            // revived rows. It finds an inserted row by @deviceID and a revived row by subsystem
+            // and ExternalId.
             query += @"
                 END
                 SELECT
                      D.[" + deviceType.ToString() + @"ID] AS Id
                     ,D.[GUID]
                 FROM  " + deviceType.ToString() + @"s D
-                WHERE SubSystemID = @SystemId AND ExternalId = @ExternalId
+                WHERE (@Insert = 1 AND D.[" + deviceType.ToString() + @"ID] = @deviceID) OR (@Insert = 0 AND SubSystemID = @SystemId AND ExternalId = @ExternalId)
 
                 COMMIT
                 END TRY
@@ -710,6 +710,8 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive
                     INSERT INTO {deviceType}ParameterValues ([ParameterValueID],[{deviceType}ID],[{deviceType}ParameterID],[ParameterValue])
                     SELECT ISNULL(MAX(ParameterValueID), -2147483648)+1,@deviceID,@ASSETPARAMETERID,{(param.Value == null ? "NULL" : $"'{EscapeSqlLiteral(param.Value.ToString())}'")} FROM {deviceType}ParameterValues
                     END
+                    ELSE
+                    UPDATE {deviceType}ParameterValues SET ParameterValue = {(param.Value == null ? "NULL" : $"'{EscapeSqlLiteral(param.Value.ToString())}'")} WHERE {deviceType}ID = @deviceID AND {deviceType}ParameterID = @ASSETPARAMETERID
 
                     END
                     ";
