@@ -246,7 +246,8 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive.Controller
                      D.[ControllerID] AS Id
                     ,D.[GUID]
                 FROM  Controllers D
-                WHERE SubSystemID = @SystemId AND ExternalId = @ExternalId
+                WHERE (@Insert = 1 AND D.ControllerID = @deviceID)
+                    OR (@Insert = 0 AND SubSystemID = @SystemId AND ExternalId = @ExternalId)
 
                 COMMIT
                 END TRY
