@@ -50,7 +50,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive
             // ControllerBaseParameters are inserted, then the shared parameter SQL, then a default
             // intersection is added only when the controller has none. The intersection id is MAX
             // + 1 as well and its UI row gets a blank 1000x500 white background. The final SELECT
-            // filters by ExternalId, not by @deviceID.
+            // filters by @deviceID for a new row, or by ExternalId for a revived one.
             return @$"
                 BEGIN TRY
                 BEGIN TRANSACTION
@@ -225,7 +225,8 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive
                      D.[ControllerID] AS Id
                     ,D.[GUID]
                 FROM  Controllers D
-                WHERE SubSystemID = @SystemId AND ExternalId = @ExternalId
+                WHERE (@Insert = 1 AND D.[ControllerID] = @deviceID)
+                   OR (@Insert = 0 AND SubSystemID = @SystemId AND ExternalId = @ExternalId)
 
                 COMMIT
                 END TRY
