@@ -18,9 +18,9 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive
             // are added to the same collection.
             string result = Commons.GetBaseUpdateQuery(dto, OmniaDeviceType.Controller, link);
 
-            link.AddParameter("@RoadsideUnitID", dto.RoadsideUnitId, System.Data.SqlDbType.Int);
-            link.AddParameter("@CommunicationsTimeout", dto.CommunicationsTimeout, System.Data.SqlDbType.Int);
-            link.AddParameter("@DisabledDiagnosticStatusValidation", dto.DisabledDiagnosticStatusValidation, System.Data.SqlDbType.Bit);
+            link.AddParameter("@RoadsideUnitID", dto.RoadsideUnitId, global::System.Data.SqlDbType.Int);
+            link.AddParameter("@CommunicationsTimeout", dto.CommunicationsTimeout, global::System.Data.SqlDbType.Int);
+            link.AddParameter("@DisabledDiagnosticStatusValidation", dto.DisabledDiagnosticStatusValidation, global::System.Data.SqlDbType.Bit);
 
             // Only an existing ControllerBaseParameters row is updated; if none exists for the
             // controller, this UPDATE changes nothing.
