@@ -221,7 +221,8 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive
                      D.[{deviceType.ToString()}ID] AS Id
                     ,D.[GUID]
                 FROM  {deviceType.ToString()}s D
-                WHERE SubSystemID = @SystemId AND ExternalId = @ExternalId
+                WHERE (@Insert = 1 AND D.[{deviceType.ToString()}ID] = @deviceID)
+                   OR (@Insert = 0 AND SubSystemID = @SystemId AND ExternalId = @ExternalId)
 
                 COMMIT
                 END TRY
@@ -618,7 +619,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive
             foreach (var prm in dto.Parameters)
             {
                 var key = EscapeSqlLiteral(prm.Key);
-                var value = EscapeSqlLiteral(prm.Value) ?? "NULL";
+                var value = EscapeSqlLiteral(prm.Value) is string v ? $"'{v}'" : "NULL";
                 deviceParameterSql += $@"
                 SET @ASSETPARAMETERID = -1
 
@@ -667,12 +668,12 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive
 						SELECT 
                             ISNULL(MAX(ParameterValueID), -2147483648)+1,
                             @deviceID,
-                            @ASSETPARAMETERID,'{value}'
+                            @ASSETPARAMETERID,{value}
                         FROM {dto.GetType().GetDeviceType().ToString()}ParameterValues
 					END ELSE
 					BEGIN
                         UPDATE {dto.GetType().GetDeviceType().ToString()}ParameterValues 
-                        SET [ParameterValue] = '{value}' 
+                        SET [ParameterValue] = {value} 
                         WHERE ParameterValueID = @ASSETPARAMETERVALUEID
 					END
                 END
