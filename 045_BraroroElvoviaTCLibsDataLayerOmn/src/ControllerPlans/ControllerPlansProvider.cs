@@ -100,8 +100,13 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.ControllerPlans
             if (planProgressIdAndControllerId != null)
             {
                 // Each pair becomes one bracketed condition joined with OR. Two pairs give
-                // "(ProgressID = 5 and ControllerID = 3) or (...)". An empty list leaves a bare
-                // WHERE, which is not valid SQL.
+                // "(ProgressID = 5 and ControllerID = 3) or (...)". An empty list matches no
+                // rows.
+                if (planProgressIdAndControllerId.Count == 0)
+                {
+                    return queryString + " where 1 = 0";
+                }
+
                 return queryString + $" where { string.Join(" or ", planProgressIdAndControllerId.Select(x => $"(ctrlPln.ProgressID = {x.Item2} and ctrlPln.ControllerID = {x.Item1})")) }";
             }
 
