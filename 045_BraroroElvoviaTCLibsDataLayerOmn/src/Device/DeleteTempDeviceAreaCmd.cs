@@ -17,7 +17,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Device
 
         /// <summary>
         /// The CTE walks from the given request up through ParentRequestId to the root. Grants are
-        /// deleted for the chain member whose status is one of the two given values.
+        /// deleted for each chain member whose status is one of the two given values.
         /// </summary>
         private const string queryString =
             @"WITH ParentRequest AS (
@@ -30,7 +30,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Device
                 JOIN ParentRequest pr ON r.RequestId = pr.ParentRequestId
             )
             DELETE FROM TemporaryDeviceAreas
-            WHERE RequestId = (
+            WHERE RequestId IN (
                 SELECT DISTINCT RequestId
                 FROM ParentRequest
                 WHERE RequestStatusId IN ({1}, {2})
