@@ -34,9 +34,8 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Diagnostic
         }
         private IEnumerable<ParameterDto> GetDTOParameters(DiagnosticStatusDto dto)
         {
-            // Returns null when the list is empty. Parameters must not be null, because it is
-            // dereferenced here.
-            if (!dto.Parameters.Any()) return null;
+            // Returns null when the list is null or empty.
+            if (dto.Parameters == null || !dto.Parameters.Any()) return null;
             return dto?.Parameters?.Where(p => p != null).Select(p => new ParameterDto() {Key = p.Key, Value = p.Value?.ToString()});
         }
     }
