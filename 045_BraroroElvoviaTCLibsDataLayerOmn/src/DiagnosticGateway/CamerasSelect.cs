@@ -85,8 +85,8 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.DiagnosticGateway
             string snapshot = string.Empty;
             string updateTime = string.Empty;
             // With no end time the snapshot comes from the current status table, and only when it
-            // was updated less than or equal to 10 minutes ago and more than 0 minutes ago; a row
-            // updated in the current minute gives 0 and is left out. With an end time set, the
+            // was updated less than or equal to 10 minutes ago and not later than now; a row
+            // updated in the current minute gives 0 and is kept. With an end time set, the
             // snapshot is read from the historical parameter row instead.
             if (!To.HasValue)
             {
@@ -94,7 +94,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.DiagnosticGateway
                     LEFT JOIN D_CameraCurrentStatus as DCCS ON 
                         P.CameraId = DCCS.CameraId AND DCCS.Snapshot IS NOT NULL AND
                         DATEDIFF(minute,DCCS.LastUpdateTime, GETDATE()) <= 10 AND
-                        DATEDIFF(minute,DCCS.LastUpdateTime, GETDATE()) > 0
+                        DATEDIFF(minute,DCCS.LastUpdateTime, GETDATE()) >= 0
                     ";
                 snapshot = "DCCS.Snapshot as Snapshot";
             }
