@@ -69,7 +69,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.ExcelReports
                         ,[DownloadUrl]
                         ,[DownloadDetails], FtpUrl) output inserted.DownloadID into @InsertedIdTable
                     VALUES
-                        ((select coalesce(max(DownloadID),0) + 1 from ui_downloads)
+                        ((select coalesce(max(DownloadID),0) + 1 from ui_downloads with (updlock, holdlock))
                         ,@Filename
                         ,@Description
                         ,@CreationTime
