@@ -1,3 +1,4 @@
+using System.Globalization;
 using Braroro.Elvovia.TC.Libs.Abstractions.Extensions;
 using Braroro.Elvovia.TC.Libs.DataAccess;
 using Braroro.Elvovia.TC.Libs.DataAccess.SqlServerClient;
@@ -48,7 +49,7 @@ public class OptimaKpiMeasurementInsert
                         {dto.SimulationID},
                         {dto.KpiMeasurementId},
                         {dto.MeasureTime.ToSqlStringLocal()},
-                        {dto.Value},
+                        {dto.Value.ToString(CultureInfo.InvariantCulture)},
                         getdate(),
                         getdate()
                     )
