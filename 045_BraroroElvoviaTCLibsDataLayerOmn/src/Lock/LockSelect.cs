@@ -37,7 +37,7 @@ SELECT OL.[ObjectID]
 	  ,U.[UserName]
   FROM [dbo].[ObjectLocks] OL 
  INNER JOIN USERS U ON OL.UserId =U.UserId
- WHERE OL.ObjectTypeID = @objectTypeId AND OL.ObjectID=@objectId and OL.[LockExpirationTime] < getdate()
+ WHERE OL.ObjectTypeID = @objectTypeId AND OL.ObjectID=@objectId and OL.[LockExpirationTime] > getdate()
 
             ";
         }
