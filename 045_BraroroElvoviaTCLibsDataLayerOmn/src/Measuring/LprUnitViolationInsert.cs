@@ -39,7 +39,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Measuring
                 ,[ViolationStatusId]
                 ,[InsertDatetime])
                 VALUES
-            ((select max(ViolationId) from [dbo].[Violations])
+            (SCOPE_IDENTITY()
             ,1
             ,GETDATE())
 
