@@ -182,8 +182,9 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Measuring
                 }
                 catch (Exception ex)
                 {
-                    // A thrown write is only logged and leaves success unchanged, so an exception
-                    // alone does not make Insert return false.
+                    // A thrown write is logged and makes Insert return false, while the loop still
+                    // writes the remaining records.
+                    success = false;
                     Logger.Warn($"{initMsg}Insert [{i}] {dtos[i].GetType().Name} error | {dtos[i].ToStringLog()}", ex);
                 }
             }
