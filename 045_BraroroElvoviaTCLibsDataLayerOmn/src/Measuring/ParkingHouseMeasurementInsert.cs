@@ -37,7 +37,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Measuring
             dto.ParkingHouseID,
             dto.MeasureTime.ToSqlStringLocal(),
             dto.Type?.Replace("'", "''"),
-            dto.Measure);
+            (object)dto.Measure ?? "NULL");
         }
     }
 }
