@@ -217,7 +217,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Notifications
                                 // each pass overwrites NotificationId on the caller's instances.
                                 action.NotificationId = notificationId;
 
-                                actionIsOk = this.dependencyResolver.Resolve<IInsertCommand<ActionInstanceDto>>().Execute(this.mapper.Map<ActionInstanceDto>(action)) && isOk;
+                                actionIsOk = this.dependencyResolver.Resolve<IInsertCommand<ActionInstanceDto>>().Execute(this.mapper.Map<ActionInstanceDto>(action)) && actionIsOk;
                             }
                         }
                     }
