@@ -31,7 +31,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Notifications.Queries
                     ,[ActionTemplateId]
                     ,[Url]
                 ) VALUES (
-                    (SELECT ISNULL(MAX(Id)+1, 1) FROM NM_ActionInstance)
+                    (SELECT ISNULL(MAX(Id)+1, 1) FROM NM_ActionInstance WITH (UPDLOCK, HOLDLOCK))
                     ,@NotificationId
                     ,@ActionTemplateId
                     ,@Url
