@@ -38,7 +38,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.OperationStatus
                         BEGIN TRANSACTION
                             DECLARE @CameraOperativeStatusId INT 
                             SELECT @CameraOperativeStatusId = ISNULL(max(CameraOperativeStatusId), -2147483648) 
-                                FROM D_CameraOperativeStatus
+                                FROM D_CameraOperativeStatus WITH (UPDLOCK, HOLDLOCK)
                             INSERT INTO D_CameraOperativeStatus
                             (
                                 CameraOperativeStatusId,
