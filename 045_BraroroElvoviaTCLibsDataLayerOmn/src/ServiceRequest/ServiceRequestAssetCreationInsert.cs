@@ -30,7 +30,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.ServiceRequest
             // -2147483647.
             return @"INSERT INTO [D_ServiceRequestAssetCreation]
             ([ServiceRequestAssetCreationID],[IncidentID],[ServiceRequestStatusID],[GisID],[ObjectTypeID],[ObjectExternalID],[ServiceRequestDescription])
-            SELECT ISNULL(MAX(ServiceRequestAssetCreationid),-2147483648)+1, @incidentID,@serviceRequestStatusID,@gisID,@objectTypeID,@objectExternalID,@serviceRequestDescription FROM [D_ServiceRequestAssetCreation]
+            SELECT ISNULL(MAX(ServiceRequestAssetCreationid),-2147483648)+1, @incidentID,@serviceRequestStatusID,@gisID,@objectTypeID,@objectExternalID,@serviceRequestDescription FROM [D_ServiceRequestAssetCreation] WITH (UPDLOCK, HOLDLOCK)
             ";
         }
     }
