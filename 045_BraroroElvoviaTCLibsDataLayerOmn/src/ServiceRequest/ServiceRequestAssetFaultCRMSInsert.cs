@@ -53,8 +53,8 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.ServiceRequest
             this.link.AddParameter("@UIParentID", this.parametersConfig["ParentID"], SqlDbType.NVarChar);
 
             // Only four columns are filled, so IncidentID and the object ids stay at their column
-            // defaults. @SRId uses IDENT_CURRENT, which is subject to concurrent inserts from
-            // other sessions.
+            // defaults. @SRId uses SCOPE_IDENTITY, which is not affected by concurrent inserts
+            // from other sessions.
             var script = @"
                 INSERT INTO D_ServiceRequests (
                     ServiceRequestCreationDate,
@@ -70,7 +70,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.ServiceRequest
                 );
 
                 DECLARE @SRId int;
-                SET @SRId = IDENT_CURRENT('D_ServiceRequests');
+                SET @SRId = SCOPE_IDENTITY();
 
                 DECLARE @ParameterId int;
                 DECLARE @ParameterName nvarchar(max);
@@ -126,7 +126,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.ServiceRequest
                         NEWID()
                         );
                     
-                    SET @ParameterId = IDENT_CURRENT('D_ServiceRequestParameters');
+                    SET @ParameterId = SCOPE_IDENTITY();
 
                     -- Also insert UI parameters (...see above)
                     INSERT INTO D_ServiceRequestUIParameters 
