@@ -22,7 +22,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Users
                 JOIN ParentRequest pr ON r.RequestId = pr.ParentRequestId
             )
             DELETE FROM UR_TemporaryUserRight
-            WHERE RequestId = (
+            WHERE RequestId IN (
                 SELECT DISTINCT RequestId
                 FROM ParentRequest
                 WHERE RequestStatusId IN ({1}, {2})
