@@ -66,13 +66,18 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Users
 				ExpirationTime,
 				ParentRequestId
 			FROM RequestsWithNextStates
-			WHERE NextState IS NULL 
+			WHERE NextState IS NULL {1}
 			ORDER BY RequestId;";
 
         protected override string GetExecuteQuery()
         {
             // The status is written into the SQL text as its integer value, not as a parameter.
-            return string.Format(queryString, (int)TempRequestStatus.NeedsDeletion);
+            var filters = string.Empty;
+            if (RequestId.HasValue) filters += " AND RequestId = " + RequestId.Value;
+            if (RequestingUserId.HasValue) filters += " AND RequestingUserId = " + RequestingUserId.Value;
+            if (UserId.HasValue) filters += " AND TargetUserId = " + UserId.Value;
+            if (RequestStatus != null && RequestStatus.Count > 0) filters += " AND RequestStatusId IN (" + string.Join(",", RequestStatus.ConvertAll(s => (int)s)) + ")";
+            return string.Format(queryString, (int)TempRequestStatus.NeedsDeletion, filters);
         }
     }
 }
