@@ -4,13 +4,13 @@ using Braroro.Elvovia.TC.Libs.Rest.Microsoft.Config;
 namespace Braroro.Elvovia.TC.Omnia.WazeAdapter.Config
 {
     /// <summary>
-    /// Bound to the "OmniaServerGateway.CamerasRest" configuration section; the token is fixed in
-    /// code, not read from it.
+    /// Bound to the "OmniaServerGateway.CamerasRest" configuration section; the token is read
+    /// from it as well, "123" when it sets none.
     /// </summary>
     [ConfigSectionAttribute("OmniaServerGateway.CamerasRest")]
     public class CamerasRestConfig : RestClientConfiguration, ICamerasRestConfig
     {
-        public string Token { get { return "123"; } }
+        public string Token { get; set; } = "123";
 
         public string EndPoint { get; set; }
     }
