@@ -51,8 +51,8 @@ namespace Omnia.Server.Controllers.V3
                 return false;
             }
 
-            // Throws if this alarm's Code or Description is null.
-            if (Code.Equals(((Alarm)obj).Code) && Description.Equals(((Alarm)obj).Description))
+            // A null Code or Description only matches another null.
+            if (string.Equals(Code, ((Alarm)obj).Code) && string.Equals(Description, ((Alarm)obj).Description))
             {
                 return true;
             }
@@ -65,7 +65,7 @@ namespace Omnia.Server.Controllers.V3
         /// </summary>
         public override int GetHashCode()
         {
-            return Code.GetHashCode();
+            return Code?.GetHashCode() ?? 0;
         }
 
         public List<AlarmParameter> AlarmParameters { get; set; } = new List<AlarmParameter>();
