@@ -30,11 +30,11 @@ namespace Braroro.Elvovia.Libs.DependencyInjection.Unity
             // ...) registers Foo as Foo.
             Container.RegisterType(registeredType ?? mappedTo, mappedTo, options?.Name, options?.GetLifetimeManager(), options?.GetInjectionConstructor());
 
-            // The factory is registered after the type mapping, under the same type but with no
+            // The factory is registered after the type mapping, under the same type and the same
             // name.
             if (options?.Factory != null)
             {
-                Container.RegisterFactory(registeredType ?? mappedTo, (container, type, name) => options.Factory(type, mappedTo, name, options.Arguments), options?.GetLifetimeManager());
+                Container.RegisterFactory(registeredType ?? mappedTo, options.Name, (container, type, name) => options.Factory(type, mappedTo, name, options.Arguments), options?.GetLifetimeManager());
             }
         }
 
