@@ -68,7 +68,7 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.BinaryConversion
             {
                 // In UCS-2 mode max becomes the number of source characters that fit in the field,
                 // but never more than the array holds.
-                max = Math.Min(max * 2, list.Length);
+                max = Math.Min(length / 2, list.Length);
             }
 
             var counter = 0;
@@ -91,7 +91,7 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.BinaryConversion
 
             // The counter points just past the written bytes, so the terminator goes straight
             // after the text.
-            if (list.Length < length)
+            if (counter < length)
             {
                 bytes[counter] = GetBytes('\0', codePage)[0];
             }
