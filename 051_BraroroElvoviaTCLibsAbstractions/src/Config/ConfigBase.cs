@@ -55,12 +55,11 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Config
         {
             // A null value means the key is missing, so the default is written back and later
             // reads will find it.
-            var value = GetKey<T>(key);
+            var value = _provider.GetKey(_section, key);
 
-            // For a non-nullable value type T, the cast in GetKey throws on null before this check
-            // is reached.
+            // The raw value is checked before the cast, so a non-nullable value type T is safe here.
             if (value != null)
-                return value;
+                return (T)value;
 
             WriteKey<T>(defaultvalue, key);
 
