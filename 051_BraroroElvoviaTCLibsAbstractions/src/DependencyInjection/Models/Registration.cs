@@ -24,9 +24,20 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.DependencyInjection.Models
         public override bool Equals(object obj)
         {
             // Name comparison treats null and empty alike, so a null Name equals an empty one.
-            // GetHashCode is not overridden to match, so hashed collections may not treat equal
+            // GetHashCode is overridden to match, so hashed collections treat equal
             // registrations as equal.
             return (obj is IRegistration reg) && (RegisteredType.Equals(reg.RegisteredType) && MappedToType.Equals(reg.MappedToType) && ((Name ?? "") == (reg.Name ?? "")));
+        }
+
+        public override int GetHashCode()
+        {
+            unchecked
+            {
+                int hash = RegisteredType?.GetHashCode() ?? 0;
+                hash = (hash * 397) ^ (MappedToType?.GetHashCode() ?? 0);
+                hash = (hash * 397) ^ (Name ?? "").GetHashCode();
+                return hash;
+            }
         }
 
         public override string ToString()
