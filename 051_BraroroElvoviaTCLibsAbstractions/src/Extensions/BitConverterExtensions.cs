@@ -82,9 +82,9 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Extensions
 			return BitConverter.GetBytes(value);
 		}
 
-		public static void GetBytes(this uint value)
+		public static byte[] GetBytes(this uint value)
 		{
-			BitConverter.GetBytes(value);
+			return BitConverter.GetBytes(value);
 		}
 
 		public static byte[] GetBytes(ulong value)
