@@ -696,9 +696,9 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Extensions
 
 		private static string NormalizeTimePattern(string pattern)
 		{
-			// Forces two-digit 12-hour hours and cuts to 8 chars, which drops an AM/PM suffix and
-			// throws if the pattern is shorter.
-			return pattern.Replace("h", "hh").Substring(0, 8);
+			// Forces two-digit 12-hour hours and keeps the rest of the pattern, including any AM/PM
+			// designator.
+			return pattern.Replace("h", "hh");
 		}
 
 		private static DateTimeFormatInfo GetDateTimeFormat(string culture)
