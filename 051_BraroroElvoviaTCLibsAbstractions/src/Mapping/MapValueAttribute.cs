@@ -58,9 +58,10 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Mapping
 		{
 			// The reverse map is built once per enum type and keyed by full name. It assumes an
 			// int-based enum, because each member is unboxed to int.
-			if (!sCache.TryGetValue(enumType.FullName, out var cache))
+			Dictionary<object, object> cache;
+			lock (sCache)
 			{
-				lock (sCache)
+				if (!sCache.TryGetValue(enumType.FullName, out cache))
 				{
 					cache = new Dictionary<object, object>();
 
