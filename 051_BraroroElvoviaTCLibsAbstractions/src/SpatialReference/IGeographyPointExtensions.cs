@@ -25,7 +25,7 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.SpatialReference
         /// </summary>
         /// <param name="point">Point</param>
         /// <returns>String  in google eart compatible format (latidud,logitud)</returns>
-        public static string ToStringGoogleEarth(this IGeographyPoint point) => $"{point.Latitude},{point.Longitude}";
+        public static string ToStringGoogleEarth(this IGeographyPoint point) => string.Format(Culture, "{0},{1}", point.Latitude, point.Longitude);
 
         /// <summary>
         /// Añade a la lista los puntos de una geometría en WKT
