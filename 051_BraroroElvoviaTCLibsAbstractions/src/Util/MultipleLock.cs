@@ -8,16 +8,24 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Util
         private readonly ConcurrentDictionary<object, object> locks = new ConcurrentDictionary<object, object>();
         public void Lock(object key, Action<object> action)
         {
-            object lockObj;
-            lock (locks)
-                lockObj = locks.GetOrAdd(key, m => new object());
-
-            lock (lockObj)
+            while (true)
             {
-                action(key);
-
+                object lockObj;
                 lock (locks)
-                    locks.TryRemove(key, out _);
+                    lockObj = locks.GetOrAdd(key, m => new object());
+
+                lock (lockObj)
+                {
+                    object current;
+                    if (!locks.TryGetValue(key, out current) || !ReferenceEquals(current, lockObj))
+                        continue;
+
+                    action(key);
+
+                    lock (locks)
+                        locks.TryRemove(key, out _);
+                    return;
+                }
             }
         }
     }
