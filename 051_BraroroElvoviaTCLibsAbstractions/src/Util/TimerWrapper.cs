@@ -163,12 +163,12 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Util
             // Starting an already started timer has no effect and does not run RunOnStart again.
             if (IsStarted) { return this; }
 
-            // This first run happens on the caller's thread, with a null state, and is not counted
-            // in CallbackCount.
+            // This first run happens on the caller's thread, with the configured state, and is not
+            // counted in CallbackCount.
             if (Options.RunOnStart)
             {
                 // Forzamos la primera ejcuación antes de que comience el timer
-                callback(null);
+                reentranceCallbackMethod(state);
             }
 
             // Add fist event
@@ -181,14 +181,15 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Util
             cancellationTimer?.Cancel();
             cancellationTimer?.Dispose();
             cancellationTimer = new CancellationTokenSource();
+            var token = cancellationTimer.Token;
 
             // IsStarted is set before the loop is queued, because ExecuteTimer exits at once while
             // it is false.
             IsStarted = true;
 
-            // The token only prevents the task from starting; the loop itself ends when IsStarted
-            // becomes false.
-            _ = Task.Factory.StartNew(() => ExecuteTimer(delay), cancellationTimer.Token);
+            // The token prevents the task from starting and also ends this loop when the timer is
+            // stopped, even if it is started again before the loop checks.
+            _ = Task.Factory.StartNew(() => ExecuteTimer(delay, token), token);
 
             Logger.Debug($"{Guid:N} {Options}");
             Started?.Invoke(this, new EventArgs());
@@ -223,13 +224,13 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Util
         /// <summary>
         /// Ejecuta el temporizador
         /// </summary>
-        private async Task ExecuteTimer(long delay)
+        private async Task ExecuteTimer(long delay, CancellationToken token)
         {
             var now = Clock.Now.ToLocalTime();
             // The schedule is anchored to this first call time and each tick adds the interval, so
             // a slow tick does not shift later ones.
             var nextCall = now.AddMilliseconds(delay);
-            while (IsStarted)
+            while (IsStarted && !token.IsCancellationRequested)
             {
                 now = Clock.Now;
 
@@ -240,6 +241,11 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Util
                 {
                     await Task.Delay(TimerPrecision);
                     now = Clock.Now;
+                }
+
+                if (!IsStarted || token.IsCancellationRequested)
+                {
+                    break;
                 }
                 
                 // The callback runs on the thread pool, so the loop keeps its schedule while a
