@@ -148,17 +148,22 @@ namespace Braroro.Elvovia.TC.Omnia.IVRIDispatcherAdapter
                 else
                 {
                     Logger.Warn($"Error on Get Authorization token. The service will try to connect after {_configuration.TimeOutReceiveTcpResponse} seconds.");
-                    // Blocks the calling thread for TimeOutReceiveTcpResponse seconds (for example
-                    // 30 gives 30000 ms) and then retries recursively, so retries repeat while the
-                    // token stays empty.
-                    Thread.Sleep(_configuration.TimeOutReceiveTcpResponse * 1000);
-                    InitChannel();
+                    // Schedules a retry after TimeOutReceiveTcpResponse seconds (for example 30
+                    // gives 30000 ms) without blocking the calling thread, so retries repeat while
+                    // the token stays empty.
+                    ScheduleInitChannel();
                 }
             }
             catch (Exception ex)
             {
+                ScheduleInitChannel();
                 Logger.Warn($"Error on connect TCP client. Server: {_authorizationResponse.Details.Listener.Host}. Port: {_authorizationResponse.Details.Listener.Port}. {ex.Message}");
             }
+        }
+
+        private void ScheduleInitChannel()
+        {
+            Task.Delay(TimeSpan.FromSeconds(_configuration.TimeOutReceiveTcpResponse)).ContinueWith(_ => InitChannel());
         }
         private void SynchronizeStartTcpConnect(byte[] buffer, long size, long offset)
         {
