@@ -59,7 +59,7 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
 
           // Select may return null; the null-conditional chain then yields null, and a new alarm
           // is raised.
-          var wellKnownAlarm = alarmAgent.Select(du.Type, du.Uid)?.Where(a => a.Code == "Access Point not reachable")?.FirstOrDefault();
+          var wellKnownAlarm = alarmAgent.Select(du.Type, du.Uid)?.Where(a => a.Code == "Access Point not reachable" && a.EndTime == null)?.FirstOrDefault();
 
           var ac = new List<Alarm>();
           if(isAlteredSensor1)
@@ -137,9 +137,9 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
               alarmToBeInserted = "Critical Detector Failure";
             }
 
-            var wellKnownAlarmLv3 = alarmAgent.Select(du.Type, du.Uid)?.Where(a => a.Code == "Detector Failure")?.FirstOrDefault();
-            var wellKnownAlarmLv4 = alarmAgent.Select(du.Type, du.Uid)?.Where(a => a.Code == "Severe Detector Failure")?.FirstOrDefault();
-            var wellKnownAlarmLv5 = alarmAgent.Select(du.Type, du.Uid)?.Where(a => a.Code == "Critical Detector Failure")?.FirstOrDefault();
+            var wellKnownAlarmLv3 = alarmAgent.Select(du.Type, du.Uid)?.Where(a => a.Code == "Detector Failure" && a.EndTime == null)?.FirstOrDefault();
+            var wellKnownAlarmLv4 = alarmAgent.Select(du.Type, du.Uid)?.Where(a => a.Code == "Severe Detector Failure" && a.EndTime == null)?.FirstOrDefault();
+            var wellKnownAlarmLv5 = alarmAgent.Select(du.Type, du.Uid)?.Where(a => a.Code == "Critical Detector Failure" && a.EndTime == null)?.FirstOrDefault();
 
             // With zero Altered zones, all three levels are closed if they are still open.
             if(alarmToBeInserted == string.Empty)
