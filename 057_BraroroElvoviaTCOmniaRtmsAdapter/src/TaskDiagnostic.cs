@@ -185,13 +185,13 @@ namespace Braroro.Elvovia.TC.Omnia.RtmsAdapter.Tasks
                 Items = new List<DiagnosticStatus>()
             };
 
-            // Both timestamps use the current clock, so the lastUpdate argument read from the
-            // database does not reach the message.
+            // The status time uses the current clock, while the last update time carries the
+            // lastUpdate argument read from the database.
             DiagnosticStatus diagnosticStatus = new DiagnosticStatus()
             {
                 AssociatedAsset = asset.Uid,
                 StatusTime = Clock.Now,
-                LastUpdateTime = Clock.Now,
+                LastUpdateTime = lastUpdate,
                 Status = (int)status
             };
             detectionUnitStatus.Items.Add(diagnosticStatus);
@@ -240,7 +240,7 @@ namespace Braroro.Elvovia.TC.Omnia.RtmsAdapter.Tasks
             {
                 AssociatedAsset = asset.Uid,
                 StatusTime = Clock.Now,
-                LastUpdateTime = Clock.Now,
+                LastUpdateTime = lastUpdate,
                 Status = (int)status
             };
             detectionUnitStatus.Items.Add(diagnosticStatus);
