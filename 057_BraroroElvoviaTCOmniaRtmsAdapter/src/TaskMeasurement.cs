@@ -109,7 +109,7 @@ namespace Braroro.Elvovia.TC.Omnia.RtmsAdapter.Tasks
                     var diff = saved - lastRun;
 
                     // A gap longer than one period means timer ticks were missed. For example,
-                    // last run 10:00 and now 10:20 queues 10:00, 10:05, 10:10 and 10:15 for
+                    // last run 10:00 and now 10:20 queues 10:05, 10:10 and 10:15 for
                     // recovery.
                     if (diff.TotalMinutes > 5)
                     {
@@ -192,7 +192,7 @@ namespace Braroro.Elvovia.TC.Omnia.RtmsAdapter.Tasks
         }
 
         /// <summary>
-        /// Queues every five-minute period from lastRun up to, but not including, saved for every
+        /// Queues every five-minute period after lastRun up to, but not including, saved for every
         /// cached detection unit, so the recovery timer can retry them. The count logged includes
         /// periods that were already queued.
         /// </summary>
@@ -203,7 +203,7 @@ namespace Braroro.Elvovia.TC.Omnia.RtmsAdapter.Tasks
             
             foreach (var item in detectionunitsCache)
             {
-                for (var period = lastRun; period < saved; period = period.AddMinutes(5))
+                for (var period = lastRun.AddMinutes(5); period < saved; period = period.AddMinutes(5))
                 {
                     totalSetToRecover++;
                     var m = measureNotFoundRepository.Get(new object[] { item.Id, period });

@@ -107,7 +107,7 @@ namespace RtmsAdapter.Tests
                 var end = Rtms.At(Rtms.Period(12));
                 var repository = Rtms.Factory.Resolve<IRepository<MeasureNotFoundDb>>();
                 var config = Rtms.Factory.Resolve<IRepository<ConfigDB>>();
-                // The last run was 20 minutes before: 11:40, 11:45, 11:50 and 11:55 are queued.
+                // The last run was 20 minutes before, at 11:40, which it handled: 11:45, 11:50 and 11:55 are queued.
                 config.Update(new ConfigDB { Key = "LastRun", Value = end.AddMinutes(-20).ToString("yyyyMMdd-HHmm") });
                 var old = new MeasureNotFoundDb { DetectionUnitId = unit.Unit.Id, TimeStamp = end.AddHours(-7), ExternalId = unit.Unit.ExternalId };
                 repository.Add(old);
@@ -115,12 +115,12 @@ namespace RtmsAdapter.Tests
                 Rtms.Rows(unit.Unit, end, 1, Enumerable.Repeat((10, 80, 10d), 5).ToArray());
 
                 Rtms.Tick<TaskMeasurement>();
-                Assert.Equal(new[] { -20, -15, -10, -5 }.Select(m => end.AddMinutes(m)),
+                Assert.Equal(new[] { -15, -10, -5 }.Select(m => end.AddMinutes(m)),
                     repository.GetAll().Where(m => m.DetectionUnitId == unit.Unit.Id && m.TimeStamp > old.TimeStamp).Select(m => m.TimeStamp).OrderBy(t => t));
 
                 // Within the last 6 hours only 11:50 has its rows; the 7-hour-old period is dropped.
                 Rtms.Recover();
-                Assert.Equal(new[] { -20, -15, -5 }.Select(m => end.AddMinutes(m)),
+                Assert.Equal(new[] { -15, -5 }.Select(m => end.AddMinutes(m)),
                     repository.GetAll().Where(m => m.DetectionUnitId == unit.Unit.Id).Select(m => m.TimeStamp).OrderBy(t => t));
                 Assert.Contains(Rtms.Measurements(unit.Detectors, 4), c => c.Items[0].Samples?[0].SampleTime == end.AddMinutes(-10));
             }
