@@ -184,11 +184,11 @@ namespace Braroro.Ccam.Etsi.Ts103 {
     public static int DecodeEnumValue(Asn1PerDecodeBuffer buffer) {
       int _tmpVal; int _retVal;
       // The leading bit marks a value outside the root list. When set, the index follows as a
-      // small non-negative whole number and is returned without mapping, so ValueOf decides what
-      // it becomes.
+      // small non-negative whole number. No extension values are known, so it becomes the
+      // undefined sentinel.
       if (buffer.DecodeBit("extbit")) {
         _tmpVal = buffer.DecodeSmallNonNegWholeNumber();
-        _retVal = _tmpVal;
+        _retVal = __UNDEFINED;
       }
       else {
         // Root values are sent as a constrained whole number over the 13 values 0 to 12, so they
