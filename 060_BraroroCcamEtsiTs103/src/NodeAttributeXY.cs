@@ -114,8 +114,8 @@ public class NodeAttributeXY : Com.Garlabex.Asn1.Runtime.Asn1Enumerated {
   protected static NodeAttributeXY __undefined_() { return __undefined; } 
     
   /// <summary>
-  /// Maps a number to its shared instance. Any number outside 0 to 11, including an extension index
-  /// returned by DecodeEnumValue, yields the undefined instance whose value is -999, not a new
+  /// Maps a number to its shared instance. Any number outside 0 to 11, including the value
+  /// DecodeEnumValue returns for an extension, yields the undefined instance whose value is -999, not a new
   /// object.
   /// </summary>
   public static NodeAttributeXY ValueOf (int _value) {
@@ -159,13 +159,13 @@ public class NodeAttributeXY : Com.Garlabex.Asn1.Runtime.Asn1Enumerated {
 
   /// <summary>
   /// PER form: one extension bit, then either a constrained index over the twelve root values (4
-  /// bits) or, for an extension, a small non-negative whole number returned as is.
+  /// bits) or, for an extension, a small non-negative whole number that yields __UNDEFINED.
   /// </summary>
   public static int DecodeEnumValue(Asn1PerDecodeBuffer buffer) {
     int nIndex, value_;
     if (buffer.DecodeBit("extbit")) {
       nIndex = buffer.DecodeSmallNonNegWholeNumber();
-      value_ = nIndex; /* extension */
+      value_ = __UNDEFINED; /* extension */
     } else {
       // Four bits can also carry 12 to 15, which are not root values, so those raise
       // Asn1InvalidEnumException.
