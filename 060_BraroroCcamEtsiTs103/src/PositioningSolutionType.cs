@@ -183,7 +183,7 @@ namespace Braroro.Ccam.Etsi.Ts103
 		
         /// <summary>
         /// Root values are sent as an index constrained to six values; the extension bit switches
-        /// to a small non-negative number used directly as the value.
+        /// to a small non-negative extension index, which yields __UNDEFINED.
         /// </summary>
         public static int DecodeEnumValue (Asn1PerDecodeBuffer buffer)
         {
@@ -195,8 +195,8 @@ namespace Braroro.Ccam.Etsi.Ts103
 				/* extension bit is set, decode as normally small number */
 				enumValIndex = (int)buffer.DecodeSmallNonNegWholeNumber();
 				
-				/* enum value is equal to index */
-				enumVal = enumValIndex;
+				/* no extension values are known, so the value is undefined */
+				enumVal = __UNDEFINED;
 			}
 			else
 			{
