@@ -58,8 +58,11 @@ public class RTCM_Revision : Asn1Enumerated {
     case 2: return rtcmRev3();
     case 3: return reserved();
     }
-    // Unknown numbers map to the shared undefined instance, so the decoded extension value is lost
-    // here.
+    // Unknown non-negative numbers are kept as they are; negative ones map to the shared undefined
+    // instance.
+    if (_value >= 0) {
+      return new RTCM_Revision(_value);
+    }
     return __undefined_();
   }
   public override void Encode (Asn1JsonOutputStream outstream) {
@@ -69,10 +72,10 @@ public class RTCM_Revision : Asn1Enumerated {
     int _value;
     int _decodedEnum;
     // A leading extension bit of 1 means a value from outside the root. It is read as a small
-    // non-negative whole number and passed on unchanged without a range check.
+    // non-negative whole number and numbered on from the 4 root values.
     if (buffer.DecodeBit("extbit")) {
       _value = buffer.DecodeSmallNonNegWholeNumber();
-      _decodedEnum = _value;
+      _decodedEnum = 4 + _value;
     }
     else {
       // Root values are read as a constrained whole number over 4 values, which takes 2 bits. 3
@@ -119,10 +122,13 @@ public class RTCM_Revision : Asn1Enumerated {
      _value = 3;
     break;
 
-    // Anything outside 0..3, including __UNDEFINED (-999), goes down the extension path. That
-    // encoder is only given a non-negative number.
+    // Other non-negative values go down the extension path; negative ones, including __UNDEFINED
+    // (-999), cannot be encoded. That encoder is only given a non-negative number.
     default:
-      _value = mValue;
+      if (mValue < 0) {
+        throw new Asn1InvalidEnumException((long)mValue);
+      }
+      _value = mValue - 4;
       _extended = true;
       break;
     }
