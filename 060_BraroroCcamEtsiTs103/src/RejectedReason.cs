@@ -120,10 +120,11 @@ namespace Braroro.Ccam.Etsi.Ts103 {
                 int i;
                 int rval;
                 // The leading extension bit chooses the form. When it is set, the index is a
-                // normally small non-negative whole number and is returned as is. When it is
+                // normally small non-negative whole number and __UNDEFINED is returned. When it is
                 // clear, the index is constrained to 0..5, which takes 3 bits.
                 if (buffer.DecodeBit("extbit") == true) {
-                    rval = i = buffer.DecodeSmallNonNegWholeNumber();
+                    i = buffer.DecodeSmallNonNegWholeNumber();
+                    rval = __UNDEFINED;
                 } else {
                     // 6 is the size of the root range, values 0..5. An in-range index above 5 is
                     // rejected instead of being mapped.
