@@ -160,6 +160,9 @@ public string AsnTypeName { get { return "LaneAttributes-Vehicle"; } }
     {
         bool extbit;
 
+        if (Length < 8) {
+            Set (7, false);
+        } // end if
         if (numbits == 8) {
             extbit = false;
         } else {
