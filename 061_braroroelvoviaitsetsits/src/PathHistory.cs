@@ -343,7 +343,7 @@ public class PathHistory : Asn1SeqOf, Asn1XerDecodeMethod
 	{
 
         // An empty element such as <PathHistory/> skips this block and takes the else branch,
-        // leaving elements unchanged.
+        // leaving elements as an empty array.
         if (asGroup || !reader.IsEmptyElement)
         {
 
@@ -389,9 +389,12 @@ public class PathHistory : Asn1SeqOf, Asn1XerDecodeMethod
             }
         }
         else
+        {
+            elements = new PathPoint[0];
             reader.Read();
-        // When the empty-element branch ran on a fresh instance, elements is still null and this
-        // check throws.
+        }
+        // Both the populated and the empty-element branches leave elements set before this
+        // check.
         if (elements.Length < 0
           || elements.Length > 40)
         {
