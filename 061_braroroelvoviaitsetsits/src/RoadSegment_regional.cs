@@ -354,6 +354,7 @@ public class RoadSegment_regional :
         // then rejects.
         if ((asGroup == false) && (reader.IsEmptyElement))
         {
+            elements = new RegionalExtension[0];
             reader.Read();
         }
         else
