@@ -347,6 +347,7 @@ namespace braroro.elvovia.its.etsi.ts {
 			// An empty element such as <SignalStatusPackageList/> gives an empty array, which the
 			// size check at the end then rejects.
 			if (!asGroup && reader.IsEmptyElement) {
+				elements = new SignalStatusPackage[0];
 				reader.Read();
 			}
 			else {
