@@ -15,8 +15,10 @@ namespace Braroro.Italia.TC.Libs.GeoJson
                 }
 
                 // The text is first read as a shape holding only Type, to choose the concrete
-                // class before the full read.
-                if (!IGeometryExtensions.TryParseGeometryType(JsonSerializer.Deserialize<MyGeometry>(json), out var type, out var ex))
+                // class before the full read. Member names match in any case, as GeoJSON writes
+                // them in lower case.
+                var options = new JsonSerializerOptions { PropertyNameCaseInsensitive = true };
+                if (!IGeometryExtensions.TryParseGeometryType(JsonSerializer.Deserialize<MyGeometry>(json, options), out var type, out var ex))
                 {
                     throw ex;
                 }
@@ -33,7 +35,7 @@ namespace Braroro.Italia.TC.Libs.GeoJson
 
                 // The text is parsed a second time, now into the chosen class with its
                 // coordinates.
-                geometry = JsonSerializer.Deserialize(json, t) as IGeometry;
+                geometry = JsonSerializer.Deserialize(json, t, options) as IGeometry;
                 exception = null;
                 return true;
             }
