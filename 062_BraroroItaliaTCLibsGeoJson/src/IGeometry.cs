@@ -34,7 +34,7 @@ namespace Braroro.Italia.TC.Libs.GeoJson
                 return false;
             }
             // Matching is case-sensitive, so "point" fails while "Point" passes.
-            if (Enum.TryParse(value.Type, out type))
+            if (Enum.TryParse(value.Type, out type) && Enum.IsDefined(typeof(GeometryType), type))
             {
                 return true;
             }
