@@ -271,12 +271,16 @@ namespace Braroro.Italia.TC.Libs.OmniaTcp
                     // so received and accepted counts show the loss.
                     if (m_nRecv >= m_bufferSize)
                     {    //  Possibile blocco.
-                        R++;
-                        ipc.Trace("GetMessage buffer overrun. m_nRecv " + m_nRecv.ToString() +
-                              ", m_bufferSize "+ m_bufferSize.ToString() +
-                              ", CharAttesi "+ CharAttesi.ToString(), this);
-                        m_nRecv = 0;
-                        CharAttesi = 0;
+                        m_nRecv++;  // byte skipped, still counted towards the message length
+                        if (m_nRecv >= CharAttesi)
+                        {
+                            R++;
+                            ipc.Trace("GetMessage buffer overrun. m_nRecv " + m_nRecv.ToString() +
+                                  ", m_bufferSize "+ m_bufferSize.ToString() +
+                                  ", CharAttesi "+ CharAttesi.ToString(), this);
+                            m_nRecv = 0;
+                            CharAttesi = 0;
+                        }
                     }
                     else
                     {
@@ -345,6 +349,8 @@ namespace Braroro.Italia.TC.Libs.OmniaTcp
                                                 // counted and abandoned and parsing of this chunk
                                                 // stops.
                                                 R++;
+                                                m_nRecv = 0;
+                                                CharAttesi = 0;
                                                 break;  // end of such a long loop
                                             }
                                         }
