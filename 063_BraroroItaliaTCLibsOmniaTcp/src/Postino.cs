@@ -277,15 +277,21 @@ namespace Braroro.Italia.TC.Libs.OmniaTcp
             if ((ret=Info_MAIL(addr)) < 0)
                 return ret;              // mail box non valido
 
-            //	verifica se ha qualche messaggio
-            if (MAIL_BOX[addr].MAIL.Count <= 0)
-                return -4;                   // mail box vuoto
-
-            // copia il messaggio
             _mtxMail.WaitOne();
-            buffer = MAIL_BOX[addr].MAIL[0];
-            MAIL_BOX[addr].MAIL.RemoveAt(0);
-            _mtxMail.ReleaseMutex();
+            try
+            {
+                //	verifica se ha qualche messaggio
+                if (MAIL_BOX[addr].MAIL.Count <= 0)
+                    return -4;                   // mail box vuoto
+
+                // copia il messaggio
+                buffer = MAIL_BOX[addr].MAIL[0];
+                MAIL_BOX[addr].MAIL.RemoveAt(0);
+            }
+            finally
+            {
+                _mtxMail.ReleaseMutex();
+            }
             ret = buffer.Length;
             return ret;
         }
@@ -303,15 +309,22 @@ namespace Braroro.Italia.TC.Libs.OmniaTcp
             if ((ret = Info_MAIL(addr)) < 0)
                 return ret;              // mail box non valido
 
-            //	verifica se ha qualche messaggio
-            if (MAIL_BOX[addr].MAIL.Count <= 0)
-                return -4;                   // mail box vuoto
-
-            // copia il messaggio
+            byte[] buffer1;
             _mtxMail.WaitOne();
-            byte[] buffer1 = MAIL_BOX[addr].MAIL[0];
-            MAIL_BOX[addr].MAIL.RemoveAt(0);
-            _mtxMail.ReleaseMutex();
+            try
+            {
+                //	verifica se ha qualche messaggio
+                if (MAIL_BOX[addr].MAIL.Count <= 0)
+                    return -4;                   // mail box vuoto
+
+                // copia il messaggio
+                buffer1 = MAIL_BOX[addr].MAIL[0];
+                MAIL_BOX[addr].MAIL.RemoveAt(0);
+            }
+            finally
+            {
+                _mtxMail.ReleaseMutex();
+            }
 
             if (buffer1.Length > len)
                 ret = len;          // troppo lungo rispetto al buffer passato: lo tronca
