@@ -34,12 +34,15 @@ namespace Braroro.Italia.TC.Libs.OmniaTcp
             if (check == 2)
             {
                 check = 1;
-                foreach (PageSocket receiver in listReceivers)
+                lock (listReceivers)
                 {
-                    if (receiver.socket != null && receiver.socket.Connected)
-                        receiver.socket.Close();
+                    foreach (PageSocket receiver in listReceivers)
+                    {
+                        if (receiver.socket != null && receiver.socket.Connected)
+                            receiver.socket.Close();
+                    }
+                    listReceivers.Clear();
                 }
-                listReceivers.Clear();
                 // Waits up to 10 × 500 ms = 5 s for Listen to report 0.
                 for (int k = 0; k < 10 && check != 0; k++)
                     Thread.Sleep(500);
@@ -54,20 +57,23 @@ namespace Braroro.Italia.TC.Libs.OmniaTcp
         {
             int n = 0;
             // Drops clients whose socket is gone and recounts nConnections from those left.
-            for (int i = 0; i < listReceivers.Count; i++)
+            lock (listReceivers)
             {
-                PageSocket receiver = listReceivers[i];
-                if (receiver.socket != null && receiver.socket.Connected)
+                for (int i = 0; i < listReceivers.Count; i++)
                 {
-                    n++;
+                    PageSocket receiver = listReceivers[i];
+                    if (receiver.socket != null && receiver.socket.Connected)
+                    {
+                        n++;
+                    }
+                    else
+                    {
+                        // i-- keeps the index on the element that shifted into the removed place.
+                        listReceivers.RemoveAt(i--);
+                    }
                 }
-                else
-                {
-                    // i-- keeps the index on the element that shifted into the removed place.
-                    listReceivers.RemoveAt(i--);
-                }
+                nConnections = n;
             }
-            nConnections = n;
         }
 
         /*
@@ -93,7 +99,8 @@ namespace Braroro.Italia.TC.Libs.OmniaTcp
                         serverSocket1.Bind(myServer);
                         // Backlog of 50 pending connections.
                         serverSocket1.Listen(50);
-                        serverSocket1.AcceptAsync(ae);
+                        if (!serverSocket1.AcceptAsync(ae))
+                            OnAccept(serverSocket1, ae);
                         bOK = true;
                     }
                     catch (SocketException)
@@ -127,15 +134,19 @@ namespace Braroro.Italia.TC.Libs.OmniaTcp
                 System.Net.Sockets.Socket Listener = (System.Net.Sockets.Socket)sender;
                 if (ev.AcceptSocket.Connected)
                 {
-                    nConnections++;
                     PageSocket receiver = new PageSocket();
                     receiver.socket = ev.AcceptSocket;
-                    listReceivers.Add(receiver);
+                    lock (listReceivers)
+                    {
+                        nConnections++;
+                        listReceivers.Add(receiver);
+                    }
                 }
                 // The same args are reused, so the accepted socket must be cleared before the next
                 // accept.
                 ev.AcceptSocket = null;
-                Listener.AcceptAsync(ev);
+                if (!Listener.AcceptAsync(ev))
+                    OnAccept(Listener, ev);
             }
             catch (Exception)
             {
