@@ -13,7 +13,7 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
         private const int DimMsgMail = 1000;       // Lunghezza Messaggi
 
         /// <summary>
-        /// Held only around the list Add in Send and the RemoveAt in ReadFirst.
+        /// Held only around the list Add in Send and the emptiness check and RemoveAt in ReadFirst.
         /// </summary>
         private readonly System.Threading.Mutex mtxMail = new System.Threading.Mutex();
 
@@ -373,12 +373,13 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
                 return -3;
             }
 
+            this.mtxMail.WaitOne();   // mutex lock
             if (this.MailBox[addr].Mail.Count <= 0)
             {
+                this.mtxMail.ReleaseMutex();  // mutex release
                 return -4;
             }
 
-            this.mtxMail.WaitOne();   // mutex lock
             buffer = this.MailBox[addr].Mail[0];
             this.MailBox[addr].Mail.RemoveAt(0);
             this.mtxMail.ReleaseMutex();  // mutex release
