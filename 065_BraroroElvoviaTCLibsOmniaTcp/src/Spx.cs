@@ -193,14 +193,17 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
             if (this.check == 2)
             {
                 this.check = 1; // signal it to stop
-                foreach (var psReceiver in this.listReceivers)
+                lock (this.listReceivers)
                 {
-                    if (psReceiver.socket != null && psReceiver.socket.Connected)
+                    foreach (var psReceiver in this.listReceivers)
                     {
-                        psReceiver.socket.Close();
+                        if (psReceiver.socket != null && psReceiver.socket.Connected)
+                        {
+                            psReceiver.socket.Close();
+                        }
                     }
+                    this.listReceivers.Clear();
                 }
-                this.listReceivers.Clear();
 
                 var n = 0;
                 while (n < 10 && this.check != 0)
@@ -224,18 +227,21 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
         public void PeriodicCheck()
         {
             var iOK = 0;
-            for (var i = 0; i < this.listReceivers.Count; i++)
+            lock (this.listReceivers)
             {
-                var ps = this.listReceivers[i];
-                if (ps.socket != null && ps.socket.Connected)
+                for (var i = 0; i < this.listReceivers.Count; i++)
                 {
-                    iOK++; // Count the number of Open sockets
-                }
-                else
-                {
-                    // Decrementing i after RemoveAt keeps the loop on the element that shifted
-                    // into this slot.
-                    this.listReceivers.RemoveAt(i--);
+                    var ps = this.listReceivers[i];
+                    if (ps.socket != null && ps.socket.Connected)
+                    {
+                        iOK++; // Count the number of Open sockets
+                    }
+                    else
+                    {
+                        // Decrementing i after RemoveAt keeps the loop on the element that shifted
+                        // into this slot.
+                        this.listReceivers.RemoveAt(i--);
+                    }
                 }
             }
             // This recount replaces the running total kept by OnAccept.
@@ -262,7 +268,10 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
                         server.Bind(this.myServer);
                         server.Listen(50);
                         // Only one accept is pending at a time; OnAccept re-arms it.
-                        server.AcceptAsync(rxEventArgs);
+                        if (!server.AcceptAsync(rxEventArgs))
+                        {
+                            this.OnAccept(server, rxEventArgs);
+                        }
                         isListening = true;
                     }
                     catch (System.Net.Sockets.SocketException)
@@ -309,13 +318,19 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
                     var psReceiver = new PageSocket();
                     psReceiver.socket = ev.AcceptSocket;
 
-                    this.listReceivers.Add(psReceiver);
+                    lock (this.listReceivers)
+                    {
+                        this.listReceivers.Add(psReceiver);
+                    }
                 }
 
                 // AcceptSocket must be cleared before the same event args are reused for the next
                 // accept.
                 ev.AcceptSocket = null;
-                server.AcceptAsync(ev);
+                if (!server.AcceptAsync(ev))
+                {
+                    this.OnAccept(server, ev);
+                }
             }
             catch (System.Exception)
             {
