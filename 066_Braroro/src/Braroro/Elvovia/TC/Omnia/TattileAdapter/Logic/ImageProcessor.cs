@@ -105,7 +105,7 @@ namespace Braroro.Elvovia.TC.Omnia.TattileAdapter.Logic
             {
                 try
                 {
-                    return EncryptContextImage(imageCtx);
+                    return EncryptContextImage(aes.DecryptWithNoSalt(imageCtx));
                 }
                 catch(Exception e)
                 {
@@ -126,7 +126,7 @@ namespace Braroro.Elvovia.TC.Omnia.TattileAdapter.Logic
                 return null;
             }
 
-            // Unlike the inline path, downloaded bytes are decrypted before re-encryption. A
+            // As on the inline path, downloaded bytes are decrypted before re-encryption. A
             // decrypt exception here is not caught, and a null result comes back as null.
             return EncryptContextImage(aes.DecryptWithNoSalt(image));
         }
