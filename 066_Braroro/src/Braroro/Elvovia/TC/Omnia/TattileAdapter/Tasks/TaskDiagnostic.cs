@@ -118,7 +118,14 @@ namespace Braroro.Elvovia.TC.Omnia.TattileAdapter.Tasks
                 // whatever shared instance the resolver returns.
                 var duStatusCache = dependencyResolver.Resolve<Dictionary<string, WellKnownDetectionUnitStatusType>>();
 
-                SendDiagnosticStatus(status, detectionUnit, AssetType.DetectionUnit);
+                try
+                {
+                    SendDiagnosticStatus(status, detectionUnit, AssetType.DetectionUnit);
+                }
+                catch (Exception e)
+                {
+                    Logger.Warn($"Unable to send diagnostic (and/or alarms) for detection unit {detectionUnit.Uid}: {e}");
+                }
 
                 // Detectors take their unit's status and are only published to the queue, since
                 // SendDiagnosticStatus posts no alarm for them.
@@ -209,7 +216,7 @@ namespace Braroro.Elvovia.TC.Omnia.TattileAdapter.Tasks
                     },
                 };
                 // Wait rethrows a failed post wrapped in an AggregateException; the caller's catch
-                // logs it, and any later sends for this unit are skipped.
+                // logs it.
                 omniaServerRestClient.PostAlarmAsync(alarm, asset.Uid, assetType).Wait();
             }
         }
