@@ -40,7 +40,16 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage.Cache
         /// Each element is cast back to T, so reading a key with a different T than it was cached
         /// with throws InvalidCastException.
         /// </summary>
-        public HashSet<T> Get<T>(string key) => GetCache<T>(key).ToHashSet(x => (T)x);
+        public HashSet<T> Get<T>(string key)
+        {
+            // The copy is made under the set's lock, so a concurrent Add or Remove cannot change it
+            // while it is read.
+            var set = GetCache<T>(key);
+            lock (set)
+            {
+                return set.ToHashSet(x => (T)x);
+            }
+        }
 
         public void Remove<T>(string key, T value)
         {
