@@ -91,9 +91,9 @@ namespace Braroro.Elvovia.TC.Libs.Hosting.Authentication.Config
         public int Timeout { get; set; }
 
         /// <summary>
-        /// Gets whether HTTPS shall be bypassed or not.
+        /// Gets or sets whether HTTPS shall be bypassed or not.
         /// </summary>
-        public bool BypassHttps { get; }
+        public bool BypassHttps { get; set; }
 
         /// <summary>
         /// Gets or sets whether HTTPS shall be used or not.
