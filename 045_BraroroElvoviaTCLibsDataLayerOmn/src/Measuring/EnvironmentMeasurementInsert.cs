@@ -27,6 +27,6 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Measuring
                 ,{3}
             FROM [dbo].[EnvironmentMeasurements]
             WHERE 
-                [NAME] = '{2}'", dto.EnvironmentSensorID, dto.MeasureTime.ToSqlStringLocal(), dto.Type?.Replace("'", "''"), dto.Measure);
+                [NAME] = '{2}'", dto.EnvironmentSensorID, dto.MeasureTime.ToSqlStringLocal(), dto.Type?.Replace("'", "''"), (object)dto.Measure ?? "NULL");
     }
 }
