@@ -265,12 +265,12 @@ namespace Braroro.Ccam.Etsi.Ts103
             int decode_value;
             int enumValue;
             // A set extension bit means the value lies outside the 23 root values. It is read as a
-            // small non-negative whole number and returned unchanged. ValueOf later maps any
-            // number it has no case for to the shared undefined instance.
+            // small non-negative whole number and __UNDEFINED is returned, which ValueOf maps to
+            // the shared undefined instance.
             if (buffer.DecodeBit("extbit"))
             {
                 intval = buffer.DecodeSmallNonNegWholeNumber();
-                decode_value = intval;
+                decode_value = BasicVehicleRole.__UNDEFINED;
             }
             else
             {
@@ -938,10 +938,10 @@ namespace Braroro.Ccam.Etsi.Ts103
             int enumValue;
             if (buffer.DecodeBit("extbit"))
             {
-                // The extension number is passed through raw, and ValueOf turns it into the
-                // undefined instance.
+                // The extension number is read and __UNDEFINED is returned, which ValueOf turns
+                // into the undefined instance.
                 intval = buffer.DecodeSmallNonNegWholeNumber();
-                decode_value = intval;
+                decode_value = BatteryStatus.__UNDEFINED;
             }
             else
             {

@@ -209,7 +209,7 @@ public class PrioritizationResponseStatus : Asn1Enumerated
 
   /// <summary>
   /// Reads a preamble bit first. When it is set, the value lies outside the root list and is read
-  /// as a small non-negative number, kept unchanged. When it is clear, a constrained index with a
+  /// as a small non-negative number, which yields __UNDEFINED. When it is clear, a constrained index with a
   /// range of 8 (0 to 7) follows.
   /// </summary>
   public static int DecodeEnumValue(Asn1PerDecodeBuffer buffer)
@@ -219,7 +219,7 @@ public class PrioritizationResponseStatus : Asn1Enumerated
 
     if (buffer.DecodeBit("extbit")) {
       index = (int)buffer.DecodeSmallNonNegWholeNumber();
-      value_ = index;
+      value_ = __UNDEFINED;
     }
     else {
       // The index-to-value order in this switch must mirror the switch in Encode. Reordering

@@ -171,8 +171,8 @@ public class PriorityRequestType : Asn1Enumerated
   }
 
   /// <summary>
-  /// A set preamble bit means an extension value, read as a small non-negative number and kept
-  /// unchanged. A clear bit means an index with a range of 4 (0 to 3), mapped by the switch below,
+  /// A set preamble bit means an extension value, read as a small non-negative number that
+  /// yields __UNDEFINED. A clear bit means an index with a range of 4 (0 to 3), mapped by the switch below,
   /// which must mirror the one in Encode.
   /// </summary>
   public static int DecodeEnumValue(Asn1PerDecodeBuffer buffer)
@@ -182,7 +182,7 @@ public class PriorityRequestType : Asn1Enumerated
 
     if (buffer.DecodeBit("extbit")) {
       index = (int)buffer.DecodeSmallNonNegWholeNumber();
-      value_ = index;
+      value_ = __UNDEFINED;
     }
     else {
       index = (int)buffer.DecodeConsWholeNumber(4);

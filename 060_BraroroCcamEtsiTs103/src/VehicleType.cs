@@ -221,7 +221,7 @@ namespace Braroro.Ccam.Etsi.Ts103
 
 		public Asn1Type Decode(Asn1PerDecodeBuffer buffer)
 		{
-			   // DecodeEnumValue may return an extension code, which ValueOf turns into the
+			   // DecodeEnumValue returns __UNDEFINED for an extension, which ValueOf turns into the
 			   // undefined instance.
 			   return VehicleType.ValueOf(DecodeEnumValue(buffer));
 		}
@@ -302,12 +302,12 @@ namespace Braroro.Ccam.Etsi.Ts103
 			int tmp;
 
 			// The extension bit is read first and must match the order used by Encode. When it is
-			// set, the number that follows is returned unchanged, not checked against the root
-			// codes.
+			// set, the number that follows is read and __UNDEFINED is returned, so it is never taken
+			// for a root code.
 			if( buffer.DecodeBit("extbit") == true ) {
 				// read the normally small non-negative whole number from extension
 				 val = buffer.DecodeSmallNonNegWholeNumber();
-				 tmp = val;
+				 tmp = __UNDEFINED;
 			} else {
 			 // The constraint range 16 covers root codes 0..15.
 			 val =  (int)buffer.DecodeConsWholeNumber(16);
