@@ -231,10 +231,14 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
                     // se il buffer della richiesta corrente è pieno, salta, così aggiorna lo stato (se no rimane allocato).
                     if (m_nRecv >= bufferSize)
                     {
-                        R++;
-                        Logger.Trace($"GetMessage buffer overrun. m_nRecv {m_nRecv}, m_bufferSize {bufferSize}, CharAttesi {CharAttesi}");
-                        m_nRecv = 0;
-                        CharAttesi = 0;
+                        // il byte è scartato ma conta nella lunghezza: il resto del messaggio non è letto come intestazione.
+                        if (++m_nRecv >= CharAttesi)
+                        {
+                            R++;
+                            Logger.Trace($"GetMessage buffer overrun. m_nRecv {m_nRecv}, m_bufferSize {bufferSize}, CharAttesi {CharAttesi}");
+                            m_nRecv = 0;
+                            CharAttesi = 0;
+                        }
                         continue;
                     }
 
@@ -312,6 +316,8 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
                                     if (j == bytesRead)
                                     {
                                         this.R++;
+                                        m_nRecv = 0;
+                                        CharAttesi = 0;
                                         break;
                                     }
                                 }
