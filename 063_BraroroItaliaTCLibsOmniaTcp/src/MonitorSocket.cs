@@ -49,7 +49,14 @@ namespace Braroro.Italia.TC.Libs.OmniaTcp
         {
             try
             {
-                foreach (PageSocket receiver in server.listReceivers)
+                // A snapshot taken under the lock, so an accept on another thread does not change
+                // the list while it is walked.
+                PageSocket[] receivers;
+                lock (server.listReceivers)
+                {
+                    receivers = server.listReceivers.ToArray();
+                }
+                foreach (PageSocket receiver in receivers)
                 {
 
                     receiver.ReceivePageRequest();

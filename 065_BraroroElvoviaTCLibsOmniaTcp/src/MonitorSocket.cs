@@ -47,7 +47,15 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
         {
             try
             {
-                foreach (PageSocket item in this.server.listReceivers)
+                // A snapshot taken under the lock, so an accept on another thread does not change
+                // the list while it is walked.
+                PageSocket[] receivers;
+                lock (this.server.listReceivers)
+                {
+                    receivers = this.server.listReceivers.ToArray();
+                }
+
+                foreach (PageSocket item in receivers)
                 {
                     item.ReceivePageRequest();
                     // strSent changes only after a successful send, so page 0 is resent only when
