@@ -152,6 +152,7 @@ public class NodeAttributeSetXY_regional:Asn1SeqOf, Asn1XerDecodeMethod {
 
 	public void Decode (XmlReader reader, bool asGroup) {
 		if (!asGroup && reader.IsEmptyElement) {
+			elements = new RegionalExtension[0];
 			reader.Read();
 		} else {
 			if (!asGroup) {
@@ -185,9 +186,8 @@ public class NodeAttributeSetXY_regional:Asn1SeqOf, Asn1XerDecodeMethod {
 					reader.Read();
 			}
 		}
-		// This also runs on the empty-element path, where nothing has been read into the array. An
-		// empty element therefore fails here (or earlier if the array is null) rather than
-		// decoding as an empty list.
+		// This also runs on the empty-element path, where elements is an empty array. An empty
+		// element therefore fails here rather than decoding as an empty list.
 		if (elements.Length < 1 || elements.Length > 4)
 			throw new Asn1ConsVioException("elements.Length", elements.Length);
 	}

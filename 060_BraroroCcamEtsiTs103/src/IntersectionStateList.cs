@@ -234,6 +234,7 @@ public class IntersectionStateList : Asn1SeqOf, Asn1XerDecodeMethod
           }
       }
       else {
+    this.elements = new IntersectionState[0];
     reader.Read();
       }
     if (this.elements.Length < 1 || 

@@ -175,8 +175,8 @@ namespace Braroro.Ccam.Etsi.Ts103
 
         public void Decode(XmlReader reader, Boolean asGroup)
         {
-            // An empty element such as <MovementEventList/> takes the else branch, leaves elements
-            // unset, and reaches the size check at the end.
+            // An empty element such as <MovementEventList/> takes the else branch, sets elements to
+            // an empty array, and reaches the size check at the end.
             if ((asGroup == true || (reader.IsEmptyElement == false))) {
                 if (asGroup == false) {
                     reader.Read();
@@ -222,10 +222,10 @@ namespace Braroro.Ccam.Etsi.Ts103
                 }
             }
             else {
+                elements = new MovementEvent[0];
                 reader.Read();
             }
-            // Also reached after an empty element, where elements may still be null from the
-            // constructor.
+            // Also reached after an empty element, where elements is an empty array.
             if (((elements.Length >= 1) && (elements.Length <= 16)) == false) {
                 throw new Asn1ConsVioException("elements.Length", elements.Length);
             }

@@ -162,8 +162,8 @@ namespace Braroro.Ccam.Etsi.Ts103
 
         public void Decode(XmlReader reader, Boolean asGroup)
         {
-            // An empty element skips to the else branch, leaving elements unset for the size
-            // check.
+            // An empty element skips to the else branch, leaving elements an empty array for the
+            // size check.
             if ((asGroup == true || (reader.IsEmptyElement == false))) {
                 if (asGroup == false) {
                     reader.Read();
@@ -207,9 +207,10 @@ namespace Braroro.Ccam.Etsi.Ts103
                 }
             }
             else {
+                elements = new RegionalExtension[0];
                 reader.Read();
             }
-            // After an empty element, elements may still be null from the constructor.
+            // After an empty element, elements is an empty array.
             if (((elements.Length >= 1) && (elements.Length <= 4)) == false) {
                 throw new Asn1ConsVioException("elements.Length", elements.Length);
             }

@@ -187,6 +187,7 @@ public class NodeAttributeXYList : Asn1SeqOf, Asn1XerDecodeMethod {
         reader.Read();
       }
       else {
+        elements = new NodeAttributeXY[0];
         reader.Read();
       }
       if (this.elements.Length < 1 || this.elements.Length > 8)

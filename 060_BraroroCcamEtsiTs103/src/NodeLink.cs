@@ -172,6 +172,7 @@ public class NodeLink : Asn1SeqOf, Asn1XerDecodeMethod {
         }
       }
       else {
+        elements = new Node[0];
         reader.Read();
       }
       if (this.elements.Length < 1 || this.elements.Length > 5)

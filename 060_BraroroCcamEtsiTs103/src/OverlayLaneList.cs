@@ -196,7 +196,11 @@ public class OverlayLaneList : Asn1SeqOf, Asn1XerDecodeMethod
 				reader.Read();
 			}
 		}
-		else reader.Read(); // handle "empty" element and go on to next
+		else
+		{
+			elements = new LaneID[0];
+			reader.Read(); // handle "empty" element and go on to next
+		}
         // Do checks for any constraints
 		//
 		if (elements.Length < 1 || elements.Length > 5)

@@ -243,8 +243,9 @@ namespace Braroro.Ccam.Etsi.Ts103
             }
             else
             {
-                // An empty element leaves elements null, so the length check below throws
-                // NullReferenceException rather than a constraint error.
+                // An empty element yields an empty array, so the length check below throws a
+                // constraint error.
+                elements = new NodeOffsetPointXY[0];
                 reader.Read();
             }
             

@@ -168,8 +168,8 @@ public class RTCMcorrections_regional : Asn1SeqOf, Asn1XerDecodeMethod
     /// </summary>
     public void Decode (XmlReader reader, bool asGroup)
     {
-		// An empty wrapper element such as <x/> skips the loop. elements then stays as it was, and
-		// the length check below either rejects it or throws on null.
+		// An empty wrapper element such as <x/> skips the loop. elements then becomes an empty
+		// array, and the length check below rejects it.
 		if (asGroup || !reader.IsEmptyElement) {
 			if (!asGroup) {
 				reader.Read ();
@@ -206,6 +206,7 @@ public class RTCMcorrections_regional : Asn1SeqOf, Asn1XerDecodeMethod
 				reader.Read ();
 			}
 		} else {
+			elements = new RegionalExtension[0];
 			reader.Read ();
 		}
 		if (elements.Length < 1 || elements.Length > 4) {

@@ -149,8 +149,8 @@ public class RTCMmessageList : Asn1SeqOf, Asn1XerDecodeMethod
     /// </summary>
     public void Decode (XmlReader reader, bool asGroup)
     {
-		// An empty element skips parsing, and the check below then rejects it or throws on a null
-		// elements.
+		// An empty element skips parsing and yields an empty array, which the check below then
+		// rejects.
 		if (asGroup || !reader.IsEmptyElement) {
 			if (!asGroup) {
 				reader.Read ();
@@ -185,6 +185,7 @@ public class RTCMmessageList : Asn1SeqOf, Asn1XerDecodeMethod
 				reader.Read ();
 			}
 		} else {
+			elements = new RTCMmessage[0];
 			reader.Read ();
 		}
 		if (elements.Length < 1 || elements.Length > 5) {

@@ -172,10 +172,10 @@ namespace Braroro.Ccam.Etsi.Ts103
 
 		public void Decode(XmlReader reader, bool asGroup)
 		{
-			// A self-closing element gives no children and leaves elements as it was before the
-			// call.
+			// A self-closing element gives no children and yields an empty array.
 			if (!asGroup && reader.IsEmptyElement)
 			{
+				this.elements = new LaneInformation[0];
 				reader.Read();
 				return;
 			}

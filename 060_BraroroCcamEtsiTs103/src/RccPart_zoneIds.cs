@@ -163,9 +163,10 @@ namespace Braroro.Ccam.Etsi.Ts103
 
 		public void Decode(XmlReader reader, bool asGroup)
 		{
-			// A self-closing element leaves elements unchanged.
+			// A self-closing element yields an empty array.
 			if (!asGroup && reader.IsEmptyElement)
 			{
+				this.elements = new Zid[0];
 				reader.Read();
 				return;
 			}

@@ -162,9 +162,10 @@ namespace Braroro.Ccam.Etsi.Ts103
 
 		public void Decode(XmlReader reader, bool asGroup)
 		{
-			// A self-closing element returns with elements unchanged.
+			// A self-closing element returns with elements set to an empty array.
 			if (!asGroup && reader.IsEmptyElement)
 			{
+				this.elements = new ActionID[0];
 				reader.Read();
 				return;
 			}

@@ -231,8 +231,8 @@ public class RestrictedTypes : Asn1SeqOf, Asn1XerDecodeMethod
 			}
 		}
 		else {
-			// An empty element such as <RestrictedTypes/> leaves elements unchanged rather than
-			// setting an empty array.
+			// An empty element such as <RestrictedTypes/> yields an empty array.
+			elements = new StationType[0];
 			reader.Read();  // advance to next element
 		}
 	}

@@ -200,6 +200,7 @@ public class RestrictionUserType_regional : Asn1SeqOf, Asn1XerDecodeMethod  {
       }
       }
       else {
+        elements = new RegionalExtension[0];
         reader.Read (); /* end tag for the empty type */
       }
       if (elements.Length < 1 || elements.Length > 4) {

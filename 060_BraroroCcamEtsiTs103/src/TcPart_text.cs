@@ -156,9 +156,10 @@ public class TcPart_text : Asn1SeqOf, Asn1XerDecodeMethod
 
 	public  void Decode(XmlReader reader, bool asGroup)
 	{
-		// An empty wrapper element is consumed and leaves elements unchanged.
+		// An empty wrapper element is consumed and yields an empty array.
 		if (!asGroup && reader.IsEmptyElement)
 		{
+			elements = new Text[0];
 			reader.Read();
 			return;
 		}

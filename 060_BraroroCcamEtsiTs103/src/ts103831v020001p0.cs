@@ -525,9 +525,12 @@ public partial class RequestorDescription_regional : Asn1SeqOf, Asn1XerDecodeMet
     }
   }
   else
+  {
+    elements = new RegionalExtension[0];
     reader.Read();
-    // This check also runs for an empty element. An empty element leaves elements as it was before
-    // the call, so a fresh instance then throws on the null array.
+  }
+    // This check also runs for an empty element, which yields an empty array, so the check then
+    // rejects it.
     if (elements.Length < 1 || elements.Length > 4)
       throw new Asn1ConsVioException("elements.Length", elements.Length);
 

@@ -267,9 +267,10 @@ public class AdvisorySpeed_regional : Asn1SeqOf, Asn1XerDecodeMethod {
 	/// </summary>
 	public void Decode (XmlReader reader, bool asGroup)
 	{
-		// An empty wrapper element gives no items, and elements stays at whatever it held before,
-		// so the bound check below relies on it having a value.
+		// An empty wrapper element gives no items, and elements becomes an empty array, which the
+		// bound check below then rejects.
 		if (!asGroup && reader.IsEmptyElement) {
+			this.elements = new RegionalExtension[0];
 			reader.Read ();
 		}
 		else {

@@ -320,6 +320,7 @@ public class AttributeIdList : Asn1SeqOf, Asn1XerDecodeMethod {
 
             // If we are not decoding a group and there is no value, just read past the element
             if (!asGroup && reader.IsEmptyElement) {
+                elements = new Asn1Integer[0];
                 reader.Read();
                 return;           
             }

@@ -447,6 +447,7 @@ namespace braroro.elvovia.its.etsi.ts {
             }
             else
             {
+                this.elements = new TrailerCharacteristics[0];
                 reader.Read();
             }
             if (elements.Length < 1 || elements.Length > 3)

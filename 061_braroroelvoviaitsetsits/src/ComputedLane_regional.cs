@@ -305,6 +305,7 @@ public class ComputedLane_regional : Asn1SeqOf, Asn1XerDecodeMethod {
       }
     }
     else {
+      elements = new RegionalExtension[0];
       reader.Read();
     }
 

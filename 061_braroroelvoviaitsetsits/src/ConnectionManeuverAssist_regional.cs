@@ -308,10 +308,11 @@ namespace braroro.elvovia.its.etsi.ts
         /// </summary>
         public void Decode(System.Xml.XmlReader reader, bool asGroup) 
         {
-	        // An empty element yields no entries. If elements was null before this call, the range
-	        // check below then dereferences null. Otherwise it fails the 1..4 rule.
+	        // An empty element yields an empty array, which then fails the 1..4 rule in the range
+	        // check below.
 	        if (!asGroup && reader.IsEmptyElement) 
             { // empty
+                elements = new RegionalExtension[0];
                 reader.Read();
 	        }
 	        else

@@ -344,8 +344,10 @@ public class ConnectsToList : Asn1SeqOf, Asn1XerDecodeMethod
 	{
 		// An empty element such as <ConnectsToList/> yields no elements, and the size check at the
 		// end then rejects it.
-		if (!asGroup && reader.IsEmptyElement)
+		if (!asGroup && reader.IsEmptyElement) {
+			this.elements = new Connection[0];
 			reader.Read ();
+		}
 		else {
 			if (!asGroup) {
 				reader.Read ();
@@ -388,8 +390,8 @@ public class ConnectsToList : Asn1SeqOf, Asn1XerDecodeMethod
 				reader.Read ();
 			}
 		}
-		// This check also covers the empty-element path, where elements stays as it was before
-		// this call. If that was null, the check throws a NullReferenceException.
+		// This check also covers the empty-element path, where elements is an empty array, which
+		// the check then rejects.
 		if (this.elements.Length < 1 || this.elements.Length > 16) {
 			throw new Asn1ConsVioException ("elements.Length", this.elements.Length);
 		}

@@ -250,9 +250,9 @@ public class DDD_IO_dr : Asn1SeqOf, Asn1XerDecodeMethod {
     /// foreign element; otherwise the wrapper is consumed and any foreign child throws.
     /// </summary>
     public void Decode(System.Xml.XmlReader reader, bool asGroup) {
-        // An empty wrapper element returns with elements left unchanged, not set to an empty
-        // array.
+        // An empty wrapper element returns with elements set to an empty array.
         if (!asGroup && reader.IsEmptyElement) {
+            elements = new DestinationRoad[0];
             reader.Read();
             return;
         }

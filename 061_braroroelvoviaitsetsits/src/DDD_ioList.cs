@@ -332,7 +332,8 @@ public class DDD_ioList : Com.Garlabex.Asn1.Runtime.Asn1SeqOf, Com.Garlabex.Asn1
         }
         else
         {
-            // An empty wrapper such as <x/> is stepped over and elements keeps its previous value.
+            // An empty wrapper such as <x/> is stepped over and yields an empty array.
+            this.elements = new DDD_IO[0];
             reader.Read();
         }
     }

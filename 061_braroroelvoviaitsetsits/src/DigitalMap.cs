@@ -303,10 +303,11 @@ namespace braroro.elvovia.its.etsi.ts
 
       public void Decode(System.Xml.XmlReader reader, bool asGroup)
       {
-         // An empty element such as <DigitalMap/> yields no children; elements is then left as it
-         // was, so the size check below throws on a null array.
+         // An empty element such as <DigitalMap/> yields no children; elements is then an empty
+         // array, which the size check below rejects.
          if (!asGroup && reader.IsEmptyElement)
          {
+            this.elements = new ReferencePosition[0];
             reader.Read();
          }
          else

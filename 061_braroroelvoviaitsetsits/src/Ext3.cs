@@ -538,8 +538,8 @@ public class GeneralIviContainer : Asn1SeqOf, Asn1XerDecodeMethod {
 	
 	public void Decode(System.Xml.XmlReader reader, bool asGroup)
 	{
-		// An empty element, as in <GeneralIviContainer/>, leaves elements unchanged and only moves
-		// the reader past it.
+		// An empty element, as in <GeneralIviContainer/>, yields an empty array and only moves the
+		// reader past it.
 		if (asGroup || !reader.IsEmptyElement)
 		{
 			if (!asGroup) {
@@ -587,9 +587,11 @@ public class GeneralIviContainer : Asn1SeqOf, Asn1XerDecodeMethod {
 				// advance to the next element
 				reader.Read();
 			}
-		} else
+		} else {
+			this.elements = new GicPart[0];
 			// moves cursor to next tag, we are using an empty element
 			reader.Read();
+		}
 	}
 	
 	public override void Encode(Asn1XerEncoder buffer, string elemName)

@@ -207,10 +207,10 @@ namespace braroro.elvovia.its.etsi.ts
 
     public void Decode(System.Xml.XmlReader reader, bool asGroup)
     {
-      // An empty element such as <x/> has no end tag to skip; elements stays as it was, or null on
-      // a new object, and the size check below then fails, throwing a null reference instead of a
-      // constraint error when null.
+      // An empty element such as <x/> has no end tag to skip; elements becomes an empty array, and
+      // the size check below then fails with a constraint error.
       if (!asGroup && reader.IsEmptyElement) {
+        elements = new RegionalExtension[0];
         reader.Read();
       }
       else {

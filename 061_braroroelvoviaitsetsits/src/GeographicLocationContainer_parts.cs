@@ -262,10 +262,11 @@ namespace braroro.elvovia.its.etsi.ts
 	    public void Decode (System.Xml.XmlReader reader, bool asGroup)
 	    
 	    {
-	        // An empty standalone element decodes to no change of elements; the read just steps
-	        // past it.
-	        if (asGroup == false && reader.IsEmptyElement)
+	        // An empty standalone element decodes to an empty array; the read just steps past it.
+	        if (asGroup == false && reader.IsEmptyElement) {
+	            elements = new GlcPart[0];
 	            reader.Read();
+	        }
 	        else {
 	            if (asGroup == false) {
 	                reader.Read();

@@ -290,8 +290,8 @@ namespace braroro.elvovia.its.etsi.ts {
           reader.Read(); /* skip end tag */
         }
       } else {
-        // An empty element decodes to no entries and leaves the previous contents of elements
-        // untouched.
+        // An empty element decodes to no entries and yields an empty array.
+        elements = new LanePosition[0];
         reader.Read(); /* skip empty tag */
       }
     }

@@ -286,7 +286,8 @@ namespace braroro.elvovia.its.etsi.ts {
           reader.Read(); /* skip end tag */
         }
       } else {
-        // An empty element adds no entries and leaves elements as it was.
+        // An empty element adds no entries and yields an empty array.
+        elements = new Zid[0];
         reader.Read(); /* skip empty tag */
       }
     }

@@ -279,8 +279,9 @@ public class GicPart_driverAwarenessZoneIds : Asn1SeqOf , Asn1XerDecodeMethod
     /// an error.
     /// </summary>
     public void Decode(XmlReader reader, bool asGroup){
-        // An empty wrapper such as <x/> is stepped over and elements keeps its prior value.
+        // An empty wrapper such as <x/> is stepped over and yields an empty array.
         if (!asGroup && reader.IsEmptyElement) {
+            elements = new Zid[0];
             reader.Read();
         }
         else {

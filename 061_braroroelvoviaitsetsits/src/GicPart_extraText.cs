@@ -275,8 +275,9 @@ public class GicPart_extraText : Asn1SeqOf , Asn1XerDecodeMethod
     /// list; otherwise a wrapper encloses them and any other child is an error.
     /// </summary>
     public void Decode(XmlReader reader, bool asGroup){
-        // An empty wrapper is stepped over and elements keeps its prior value.
+        // An empty wrapper is stepped over and yields an empty array.
         if (!asGroup && reader.IsEmptyElement) {
+            elements = new Text[0];
             reader.Read();
         }
         else {

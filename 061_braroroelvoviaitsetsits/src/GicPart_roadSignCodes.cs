@@ -263,10 +263,11 @@ namespace braroro.elvovia.its.etsi.ts {
 		/// </summary>
 		public void Decode(XmlReader reader, bool asGroup) {
 			bool wasEmpty;
-			// An empty wrapper such as <x/> has no end tag, so only one Read is needed and the
-			// empty-list step is skipped.
+			// An empty wrapper such as <x/> has no end tag, so only one Read is needed and elements
+			// is set to an empty array.
 			if (!asGroup && reader.IsEmptyElement) {
 				wasEmpty = true;
+				this.elements = new RSCode[0];
 			} else {
 				wasEmpty = false;
 				if (!asGroup) {

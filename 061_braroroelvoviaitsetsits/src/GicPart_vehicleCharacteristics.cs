@@ -277,8 +277,7 @@ namespace braroro.elvovia.its.etsi.ts {
 		}
 
 		public void Decode (XmlReader reader, bool asGroup) {
-			// An empty element such as <x/> yields no elements and leaves the array unchanged;
-			// only the tag is skipped.
+			// An empty element such as <x/> yields an empty array; only the tag is skipped.
 			if (asGroup || !reader.IsEmptyElement) {
 
 				if (!asGroup)
@@ -326,6 +325,7 @@ namespace braroro.elvovia.its.etsi.ts {
 				}
 			}
 			else {
+				elements = new CompleteVehicleCharacteristics[0];
 				reader.Read();
 			}
 		}

@@ -348,7 +348,8 @@ buffer.Context.EventDispatcher.EndElement("element", i);
 	    }
 	    else
 	    { // empty element
-		// An empty element is consumed without assigning elements.
+		// An empty element is consumed and yields an empty array.
+		elements = new ISO14823Attributes_element[0];
 		reader.Read();
 	    }
         }

@@ -375,9 +375,10 @@ public class IVIManagementContainer_connectedIviStructures : Asn1SeqOf, Asn1XerD
      * @param asGroup True to indicate that the element is a grouping.
      */
     public void Decode(XmlReader reader, bool asGroup) {
-	// An empty outer element contains no items, so the check then sees whatever elements already
-	// held.
+	// An empty outer element contains no items, so elements becomes an empty array, which the
+	// check then rejects.
 	if (!asGroup && reader.IsEmptyElement) {
+	    elements = new IviIdentificationNumber[0];
 	    reader.Read();
 	    if (elements.Length < 1 || elements.Length > 8)
 		throw new Asn1ConsVioException("elements.Length", elements.Length);

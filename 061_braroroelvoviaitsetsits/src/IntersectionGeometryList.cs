@@ -283,8 +283,8 @@ namespace braroro.elvovia.its.etsi.ts {
         /// for the caller.
         /// </summary>
         public void Decode(XmlReader reader, bool asGroup) {
-            // An empty wrapper element yields no children. elements then keeps whatever value it
-            // had before, so the check further down can find it null.
+            // An empty wrapper element yields no children. elements then becomes an empty array,
+            // which the check further down rejects.
             if (asGroup || !reader.IsEmptyElement) {
                 if (!asGroup) {
                     reader.Read();
@@ -335,6 +335,7 @@ namespace braroro.elvovia.its.etsi.ts {
                 }
             }
             else {
+                elements = new IntersectionGeometry[0];
                 reader.Read();
             }
             if (elements.Length < 1 || elements.Length > 32) {

@@ -272,7 +272,7 @@ namespace braroro.elvovia.its.etsi.ts {
         /// different name. Otherwise that element throws Asn1XmlUnexpElemExc.
         /// </summary>
         public void Decode(XmlReader reader, bool asGroup) {
-            // For an empty wrapper element, elements is left as it was before this call.
+            // For an empty wrapper element, elements becomes an empty array.
             if (asGroup || !reader.IsEmptyElement) {
                 if (!asGroup) {
                     reader.Read();
@@ -320,6 +320,7 @@ namespace braroro.elvovia.its.etsi.ts {
                 }
             }
             else {
+                elements = new RegionalExtension[0];
                 reader.Read();
             }
             if (elements.Length < 1 || elements.Length > 4) {

@@ -281,8 +281,8 @@ namespace braroro.elvovia.its.etsi.ts
      */
     public void Decode(XmlReader reader, bool asGroup)
     {
-      // An empty element like <IntersectionStateList/> skips to the else branch, leaving elements
-      // unset, so the size check at the end then hits a null array.
+      // An empty element like <IntersectionStateList/> skips to the else branch, which sets
+      // elements to an empty array, so the size check at the end then rejects it.
       if (asGroup || !reader.IsEmptyElement) {
         // As a group, the reader is already on the first child and there is no wrapper to step
         // into or close.
@@ -320,6 +320,7 @@ namespace braroro.elvovia.its.etsi.ts
         }
       } 
       else {
+        elements = new IntersectionState[0];
         reader.Read(); // empty element case, advance to the next tag
       }
     

@@ -284,6 +284,7 @@ public void Decode(XmlReader reader, bool asGroup)
 {
     // An empty element yields zero entries and so fails the size check at the end of this method.
     if (!asGroup && reader.IsEmptyElement) {
+        elements = new RegionalExtension[0];
         reader.Read();
     } else {
         if (!asGroup) {

@@ -425,9 +425,10 @@ namespace braroro.elvovia.its.etsi.ts
 		public void Decode (System.Xml.XmlReader reader,
 			bool asGroup)
 		{
-			// An empty element such as <ItineraryPath/> leaves elements unset. The final size
-			// check then applies to that value.
+			// An empty element such as <ItineraryPath/> yields an empty array. The final size check
+			// then applies to that value.
 			if (!asGroup && reader.IsEmptyElement) {
+				elements = new ReferencePosition[0];
 				reader.Read();
 			}
 			else {

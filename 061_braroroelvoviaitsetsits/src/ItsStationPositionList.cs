@@ -295,6 +295,7 @@ public void Decode(XmlReader reader, bool asGroup)
 {
 	// An empty element yields zero entries and then fails the size check below.
 	if (!asGroup && reader.IsEmptyElement) {
+		elements = new ItsStationPosition[0];
 		reader.Read();
 	}
 	else {

@@ -296,8 +296,7 @@ namespace braroro.elvovia.its.etsi.ts {
     }
 
     public void Decode(XmlReader reader, bool asGroup)  {
-        // An empty element is consumed without setting elements, so a null left by a constructor
-        // stays null.
+        // An empty element is consumed and yields an empty array.
         if(!reader.IsEmptyElement) {
             reader.Read(); // move to first element
             reader.MoveToContent();
@@ -326,6 +325,7 @@ namespace braroro.elvovia.its.etsi.ts {
             // This consumes the wrapper's end tag.
             reader.Read();
         } else {  // empty element
+            elements = new IviContainer[0];
             reader.Read();
         }
     }

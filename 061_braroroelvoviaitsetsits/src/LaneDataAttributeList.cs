@@ -271,10 +271,9 @@ public class LaneDataAttributeList : Asn1SeqOf, Asn1XerDecodeMethod {
   }
 
   public void Decode(XmlReader reader, bool asGroup) {
-    // An empty element leaves elements unchanged, usually null. In that case the size check below
-    // dereferences null.
+    // An empty element yields an empty array, which the size check below then rejects.
     if (reader.IsEmptyElement)
-      { reader.Read(); }
+      { elements = new LaneDataAttribute[0]; reader.Read(); }
     else {
       reader.Read();
       reader.MoveToContent();

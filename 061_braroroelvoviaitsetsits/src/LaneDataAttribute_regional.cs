@@ -309,9 +309,9 @@ public class LaneDataAttribute_regional : Asn1SeqOf, Asn1XerDecodeMethod {
       }
     }
     else
-      { reader.Read(); }
+      { elements = new RegionalExtension[0]; reader.Read(); }
 
-    // This also runs on the empty-element path, where elements is not set by this call.
+    // This also runs on the empty-element path, where elements is an empty array.
     if (elements.Length < 1 || elements.Length > 4)
       { throw new Asn1ConsVioException("elements.Length", elements.Length); }
   }

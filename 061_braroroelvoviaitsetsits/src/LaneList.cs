@@ -338,6 +338,7 @@ public class LaneList : Asn1SeqOf, Asn1XerDecodeMethod
 			}
 		}
 		else {
+			elements = new GenericLane[0];
 			reader.Read();				/* skip over element */
 		}
 		if (elements.Length < 1 || elements.Length > 255)

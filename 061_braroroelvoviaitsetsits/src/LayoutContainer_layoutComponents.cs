@@ -240,8 +240,8 @@ static LayoutContainer_layoutComponents()
   }
 
   public void Decode(System.Xml.XmlReader reader, bool asGroup) {
-    // An empty element such as <x/> has no children, so it is only stepped past and elements is
-    // left as it was.
+    // An empty element such as <x/> has no children, so it is only stepped past and elements
+    // becomes an empty array.
     if (asGroup || !reader.IsEmptyElement) {
       if (!asGroup) {
 	      reader.Read();
@@ -278,6 +278,7 @@ static LayoutContainer_layoutComponents()
       }
     }
     else {
+      elements = new LayoutComponent[0];
       reader.Read();
     }
   }

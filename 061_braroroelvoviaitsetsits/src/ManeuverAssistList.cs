@@ -325,8 +325,9 @@ public class ManeuverAssistList : Asn1SeqOf, Asn1XerDecodeMethod
     public void Decode (XmlReader reader, bool asGroup)
     {
         // An empty element such as <ManeuverAssistList/> is skipped in one read, leaving elements
-        // null, so the length check below will throw on a null reference.
+        // an empty array, so the length check below will reject it.
         if ((!asGroup) && (reader.IsEmptyElement)) {
+            elements = new ConnectionManeuverAssist[0];
             reader.Read ();
         }
         else {

@@ -297,11 +297,12 @@ namespace braroro.elvovia.its.etsi.ts {
 					reader.Read();
 				}
 			}
-			else 
+			else {
+				elements = new RegionalExtension[0];
 				reader.Read();
+			}
 
-			// The check also covers the empty element case, where elements is still null from the
-			// constructor or holds a value from an earlier decode.
+			// The check also covers the empty element case, where elements is an empty array.
 			if ((elements.Length < 1) || (elements.Length > 4))
 				throw new Asn1ConsVioException ("elements.Length",
 					elements.Length);

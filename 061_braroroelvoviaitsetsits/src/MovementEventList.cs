@@ -264,9 +264,9 @@ public class MovementEventList : Asn1SeqOf, Asn1XerDecodeMethod
   /// </summary>
   public  void Decode (XmlReader reader, bool asGroup)
   {
-    // An empty wrapper leaves elements as it was. Null then fails the size check with an
-    // exception, and a previous array passes unchanged.
+    // An empty wrapper yields an empty array, which then fails the size check.
     if (!asGroup && reader.IsEmptyElement)  {
+      elements = new MovementEvent[0];
       reader.Read();  // empty element (e.g., <MovementEventList/>
     }
     else {

@@ -258,9 +258,9 @@ public class MovementEvent_regional : Asn1SeqOf, Asn1XerDecodeMethod
   /// </summary>
   public  void Decode (XmlReader reader, bool asGroup)
   {
-    // An empty wrapper does not replace elements. Null then throws at the size check, and a
-    // previous array passes unchanged.
+    // An empty wrapper yields an empty array, which then fails the size check.
     if (!asGroup && reader.IsEmptyElement)  {
+      elements = new RegionalExtension[0];
       reader.Read();  // empty element (e.g., <MovementEvent_regional/>
     }
     else {

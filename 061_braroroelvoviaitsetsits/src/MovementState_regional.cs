@@ -276,6 +276,7 @@ public class MovementState_regional : Asn1SeqOf, Asn1XerDecodeMethod {
   public void Decode (XmlReader reader, bool asGroup) {
     // An empty wrapper element yields zero elements, which then fails the size check at the end.
     if (!asGroup && reader.IsEmptyElement) {
+      elements = new RegionalExtension[0];
       // Nothing to do
       reader.Read ();
     } else {

@@ -288,8 +288,8 @@ namespace braroro.elvovia.its.etsi.ts {
         }
         
         public void Decode(XmlReader reader, bool asGroup) {
-            // An empty root element holds no items, leaving elements unset; the size check at the
-            // end then fails.
+            // An empty root element holds no items, leaving elements an empty array; the size check
+            // at the end then fails.
             if (!reader.IsEmptyElement) {
                 reader.Read();
                 reader.MoveToContent();
@@ -339,6 +339,7 @@ namespace braroro.elvovia.its.etsi.ts {
                 reader.Read();
             }
             else {
+                elements = new NodeAttributeXY[0];
                 reader.Read();
             }
             // Placed after both branches so that the empty-element case is covered as well.

@@ -307,9 +307,10 @@ namespace braroro.elvovia.its.etsi.ts
 	 **/
 	public void Decode (System.Xml.XmlReader reader, bool asGroup)
 	{
-	    // An empty element such as <NodeSetXY/> has no content, and the size check reads elements
-	    // as it stands after this call, without filling it.
+	    // An empty element such as <NodeSetXY/> has no content and yields an empty array, which the
+	    // size check then rejects.
 	    if(!asGroup && reader.IsEmptyElement){
+		elements = new NodeXY[0];
 		reader.Read();
 		if (elements.Length < (int)2 || elements.Length > (int)63){
 		    throw new Asn1ConsVioException("elements.Length", (long)elements.Length);

@@ -248,6 +248,7 @@ namespace braroro.elvovia.its.etsi.ts
 		    // An empty element yields zero elements, which the count check at the end rejects.
 		    if (asGroup == false && reader.IsEmptyElement)
 		    {
+		        elements = new LaneID[0];
 		        reader.Read ();
 		        // Consume the start element
 		    }

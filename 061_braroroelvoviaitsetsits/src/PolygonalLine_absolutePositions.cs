@@ -286,10 +286,10 @@ public
   	/// </summary>
   	public void Decode (XmlReader reader, bool asGroup) {
   	
-  	// An empty wrapper such as <x/> leaves elements unchanged, null after the default constructor,
-  	// rather than making a zero-length array.
+  	// An empty wrapper such as <x/> yields a zero-length array.
   	if (!asGroup && reader.IsEmptyElement)
 		{
+			elements = new AbsolutePosition[0];
 			reader.Read();
 			return;
 		}

@@ -279,9 +279,10 @@ namespace braroro.elvovia.its.etsi.ts
 		public void Decode(XmlReader reader, bool asGroup)
 		{
 			// This branch is taken only for an empty element that is not part of a group, as in
-			// <x/>. The reader steps past it and leaves elements unchanged.
+			// <x/>. The reader steps past it and elements becomes an empty array.
 			if (!(asGroup || (!reader.IsEmptyElement)))
 			{
+				elements = new DeltaReferencePosition[0];
 				reader.Read();
 			}
 			else

@@ -350,7 +350,10 @@ public class Position3D_regional : Asn1SeqOf , Asn1XerDecodeMethod {
         reader.Read();
       }
     }
-    else reader.Read();
+    else {
+      elements = new RegionalExtension[0];
+      reader.Read();
+    }
     if (elements.Length < 1 || elements.Length > 4) {
       throw new Asn1ConsVioException("elements.Length", elements.Length);
     }

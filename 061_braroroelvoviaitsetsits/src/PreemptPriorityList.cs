@@ -292,6 +292,7 @@ public class PreemptPriorityList : Asn1SeqOf, Asn1XerDecodeMethod
     {
       // A self-closing element yields zero items, which the size check at the end then rejects.
       if ((! asGroup) && (reader.IsEmptyElement)) {
+          elements = new SignalControlZone[0];
           reader.Read ();
       } else {
         // As a group the items sit directly in the parent element, so there is no wrapper start

@@ -384,8 +384,7 @@ omitted for a given a SPAT cycle.
   */	
   public void Decode(XmlReader reader, bool asGroup)
 	{
-		// An empty element such as <x/> decodes to no change in elements and is only stepped over;
-		// the list keeps whatever it held before.
+		// An empty element such as <x/> decodes to an empty array and is only stepped over.
 		if (asGroup || !reader.IsEmptyElement) {
 			if (!asGroup)
 			{
@@ -432,7 +431,10 @@ omitted for a given a SPAT cycle.
     	  reader.Read();
     	}
     }
-    else reader.Read();	
+    else {
+    	elements = new LaneInformation[0];
+    	reader.Read();
+    }
 	}
 
   /**

@@ -360,7 +360,7 @@ state may be omitted in a given SPAT cycle.
   */	
   public void Decode(XmlReader reader, bool asGroup)
 	{
-		// An empty element is stepped over and leaves elements unchanged.
+		// An empty element is stepped over and yields an empty array.
 		if (asGroup || !reader.IsEmptyElement) {
 			if (!asGroup)
 			{
@@ -404,7 +404,10 @@ state may be omitted in a given SPAT cycle.
     	  reader.Read();
     	}
     }
-    else reader.Read();	
+    else {
+    	elements = new Zid[0];
+    	reader.Read();
+    }
 	}
 
   /**

@@ -284,10 +284,11 @@ namespace braroro.elvovia.its.etsi.ts
 			}
 
      		} else {
+	       		elements = new RegionalExtension[0];
 	       		reader.Read();
 	       	}
 
-        	// At this point elements can be null only if an empty element was read in group mode.
+        	// At this point elements is set on every path; an empty element gives an empty array.
         	if (elements.Length < 1 || elements.Length > 4) {
             	throw new Asn1ConsVioException("elements.Length",elements.Length);
         	}

@@ -324,9 +324,8 @@ namespace braroro.elvovia.its.etsi.ts {
     */
     public void Decode (XmlReader reader, Boolean asGroup)
     {
-      // An empty start element such as <RestrictionClassList/> only advances the reader. It leaves
-      // elements unchanged, so the size check below then applies to whatever array was already
-      // there.
+      // An empty start element such as <RestrictionClassList/> only advances the reader. It yields
+      // an empty array, which the size check below then rejects.
       if (asGroup || !reader . IsEmptyElement) {
         if (!asGroup) {
           reader . Read ();
@@ -372,8 +371,10 @@ namespace braroro.elvovia.its.etsi.ts {
 
         }
       }
-      else
+      else {
+        elements = new RestrictionClassAssignment[0];
         reader . Read ();
+      }
 
       if (elements.Length < 1 || elements.Length > 254)
         throw new Asn1ConsVioException ("elements.Length", elements . Length);

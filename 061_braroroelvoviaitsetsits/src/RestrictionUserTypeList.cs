@@ -316,8 +316,7 @@ public class RestrictionUserTypeList : Asn1SeqOf, Asn1XerDecodeMethod
 	/// 
 	public void Decode (XmlReader reader, bool asGroup)
 	{
-		// An empty element leaves elements unchanged, so the size check below throws on null or on
-		// the previous count.
+		// An empty element yields an empty array, which the size check below then rejects.
 		if (! reader.IsEmptyElement) {
 			reader.Read ();
 
@@ -354,8 +353,10 @@ public class RestrictionUserTypeList : Asn1SeqOf, Asn1XerDecodeMethod
 
 			reader.Read ();
 		}
-		else
+		else {
+			this.elements = new RestrictionUserType[0];
 			reader.Read ();
+		}
 
 		if ((this.elements.Length < 1) || (this.elements.Length > 16))
 			throw new Asn1ConsVioException("elements.Length", this.elements.Length);

@@ -356,6 +356,7 @@ public void Decode(XmlReader reader, bool asGroup) {
   {
     // An empty element yields no children, and the check below then throws because at least one is
     // needed.
+    elements = new RegionalExtension[0];
     reader.Read();
   }
   

@@ -350,6 +350,7 @@ public void Decode(XmlReader reader, bool asGroup) {
   }
   else
   {
+    elements = new RccPart[0];
     reader.Read();
   }
   

@@ -323,6 +323,7 @@ public class RoadLaneSetList : Asn1SeqOf, Asn1XerDecodeMethod
         // size check at the end then rejects it.
         if (!asGroup && reader.IsEmptyElement)
         {
+            elements = new GenericLane[0];
             reader.Read();
         }
         else

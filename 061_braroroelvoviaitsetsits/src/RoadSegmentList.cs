@@ -201,7 +201,7 @@ public class RoadSegmentList : Asn1SeqOf, Asn1XerDecodeMethod {
 
 	public void Decode(XmlReader reader, bool asGroup) {
 		// An empty element like <RoadSegmentList/> has no children, so only the else branch runs,
-		// with elements left unassigned.
+		// setting elements to an empty array.
 		if (asGroup || !reader.IsEmptyElement) {
 			if (!asGroup) {
 				reader.Read();
@@ -250,10 +250,10 @@ public class RoadSegmentList : Asn1SeqOf, Asn1XerDecodeMethod {
 			}
 
 		} else {
+			this.elements = new RoadSegment[0];
 			reader.Read();	// empty element
 		}
-		// After an empty element, elements keeps its earlier value; with the default constructor
-		// it is null here.
+		// After an empty element, elements is an empty array here.
 		if (this.elements.Length < 1 || this.elements.Length > 32) {
 			throw new Asn1ConsVioException("elements.Length", this.elements.Length);
 		}

@@ -214,8 +214,8 @@ public class SegmentAttributeXYList
         }
     public void Decode(System.Xml.XmlReader reader, bool asGroup)
         {
-            // An empty element such as <SegmentAttributeXYList/> gives no entries. The size check
-            // at the end then throws, because elements is left as it was.
+            // An empty element such as <SegmentAttributeXYList/> gives an empty array, which the
+            // size check at the end then rejects.
             if (!reader.IsEmptyElement)
             {
                 reader.Read();
@@ -260,10 +260,11 @@ public class SegmentAttributeXYList
             }
             else
             {
+                elements = new SegmentAttributeXY[0];
                 reader.Read();
             }
-            // Reads elements even when the empty-element branch assigned nothing. A fresh instance
-            // therefore gets a NullReferenceException here instead of a constraint error.
+            // This also runs after the empty-element branch, which leaves an empty array, so that
+            // case gets a constraint error here.
             if (!(elements.Length >= 1 && elements.Length <= 8)) throw new Asn1ConsVioException("elements.Length", elements.Length);
         }
     public override void Encode(Asn1XerEncoder buffer, string elemName)

@@ -267,6 +267,7 @@ namespace braroro.elvovia.its.etsi.ts {
           reader.Read();
         }
       } else {
+        elements = new SignalHeadLocation[0];
         reader.Read();
       }
       // XML is the one path where an empty list is built before the check, so the error always

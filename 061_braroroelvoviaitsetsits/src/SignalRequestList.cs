@@ -252,7 +252,7 @@ public class SignalRequestList : Asn1SeqOf, Asn1XerDecodeMethod {
 
     public void Decode(XmlReader reader, bool asGroup) {
         // An empty element such as <SignalRequestList/> is only stepped over, leaving elements as
-        // it was before the call.
+        // an empty array.
         if(asGroup || !reader.IsEmptyElement) {
             if(!asGroup) {
                 reader.Read();
@@ -296,11 +296,12 @@ public class SignalRequestList : Asn1SeqOf, Asn1XerDecodeMethod {
             }
         }
         else {
+            elements = new SignalRequestPackage[0];
             reader.Read();
         }
         {
-            // When the empty-element branch ran and elements was never set, elements is null and
-            // this check throws instead of reporting a size fault.
+            // When the empty-element branch ran, elements is an empty array and this check reports
+            // a size fault.
             int recCount = elements.Length;
             if (recCount < 1 || recCount > 32)
                 throw new Asn1ConsVioException("elements.Length",elements.Length);

@@ -249,6 +249,7 @@ namespace braroro.elvovia.its.etsi.ts
 			// An empty element such as <x/> yields no elements and ends with the size check
 			// throwing.
 			if (asGroup == false && reader.IsEmptyElement) {
+                this.elements = new RegionalExtension[0];
                 reader.Read();
             } else {
 				if (asGroup == false) {

@@ -276,6 +276,7 @@ public class SignalRequest_regional : Asn1SeqOf, Asn1XerDecodeMethod
 
 	public void Decode(XmlReader reader, bool asGroup) {
 		if (!(asGroup) && (reader.IsEmptyElement)) {
+			elements = new RegionalExtension[0];
 			reader.Read();
 		}
 		else {

@@ -312,10 +312,10 @@ public class SignalStatusMessage_regional : Asn1SeqOf, Asn1XerDecodeMethod
     /* Decodes ASN.1 value from the input XML stream. */
     public void Decode(System.Xml.XmlReader reader, bool asGroup)
     {
-        // An empty element like <x/> has no children and leaves elements untouched, so it passes
-        // the size check below only if elements already held one to four entries, and throws on
-        // null.
+        // An empty element like <x/> has no children and yields an empty array, which the size
+        // check below then rejects.
         if (!asGroup && reader.IsEmptyElement) {
+            elements = new RegionalExtension[0];
             reader.Read ();
         }
 	else {

@@ -277,9 +277,10 @@ public class SignalStatusPackage_regional : Asn1SeqOf, Asn1XerDecodeMethod {
     List<RegionalExtension> list = new List<RegionalExtension> ();
 
     // An empty element such as <SEQUENCE_OF/> has no children, so the reader only moves past it;
-    // the elements array is not set in this branch.
+    // the elements array is set to an empty array in this branch.
     if (asGroup == false && reader.IsEmptyElement == true)
     {
+      elements = new RegionalExtension[0];
       reader.Read();
     } else {
       // As a group there is no wrapping element, so the reader already sits on the first child;
@@ -620,9 +621,11 @@ public class SignalStatus_regional : Asn1SeqOf, Asn1XerDecodeMethod {
   public void Decode (XmlReader reader, bool asGroup) {
     List<RegionalExtension> list = new List<RegionalExtension> ();
 
-    // An empty element only advances the reader; the elements array is not set in this branch.
+    // An empty element only advances the reader; the elements array is set to an empty array in
+    // this branch.
     if (asGroup == false && reader.IsEmptyElement == true)
     {
+      elements = new RegionalExtension[0];
       reader.Read();
     } else {
       if (asGroup == false) {

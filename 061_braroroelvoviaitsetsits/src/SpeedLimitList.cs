@@ -275,9 +275,8 @@ namespace braroro.elvovia.its.etsi.ts
 
 		public void Decode (XmlReader reader, bool asGroup) {
 
-			// An empty element such as <SpeedLimitList/> holds no entries, so elements keeps its
-			// previous value; on a fresh object that is null and the size check below throws a
-			// null reference.
+			// An empty element such as <SpeedLimitList/> holds no entries, so elements becomes an
+			// empty array, which the size check below rejects.
 			if (asGroup || !reader.IsEmptyElement)
 			{
 				if (!asGroup) {
@@ -323,6 +322,7 @@ namespace braroro.elvovia.its.etsi.ts
 					reader.Read ();
 				}
 			} else { 
+				elements = new RegulatorySpeedLimit[0];
 				reader.Read ();
 			}
 

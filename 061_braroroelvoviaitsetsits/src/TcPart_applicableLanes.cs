@@ -275,8 +275,9 @@ namespace braroro.elvovia.its.etsi.ts
 	
 		public void Decode(XmlReader reader, bool asGroup)
 		{
-			// An empty start tag gives an empty list and leaves elements unchanged, null included.
+			// An empty start tag gives an empty list, so elements becomes an empty array.
 			if (!asGroup && reader.IsEmptyElement) {
+			elements = new LanePosition[0];
 			reader.Read ();
 			return;
 			}

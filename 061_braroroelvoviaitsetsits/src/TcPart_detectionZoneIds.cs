@@ -273,8 +273,9 @@ namespace braroro.elvovia.its.etsi.ts
 	
 		public void Decode(XmlReader reader, bool asGroup)
 		{
-			// An empty start tag returns at once, leaving elements unchanged.
+			// An empty start tag returns at once, leaving elements an empty array.
 			if (!asGroup && reader.IsEmptyElement) {
+			elements = new Zid[0];
 			reader.Read ();
 			return;
 			}

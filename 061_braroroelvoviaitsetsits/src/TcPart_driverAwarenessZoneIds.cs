@@ -252,7 +252,10 @@ namespace braroro.elvovia.its.etsi.ts {
 					reader.Read();
 					}
 				}
-			else reader.Read();
+			else {
+				elements = new Zid[0];
+				reader.Read();
+				}
 			}
 
 		/// <summary>

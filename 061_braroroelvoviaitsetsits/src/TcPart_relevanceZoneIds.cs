@@ -215,7 +215,7 @@ namespace braroro.elvovia.its.etsi.ts {
 		/// <summary>
 		/// asGroup reads bare Zid siblings and stops at any other element name. Without asGroup the
 		/// wrapper tags are consumed, and an unexpected child throws. An empty wrapper element is
-		/// skipped, and elements is not touched.
+		/// skipped, and elements becomes an empty array.
 		/// </summary>
 		public void Decode(XmlReader reader, bool asGroup) {
 			if (asGroup || !reader.IsEmptyElement) {
@@ -250,7 +250,10 @@ namespace braroro.elvovia.its.etsi.ts {
 					reader.Read();
 					}
 				}
-			else reader.Read();
+			else {
+				elements = new Zid[0];
+				reader.Read();
+				}
 			}
 
 		/// <summary>

@@ -376,8 +376,8 @@ public class TcPart_text : Asn1SeqOf, Asn1XerDecodeMethod {
 
    public void Decode(System.Xml.XmlReader reader, bool asGroup) {
 
-      // An empty element such as <SEQUENCE_OF/> is only skipped by the else branch and leaves
-      // elements unchanged.
+      // An empty element such as <SEQUENCE_OF/> is only skipped by the else branch and yields an
+      // empty array.
       if (asGroup == true || !reader.IsEmptyElement) {
 
 			if (asGroup == false) {
@@ -436,6 +436,7 @@ public class TcPart_text : Asn1SeqOf, Asn1XerDecodeMethod {
 				return;
         	}
       } else {
+		    this.elements = new Text[0];
 		    reader.Read();
       }
 

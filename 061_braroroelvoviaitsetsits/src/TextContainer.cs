@@ -267,9 +267,10 @@ namespace braroro.elvovia.its.etsi.ts {
 		}
 
 		public void Decode (XmlReader reader, bool asGroup)  {
-			// An empty element such as <TextContainer/> decodes to no parts, and elements stays as
-			// it was.
+			// An empty element such as <TextContainer/> decodes to no parts, and elements becomes
+			// an empty array.
 			if (asGroup == false && reader.IsEmptyElement) {
+				elements = new TcPart[0];
 				reader.Read (); // Skip <sequence of>
 				return;
 			}

@@ -420,7 +420,10 @@ public class Traces : Asn1SeqOf, Asn1XerDecodeMethod
       }
     }
     else
+    {
+      this.elements = new PathHistory[0];
       reader.Read (); // go to next tag
+    }
 
     // This applies to both the element and group forms, so zero or more than seven PathHistory
     // children are rejected.

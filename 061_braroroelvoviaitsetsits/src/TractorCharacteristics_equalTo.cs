@@ -233,8 +233,7 @@ namespace braroro.elvovia.its.etsi.ts {
         }
 
         public void Decode(XmlReader reader, bool asGroup) {
-            // An empty element is only stepped over. In that case elements keeps whatever it held
-            // before.
+            // An empty element is only stepped over. In that case elements becomes an empty array.
             if (!reader.IsEmptyElement) {
             reader.Read();
             reader.MoveToContent();
@@ -262,6 +261,7 @@ namespace braroro.elvovia.its.etsi.ts {
             reader.Read();
             }
             else {
+                elements = new VehicleCharacteristicsFixValues[0];
                 reader.Read();
             }
         }

@@ -224,7 +224,7 @@ namespace braroro.elvovia.its.etsi.ts {
         }
 
         public void Decode(XmlReader reader, bool asGroup) {
-            // An empty element is skipped without touching elements.
+            // An empty element is skipped and yields an empty array.
             if (!reader.IsEmptyElement) {
             reader.Read();
             reader.MoveToContent();
@@ -252,6 +252,7 @@ namespace braroro.elvovia.its.etsi.ts {
             reader.Read();
             }
             else {
+                elements = new VehicleCharacteristicsFixValues[0];
                 reader.Read();
             }
         }

@@ -228,7 +228,7 @@ public class TrailerCharacteristics_equalTo : Asn1SeqOf, Asn1XerDecodeMethod {
     }
 
     /// <summary>
-    /// An empty element only advances the reader and leaves elements unchanged; otherwise each
+    /// An empty element only advances the reader and yields an empty array; otherwise each
     /// child element becomes one entry.
     /// </summary>
     public void Decode(XmlReader reader, bool asGroup)
@@ -259,6 +259,7 @@ public class TrailerCharacteristics_equalTo : Asn1SeqOf, Asn1XerDecodeMethod {
 		// Consumes the closing tag so the reader rests after this list.
 		reader.Read();
 	} else {
+		elements = new VehicleCharacteristicsFixValues[0];
 		// Read next XML node
 		reader.Read();
 	}

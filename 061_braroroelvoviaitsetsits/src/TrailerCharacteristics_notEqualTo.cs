@@ -226,8 +226,8 @@ public class TrailerCharacteristics_notEqualTo : Asn1SeqOf, Asn1XerDecodeMethod 
     }
 
     /// <summary>
-    /// For an empty element the reader just moves on and elements keeps its prior value; each child
-    /// element otherwise adds one item.
+    /// For an empty element the reader just moves on and elements becomes an empty array; each
+    /// child element otherwise adds one item.
     /// </summary>
     public void Decode(XmlReader reader, bool asGroup)
     {
@@ -258,6 +258,7 @@ public class TrailerCharacteristics_notEqualTo : Asn1SeqOf, Asn1XerDecodeMethod 
 			throw new Asn1XmlUnexpElemExc(reader.LocalName);
 		reader.Read();
 	} else {
+		elements = new VehicleCharacteristicsFixValues[0];
 		// Read next XML node
 		reader.Read();
 	}

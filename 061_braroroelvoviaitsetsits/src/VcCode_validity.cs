@@ -310,11 +310,12 @@ namespace braroro.elvovia.its.etsi.ts
 
         public void Decode(XmlReader reader, bool asGroup)
         {
-            // An empty element such as <x/> has no content, so it is consumed and returns without
-            // assigning elements, which keep their previous value.
+            // An empty element such as <x/> has no content, so it is consumed and returns with
+            // elements set to an empty array.
             if (asGroup == false && reader.IsEmptyElement)
             {
                 //This condition occurs for SEQUENCE OF with optional element(s)
+                elements = new DTM[0];
                 reader.Read();
                 return;
             }
