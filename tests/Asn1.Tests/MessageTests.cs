@@ -86,6 +86,16 @@ namespace Asn1.Tests
         }
 
         [Fact]
+        public void EmptyPathHistoryElementDecodesAsAnEmptyList()
+        {
+            var history = new E.PathHistory();
+            var reader = System.Xml.XmlReader.Create(new StringReader("<PathHistory/>"));
+            reader.MoveToContent();
+            history.Decode(reader, false);
+            Assert.Empty(history.elements);
+        }
+
+        [Fact]
         public void EncodeAndDecodeBuffersRefuseWithoutALicence()
         {
             var spatem = Spatem(30000);

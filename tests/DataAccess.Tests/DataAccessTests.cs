@@ -91,6 +91,31 @@ namespace DataAccess.Tests
             Assert.Equal(new long[] { 1, 2, 3, 5 }, ids);
         }
 
+        [Fact]
+        public void MassiveInsertWritesPendingRowsWhenDisposed()
+        {
+            NewTable("Lite");
+            var link = factory.Resolve<BatchLink>();
+            using (var massive = new ItemMassiveInsert(link, factory.Resolve<IMapperResolver>(), factory.Resolve<ITimerFactory>(), factory.Resolve<IMassiveCommandOptions>()))
+            {
+                massive.Add(new Item { Id = 4, Name = "n4" });
+            }
+
+            Assert.Equal(new long[] { 4 }, NewLinkRows());
+        }
+
+        [Fact]
+        public void ReaderQueryClearsItsParameters()
+        {
+            var link = NewTable("Lite");
+            link.ExecuteNonQuery("INSERT INTO dataaccess_items (id, name) VALUES (1, 'a'), (2, 'b')");
+
+            link.AddParameter("@id", 1);
+            Assert.Equal("a", link.ExecuteQueryDataReader("SELECT name FROM dataaccess_items WHERE id = @id").Select(r => r.GetString(0)).Single());
+            link.AddParameter("@id", 2);
+            Assert.Equal("b", link.ExecuteQueryDataReader("SELECT name FROM dataaccess_items WHERE id = @id").Select(r => r.GetString(0)).Single());
+        }
+
         private static long[] NewLinkRows()
         {
             var link = factory.Resolve<ISqLiteLink>();

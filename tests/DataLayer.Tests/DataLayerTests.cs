@@ -107,6 +107,16 @@ namespace DataLayer.Tests
         }
 
         [Fact]
+        public void Neo_MeasurementWithoutSamples_StoresNothingAndSucceeds()
+        {
+            var asset = NewAsset(AssetType.Detector);
+            Factory.Resolve<IStatusMap>().Asset.Set(asset);
+            var neo = Factory.ResolveAll<IMeasurementProvider>().OfType<Braroro.Elvovia.TC.Libs.DataLayer.Neo.Measuring.MeasurementProvider>().Single();
+
+            Assert.True(neo.Insert(new Measurement { AssociatedAsset = asset.Uid, Type = MeasurementType.Traffic, Samples = new List<Sample>() }));
+        }
+
+        [Fact]
         public async Task RestAlarms_ArePostedToTheMainServer_AndComeBackFromIt()
         {
             var asset = NewAsset(AssetType.Detector);

@@ -4,13 +4,17 @@ using System.Data;
 using System.Linq;
 using Braroro.Elvovia.Libs.DependencyInjection;
 using Braroro.Elvovia.Libs.DependencyInjection.Unity;
+using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
 using Braroro.Elvovia.TC.Libs.DataAccess;
 using Braroro.Elvovia.TC.Libs.DataLayer.LCSEngine;
 using Braroro.Elvovia.TC.Libs.DataLayer.Measuring;
 using Braroro.Elvovia.TC.Libs.DataLayer.Mistic;
+using Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Topology;
+using Braroro.Elvovia.TC.Libs.DataLayer.Mistic.TrafficEventManager;
 using Braroro.Elvovia.TC.Libs.DataLayer.ProfilerManager;
 using Braroro.Elvovia.TC.Libs.DataLayer.Situation;
 using Braroro.Elvovia.TC.Libs.DataLayer.Topology;
+using Braroro.Elvovia.TC.Libs.DataLayer.TrafficEventManager;
 using Braroro.Elvovia.TC.Libs.DataLayer.TrafficData;
 using Braroro.Elvovia.TC.Libs.DataLayer.VmsMessages;
 using Braroro.Elvovia.TC.Libs.DataModels;
@@ -186,6 +190,35 @@ namespace DataLayerMistic.Tests
             var call = Assert.Single(Commands);
             Assert.EndsWith("WHERE evnSt.GUID in (@guid0,@guid1)", call.CommandText);
             Assert.Equal("s-2", Parameter(call, "@guid1"));
+        }
+
+        [Fact]
+        public void ProfilerManager_ShortTermPredictedRunsOnlyItsOwnSelect()
+        {
+            Rows(new DataTable());
+
+            factory.Resolve<IProfilerProfileAgent>().GetLastProfiles("WORKDAY", AssetType.Link, DataSourceType.ShortTermPredicted, 900);
+
+            Assert.Equal("[dbo].[ArcProfileSelect]", Assert.Single(Commands).CommandText);
+        }
+
+        [Fact]
+        public void Topology_WktWithSpacesAfterCommasKeepsItsPoints()
+        {
+            var points = TopologyMappings.ConvertCoordinatesToArray("LINESTRING (2.1 41.3, 2.2 41.4)");
+
+            Assert.Equal(new[] { new[] { 41.3f, 2.1f }, new[] { 41.4f, 2.2f } }, points);
+        }
+
+        [Fact]
+        public void TrafficEventManager_EntryWithoutNotificationTimeIsMapped()
+        {
+            var entries = new[] { new NotificationHistoryEntryDataModel { EventCode = "E1", LastNotificationTime = null } };
+
+            var dto = Assert.Single(factory.Resolve<IMapperResolver>().Map<IEnumerable<NotificationHistoryMassiveCommandDto>>(entries));
+
+            Assert.Equal("E1", dto.eventCode);
+            Assert.Null(dto.lastNotificationTime);
         }
     }
 }

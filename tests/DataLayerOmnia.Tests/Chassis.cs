@@ -85,6 +85,16 @@ namespace DataLayerOmnia.Tests
             return rows;
         }
 
+        /// <summary>Rows affected by each statement run as a non-query, from its text.</summary>
+        public static Func<string, int> NonQuery { get; set; } = q => 1;
+
+        public override int ExecuteNonQuery(string query, bool prepare)
+        {
+            Asked.Add(query);
+            parameters.Clear();
+            return NonQuery(query);
+        }
+
         /// <summary>A table with the given columns (typed by the first row) and rows.</summary>
         public static DataTable Table(string[] columns, params object[][] rows)
         {

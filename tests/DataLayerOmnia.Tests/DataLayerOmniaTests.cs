@@ -11,8 +11,11 @@ using Braroro.Elvovia.TC.Libs.DataLayer.Archive;
 using Braroro.Elvovia.TC.Libs.DataLayer.ControllerSupportedCommands;
 using Braroro.Elvovia.TC.Libs.DataLayer.Diagnostic;
 using Braroro.Elvovia.TC.Libs.DataLayer.Measuring;
+using Braroro.Elvovia.TC.Libs.DataLayer.Notifications;
 using Braroro.Elvovia.TC.Libs.DataLayer.SignalGroupFeedbackExporter;
 using Braroro.Elvovia.TC.Libs.DataModels;
+using Braroro.Elvovia.TC.Libs.DataModels.Notifications;
+using Braroro.Elvovia.TC.Libs.StatusMap;
 using Xunit;
 
 namespace DataLayerOmnia.Tests
@@ -193,6 +196,35 @@ namespace DataLayerOmnia.Tests
 
             Assert.Equal(("C-7", 90, "Roma / Milano"), (dto.GUID, dto.CommunicationsTimeout, dto.IntersectionDescription));
             Assert.Null(dto.DisabledDiagnosticStatusValidation);
+        }
+
+        [Fact]
+        public void NotificationSave_IsFalse_WhenAnEarlierActionIsNotStored()
+        {
+            RowsLink.Rows = (query, parameters) => query == "[dbo].[NM_AddNotification]"
+                ? RowsLink.Table(new[] { "NotificationId", "RecipientId" }, new object[] { 41, 7 })
+                : new DataTable();
+            var actions = 0;
+            RowsLink.NonQuery = query => ++actions == 1 ? 0 : 1;
+
+            var saved = Factory.Resolve<INotificationProvider>("Omnia").Save(
+                new Braroro.Elvovia.TC.Libs.DataModels.Notifications.Notification { IconBase64 = "" }, new[] { new ActionInstance { Url = "a" }, new ActionInstance { Url = "b" } }, new int[0]);
+
+            Assert.Equal(2, actions);
+            Assert.False(saved);
+        }
+
+        [Fact]
+        public void ParkingHouseReadingWithoutAValue_IsInsertedAsNull()
+        {
+            var house = new Asset { Uid = Guid.NewGuid().ToString(), ExternalId = Guid.NewGuid().ToString("N"), Id = 12, SystemUid = "SYS-1", Type = AssetType.ParkingHouse };
+            Factory.Resolve<IStatusMap>().Asset.Set(house);
+            string insert = null;
+            RowsLink.NonQuery = query => { insert = query; return 1; };
+
+            Assert.True(Factory.ResolveAll<IMeasurementProvider>().Single().Insert(new Measurement { AssociatedAsset = house.Uid, Samples = new List<Sample> { new Sample { SampleTime = DateTime.UtcNow, Value = null, Type = SampleType.Count.GetInfo() } } }));
+
+            Assert.Matches(@",\s*NULL\s+FROM \[dbo\]\.\[ParkingHouseMeasurements\]", insert);
         }
 
         [Theory]

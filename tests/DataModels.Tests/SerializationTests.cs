@@ -102,6 +102,17 @@ namespace DataModels.Tests
         }
 
         [Fact]
+        public void Protobuf_Request_KeepsItsParameters()
+        {
+            var serializer = TestFactory.Serializer("Protobuf");
+            var sent = new Request(RequestType.Update, "x") { Parameters = Parameters() };
+
+            var back = (Request)serializer.Deserialize(serializer.Serialize(new Message(DataModelVersion.GetHeader(), sent))).Body;
+
+            Assert.Equal(JsonConvert.SerializeObject(sent.Parameters), JsonConvert.SerializeObject(back.Parameters));
+        }
+
+        [Fact]
         public void Protobuf_LocalTimes_ArriveAsTheSameInstantInUtc()
         {
             var serializer = TestFactory.Serializer("Protobuf");

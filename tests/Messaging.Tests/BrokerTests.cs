@@ -108,6 +108,21 @@ namespace Messaging.Tests
         }
 
         [Fact]
+        public void CallbacksRunAgainAfterAShutdownWithoutAutoRecovery()
+        {
+            var client = new FakeClient();
+            var onA = new List<object>();
+            using (var broker = new PubSubObjectBroker(client, new PubSubConfig { MaxConcurrency = 1 }, serializer))
+            {
+                broker.Subscribe("a", (s, e) => onA.Add(e.Message));
+                client.Shutdown();
+                client.Receive("a", serializer.Serialize("after shutdown"));
+            }
+            Assert.Equal(new object[] { "after shutdown" }, onA);
+            Assert.Equal(2, client.Subscribes);
+        }
+
+        [Fact]
         public void CommandOlderThanTheConnectionIsDropped()
         {
             var client = new FakeClient();
@@ -135,7 +150,8 @@ namespace Messaging.Tests
             public event EventHandler<MessageProtocolEventArgs> MessageReceived;
 
             public void Close() { }
-            public bool Subscribe(IEnumerable<string> topics) => true;
+            public int Subscribes { get; private set; }
+            public bool Subscribe(IEnumerable<string> topics) => ++Subscribes > 0;
             public void Unsubscribe() { }
 
             public bool Send(string topicName, byte[] message)
@@ -146,6 +162,8 @@ namespace Messaging.Tests
             }
 
             public void Receive(string topic, byte[] message) => MessageReceived?.Invoke(this, new MessageProtocolEventArgs(topic, message));
+
+            public void Shutdown() => ConnectionShutdown?.Invoke(this, new ConnectionEventArgs("closed", false));
         }
     }
 }

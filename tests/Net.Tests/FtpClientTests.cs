@@ -20,5 +20,18 @@ namespace Net.Tests
 
             Assert.Equal(File.ReadAllBytes(Path.Combine("servers", "ftp", "image.txt")), bytes);
         }
+
+        [Fact]
+        public void DownloadsAFileAsAReadableStream()
+        {
+            var client = TestFactory.Create().UseNet().Resolve<IFtpClient>();
+
+            client.Connect(new FtpConnection { Url = "ftp://127.0.0.1/", Username = "anonymous", Password = "tests@localhost" });
+            using var stream = client.Download<Stream>("image.txt");
+            using var copy = new MemoryStream();
+            stream.CopyTo(copy);
+
+            Assert.Equal(File.ReadAllBytes(Path.Combine("servers", "ftp", "image.txt")), copy.ToArray());
+        }
     }
 }

@@ -49,6 +49,31 @@ namespace Net.Tests
         }
 
         [Fact]
+        public void TcpClientDisposedWhileARetryWaitsMakesNoRetry()
+        {
+            var port = FreePort();
+            var factory = TestFactory.Create().UseNetCoreServerTcpClient();
+            var client = factory.ResolveTcpClient(new TcpClientConfiguration { Server = "127.0.0.1", Port = port });
+            var connected = new SemaphoreSlim(0);
+            var disconnected = new SemaphoreSlim(0);
+            client.Connected += (s, e) => connected.Release();
+            client.Disconnected += (s, e) => disconnected.Release();
+            client.AutomaticRecoveryEnabled = true;
+
+            using (new EchoListener(port, null))
+            {
+                Assert.True(client.Connect());
+                Assert.True(connected.Wait(60000));
+            }
+            Assert.True(disconnected.Wait(60000));
+            client.Dispose();
+
+            // The first retry is due 1 s after the drop; it must end quietly, not on the disposed client.
+            Thread.Sleep(2500);
+            Assert.False(connected.Wait(0));
+        }
+
+        [Fact]
         public void SslClientHandshakesSendsReceivesAndReconnectsAfterTheListenerDrops()
         {
             var port = FreePort();

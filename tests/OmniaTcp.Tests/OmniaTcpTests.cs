@@ -87,6 +87,22 @@ namespace OmniaTcp.Tests
         }
 
         [Fact]
+        public void PacketLongerThanTheBufferIsDroppedWholeAndTheNextIsReceived()
+        {
+            // 3000 bytes framed, over the 2048-byte buffer; its tail holds what reads as a frame.
+            var tooLong = new byte[2998];
+            new byte[] { 5, 0, 7, 7, 7 }.CopyTo(tooLong, 2047);
+            var msg = new byte[] { 1, 2, 3 };
+            byte[] received = null;
+
+            Assert.True(this.link.Peer.Deliver("OmniaTcpTest", tooLong));
+            Assert.True(this.link.Peer.Deliver("OmniaTcpTest", msg));
+
+            Assert.True(WaitFor(() => this.link.Ipc.ReceiveData(out received, "anysender") > 0));
+            Assert.Equal(msg, received);
+        }
+
+        [Fact]
         public void MailboxNameIsFramedBehindAOneByteLength()
         {
             var msg = new byte[] { 5, 6 };

@@ -30,6 +30,17 @@ namespace Rest.Tests
             Assert.Equal(("/parkinghouses", "?token=t0", "application/json"), (requests[0].Path, requests[0].Query, requests[0].Accept));
             Assert.Equal(("POST", "application/json", "{\"code\":7}"), (requests[1].Method, requests[1].ContentType, requests[1].Body));
         }
+        [Fact]
+        public void QueryParameterValuesAreEscaped()
+        {
+            using var server = new HttpStandIn(r => (200, "[]"));
+            using var client = DependencyFactory.Create().Resolve<IRestClient>();
+            client.Switch(new RestClientConfiguration { BaseAddress = server.BaseAddress });
+
+            client.SendRequest(client.CreateRequest("events", RestMethod.Get).AddParameter("text", "a&b=c d"));
+
+            Assert.Equal("?text=a%26b%3Dc%20d", Assert.Single(server.Requests).Query);
+        }
     }
 
     public class OAuthRestClientTests : IDisposable
@@ -66,6 +77,18 @@ namespace Rest.Tests
             Assert.Equal(("POST", "grant_type=client_credentials"), (requests[0].Method, requests[0].Body));
             Assert.Equal(new[] { "Bearer tok1", "Bearer tok1", "Bearer tok2" }, requests.Where(r => r.Path == "/events").Select(r => r.Authorization));
             Assert.All(requests.Where(r => r.Path == "/events"), r => Assert.Equal("?eventCode=E1", r.Query));
+        }
+
+        [Fact]
+        public void TokenWithoutExpiryIsFetchedAgain()
+        {
+            using var server = new HttpStandIn(r => r.Path == "/token" ? (200, $"{{\"access_token\":\"tok{++issued}\"}}") : (200, "[]"));
+            using var client = CreateClient(server);
+
+            Send(client);
+            Send(client);
+
+            Assert.Equal(new[] { "/token", "/events", "/token", "/events" }, server.Requests.Select(r => r.Path));
         }
 
         [Fact]

@@ -27,6 +27,9 @@ namespace Rest.Tests
 
         [Authorize, HttpGet, Route("api/[controller]/private")]
         public ActionResult<string> Private() => OnPing();
+
+        [HttpGet, Route("api/[controller]/fail")]
+        public ActionResult<string> Fail() => throw new InvalidOperationException("echo failed");
     }
 
     /// <summary>
@@ -120,6 +123,15 @@ namespace Rest.Tests
             var login = Login("wrong");
             Assert.Equal(HttpStatusCode.Unauthorized, login.StatusCode);
             Assert.False(login.Headers.Contains("JWT-Token"));
+        }
+
+        [Fact]
+        public void UnhandledErrorIsAnsweredWithoutItsDetails()
+        {
+            var response = client.GetAsync("api/Echo/fail").Result;
+
+            Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
+            Assert.DoesNotContain("echo failed", response.Content.ReadAsStringAsync().Result);
         }
 
         private HttpResponseMessage Login(string password)

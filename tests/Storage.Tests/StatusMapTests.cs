@@ -15,6 +15,7 @@ namespace Storage.Tests
     /// The status map on the redis-server at localhost:6379, db 9, emptied once per run. Every test
     /// writes its own unique ids.
     /// </summary>
+    [Collection("redis db 9")]
     public class StatusMapTests
     {
         private static readonly Lazy<StorageFactory> factory = new Lazy<StorageFactory>(() =>

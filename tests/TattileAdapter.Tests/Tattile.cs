@@ -49,6 +49,9 @@ namespace TattileAdapter.Tests
 
         public static Asset Reachable, Detector, LprUnit, Unreachable;
 
+        /// <summary> An alarm path the stand-in answers with 500. </summary>
+        public static volatile string FailingAlarmPath;
+
         private static readonly Lazy<IDependencyFactory> joined = new Lazy<IDependencyFactory>(() =>
         {
             var f = DependencyFactory.Instance.UseDependencyInjectionUnity().UseIO().UseJsonNewtonsoft().UseJsonConfigAdapter();
@@ -73,7 +76,7 @@ namespace TattileAdapter.Tests
                 {
                     var context = await listener.GetContextAsync();
                     Alarms.Enqueue((context.Request.Url.AbsolutePath, new StreamReader(context.Request.InputStream).ReadToEnd()));
-                    context.Response.StatusCode = 200;
+                    context.Response.StatusCode = context.Request.Url.AbsolutePath == FailingAlarmPath ? 500 : 200;
                     context.Response.Close();
                 }
             });

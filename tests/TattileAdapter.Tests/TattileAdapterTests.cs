@@ -52,6 +52,27 @@ namespace TattileAdapter.Tests
             }
         }
 
+        [Fact]
+        public void FailedAlarmPostOfTheUnit_StillSendsItsDetectorAndLprUnitStatus()
+        {
+            _ = Tattile.Factory;
+            var before = Tattile.Statuses.Count;
+            Tattile.FailingAlarmPath = $"/detectionunits/{Tattile.Reachable.Uid}/alarms";
+            try
+            {
+                Tattile.Tick();
+                Tattile.WaitFor(() => Tattile.Statuses.Count >= before + 4);
+
+                var sent = Tattile.Statuses.Skip(before).SelectMany(c => c.Items).Select(s => s.AssociatedAsset).ToList();
+                Assert.Contains(Tattile.Detector.Uid, sent);
+                Assert.Contains(Tattile.LprUnit.Uid, sent);
+            }
+            finally
+            {
+                Tattile.FailingAlarmPath = null;
+            }
+        }
+
         private class Capture : IInnerLogger
         {
             private readonly ConcurrentQueue<string> failedTries;
