@@ -268,7 +268,7 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
                         }
                         else
                         {
-                            var len_mitt_dest = 12;
+                            var len_mitt_dest = TcpMail.LengthProcessName;
 
                             if (!CheckPortaPeer)
                             {
@@ -483,15 +483,15 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
                 return ConnectionType.Server;
             }
 
-            var punto1 = HashAddrPort(Ipc.Process.IPAddress, Ipc.Process.Port);
-            var punto2 = HashAddrPort(IpAddress, Port);
+            var localHash = HashAddrPort(Ipc.Process.IPAddress, Ipc.Process.Port);
+            var remoteHash = HashAddrPort(IpAddress, Port);
 
-            if (punto1 == punto2)
+            if (localHash == remoteHash)
             {
                 return ConnectionType.Listen;
             }
 
-            return (punto1 < punto2) ? ConnectionType.Server : ConnectionType.Client;
+            return (localHash < remoteHash) ? ConnectionType.Server : ConnectionType.Client;
         }
 
         /// <summary>

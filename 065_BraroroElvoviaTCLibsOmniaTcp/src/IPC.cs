@@ -28,8 +28,7 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
         private const string MailBoxTcpName = "TCP";
 
         /// <summary>
-        /// Also the byte offset of the mail-name field in a TCP mailbox message: the alias starts
-        /// at 0, the mail name at 100 and the payload at 112.
+        /// Period of the IPC timer, in milliseconds.
         /// </summary>
         private const int TimerPeriod = 100;
 
@@ -286,7 +285,7 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
                         var content = new byte[nLen + 3];
                         // Payload length after the 112-byte header; a 150-byte message carries 38
                         // bytes.
-                        int i = nLen - TimerPeriod - 12;
+                        int i = nLen - TcpMail.LengthLoginName - TcpMail.LengthProcessName;
                         if (item.Naked)
                         {
                             for (int j = 0; j < i; j++)
@@ -326,7 +325,7 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
                             {
                                 // With a mail name, everything from offset 100 to the end goes
                                 // behind a one-byte length; 150 bytes give i = 51.
-                                i = nLen - TimerPeriod + 1;
+                                i = nLen - TcpMail.LengthLoginName + 1;
                                 // Without CheckPortaPeer, bytes 110–111 are cut out and the tail
                                 // shifted down, so the frame is two bytes shorter.
                                 if (!item.CheckPortaPeer)
@@ -358,7 +357,7 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
                                 }
 
                                 content[start] = (byte)i;
-                                Array.Copy(tcpMail.Buffer, TimerPeriod, content, 1 + start, i - 1);
+                                Array.Copy(tcpMail.Buffer, TcpMail.LengthLoginName, content, 1 + start, i - 1);
                             }
                         }
 
@@ -447,7 +446,7 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
                 int i;
                 // The alias must fit in 100 bytes and strMail in 12, because the payload begins at
                 // 112. Convert.ToByte throws for characters above 255.
-                var buf = new byte[len + 12 + TimerPeriod];
+                var buf = new byte[len + TcpMail.LengthProcessName + TcpMail.LengthLoginName];
                 for (i = 0; i < alias.Length; i++)
                 {
                     buf[i] = Convert.ToByte(alias[i]);
@@ -455,10 +454,10 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
 
                 for (i = 0; i < strMail.Length; i++)
                 {
-                    buf[i + TimerPeriod] = Convert.ToByte(strMail[i]);
+                    buf[i + TcpMail.LengthLoginName] = Convert.ToByte(strMail[i]);
                 }
 
-                i = 112;
+                i = TcpMail.LengthLoginName + TcpMail.LengthProcessName;
                 for (int j = 0; j < len; j++)
                 {
                     buf[i++] = vMsg[j];
@@ -581,8 +580,8 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
 
         private int InnerSetConn(string initFile, ValueTuple<string, string, string> info)
         {
-            bool status = false;
-            bool status2 = false;
+            bool aliasListed = false;
+            bool readFailed = false;
             // Matching against existing ini lines is case-insensitive, and only TCP and UDP lines
             // count.
             string alias = info.Item1.ToLower();
@@ -608,7 +607,7 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
 
                     if (parts[1].ToLower() == alias)
                     {
-                        status = true;
+                        aliasListed = true;
                     }
                 }
 
@@ -618,11 +617,11 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
             {
                 // After a read failure, such as a missing file, the append starts without a
                 // leading newline.
-                status2 = true;
+                readFailed = true;
             }
 
             // When the alias is already listed, nothing is written.
-            if (status)
+            if (aliasListed)
             {
                 return 0;
             }
@@ -630,7 +629,7 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
             try
             {
                 TextWriter writer = new StreamWriter(initFile, append: true);
-                if (!status2)
+                if (!readFailed)
                 {
                     writer.Write("\n");
                 }
@@ -695,7 +694,7 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
         {
             var iniFile = this.GetProcessFileIni(null);
             // "./processi.ini" is consulted before the one in the dbase directory.
-            var iniFile2 = this.GetProcessFileIni(".");
+            var localIniFile = this.GetProcessFileIni(".");
             foreach (var item in this.processes)
             {
                 bool unknown = item == this.Process;
@@ -704,7 +703,7 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
                 // unknown.
                 if (!unknown || item.IsUnknown)
                 {
-                    var section = iniFile2.GetValue(item.Name, SectionName) ?? iniFile.GetValue(item.Name, SectionName) ?? string.Empty;
+                    var section = localIniFile.GetValue(item.Name, SectionName) ?? iniFile.GetValue(item.Name, SectionName) ?? string.Empty;
                     if (AddressHelper.TryGetAddress(section, unknown, out ProcessConfig cfg, out IPAddress address, out int err, out Exception ex))
                     {
                         item.SetNetworkInfo(cfg.HostNameOrAddress, address, cfg.Port.GetValueOrDefault());

@@ -244,50 +244,50 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
         {
             // Returns -7 when the name is absent and no slot is free. Example: with 3 slots and
             // "A" and "B" at 0 and 1, "C" takes slot 2; a later "D" gets -7.
-            int num = -7;
-            int num2 = -7;
-            int num3;
-            for (num3 = 0; num3 < this.nActualMailBoxes; num3++)
+            int mailBoxIndex = -7;
+            int freeSlot = -7;
+            int slot;
+            for (slot = 0; slot < this.nActualMailBoxes; slot++)
             {
-                if (this.MailBox[num3].Name == name)
+                if (this.MailBox[slot].Name == name)
                 {
-                    num = num3;
+                    mailBoxIndex = slot;
                     break;
                 }
 
-                if (this.MailBox[num3].Name == "@@@@@@@@@@@")
+                if (this.MailBox[slot].Name == "@@@@@@@@@@@")
                 {
-                    num2 = num3;
+                    freeSlot = slot;
                 }
             }
 
-            if (num < 0)
+            if (mailBoxIndex < 0)
             {
-                // After a loop that found no match, num3 equals nActualMailBoxes, so the search
+                // After a loop that found no match, slot equals nActualMailBoxes, so the search
                 // continues past the mark for the first unnamed slot.
-                while (num2 < 0 && num3 < this.DimBoxMail)
+                while (freeSlot < 0 && slot < this.DimBoxMail)
                 {
-                    if (this.MailBox[num3].Name == "@@@@@@@@@@@")
+                    if (this.MailBox[slot].Name == "@@@@@@@@@@@")
                     {
-                        num2 = num3;
+                        freeSlot = slot;
                     }
 
-                    num3++;
+                    slot++;
                 }
 
-                if (num2 >= 0)
+                if (freeSlot >= 0)
                 {
-                    this.MailBox[num2].Name = name;
-                    num = num2;
+                    this.MailBox[freeSlot].Name = name;
+                    mailBoxIndex = freeSlot;
                     // Raises the mark only when the slot lies at or beyond it.
-                    if (this.nActualMailBoxes <= num2)
+                    if (this.nActualMailBoxes <= freeSlot)
                     {
-                        this.nActualMailBoxes = num2 + 1;
+                        this.nActualMailBoxes = freeSlot + 1;
                     }
                 }
             }
 
-            return num;
+            return mailBoxIndex;
         }
 
         /// <summary>
