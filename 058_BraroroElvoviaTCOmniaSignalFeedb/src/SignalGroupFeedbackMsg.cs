@@ -19,7 +19,7 @@ namespace Braroro.Elvovia.TC.Omnia.SignalFeedbackExporter
             this.N = this.MessagePayload[22];     
 
             // This is lazy, so it reads MessagePayload each time it is enumerated.
-            this.Color = this.MessagePayload.Skip(24).Take(N).Select(x => (int)x);
+            this.Color = this.MessagePayload.Skip(HeaderLength).Take(N).Select(x => (int)x);
 
             // Bytes 18 to 21 hold the controller ID in little-endian order. For example, 01 02 00
             // 00 gives 513.
