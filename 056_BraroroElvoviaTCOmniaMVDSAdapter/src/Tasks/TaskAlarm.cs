@@ -55,14 +55,14 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
         {
           // A unit counts as unreachable when any of its statuses carries the ProcessId parameter
           // set to Altered.
-          var isAlteredSensor1 = allDiagnosticStatuses.Any(s => s.AssociatedAsset == du.Uid && s.Parameters.Any(p => p.Key == ((int)ParameterName.ProcessId).ToString() && (int)p.Value == (int)DeviceStatusType.Altered));
+          var isUnitAltered = allDiagnosticStatuses.Any(s => s.AssociatedAsset == du.Uid && s.Parameters.Any(p => p.Key == ((int)ParameterName.ProcessId).ToString() && (int)p.Value == (int)DeviceStatusType.Altered));
 
           // Select may return null; the null-conditional chain then yields null, and a new alarm
           // is raised.
           var wellKnownAlarm = alarmAgent.Select(du.Type, du.Uid)?.Where(a => a.Code == "Access Point not reachable" && a.EndTime == null)?.FirstOrDefault();
 
-          var ac = new List<Alarm>();
-          if(isAlteredSensor1)
+          var alarms = new List<Alarm>();
+          if(isUnitAltered)
           {
             if(wellKnownAlarm != null)
             {
@@ -72,11 +72,11 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
               wellKnownAlarm.ExternalId = string.Empty;
               wellKnownAlarm.Description = "Access Point not reachable";
               wellKnownAlarm.StartTime = Libs.Abstractions.Clock.Now;
-              ac.Add(wellKnownAlarm);
+              alarms.Add(wellKnownAlarm);
             }
             else
             {
-              ac.Add(new Alarm()
+              alarms.Add(new Alarm()
               {
                 AssociatedAsset = du.Uid,
                 Code = "Access Point not reachable",
@@ -92,14 +92,14 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
           {
             // With no fault, only a still open alarm is closed; nothing is sent when there is
             // none.
-            TryToCloseAndInsert(wellKnownAlarm, ac, du);
+            TryToCloseAndInsert(wellKnownAlarm, alarms, du);
           }
 
           // Empty collections are not sent, so a healthy unit with no open alarm produces no
           // message.
-          if(ac.Any())
+          if(alarms.Any())
           {
-            if(!messageBroker.Send(config.AlarmQueue, new AlarmCollection(new AssetAlarms { AssetUid = du.Uid, Alarms = ac })))
+            if(!messageBroker.Send(config.AlarmQueue, new AlarmCollection(new AssetAlarms { AssetUid = du.Uid, Alarms = alarms })))
             {
               // A failed send is only logged; the next tick rebuilds and sends the collection
               // again.
@@ -114,9 +114,9 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
           // a detector entry; GetDevices always adds both together.
           if(detectorsCache[du.Id].Any())
           {
-            var ac = new List<Alarm>();
+            var alarms = new List<Alarm>();
 
-            var detectorsWithStatus3 = detectorsCache[du.Id]
+            var alteredDetectorCodes = detectorsCache[du.Id]
               .Where(d => allDiagnosticStatuses.Any(s => s.AssociatedAsset == d.Uid && s.Parameters.Any(p => p.Key == ((int)ParameterName.ProcessId).ToString() && (int)p.Value == (int)DeviceStatusType.Altered))).Select(d => d.Code).ToList();
 
             string alarmToBeInserted = string.Empty;
@@ -124,49 +124,49 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
             // Severity by count of Altered sensor zones: 1 is Detector Failure, 2 or 3 is Severe,
             // 4 or more is Critical. For example, 4 zones give Critical and close any open
             // Detector or Severe alarm.
-            if(detectorsWithStatus3.Count == 1)
+            if(alteredDetectorCodes.Count == 1)
             {
               alarmToBeInserted = "Detector Failure";
             }
-            else if(detectorsWithStatus3.Count == 2 || detectorsWithStatus3.Count == 3)
+            else if(alteredDetectorCodes.Count == 2 || alteredDetectorCodes.Count == 3)
             {
               alarmToBeInserted = "Severe Detector Failure";
             }
-            else if(detectorsWithStatus3.Count > 3)
+            else if(alteredDetectorCodes.Count > 3)
             {
               alarmToBeInserted = "Critical Detector Failure";
             }
 
-            var wellKnownAlarmLv3 = alarmAgent.Select(du.Type, du.Uid)?.Where(a => a.Code == "Detector Failure" && a.EndTime == null)?.FirstOrDefault();
-            var wellKnownAlarmLv4 = alarmAgent.Select(du.Type, du.Uid)?.Where(a => a.Code == "Severe Detector Failure" && a.EndTime == null)?.FirstOrDefault();
-            var wellKnownAlarmLv5 = alarmAgent.Select(du.Type, du.Uid)?.Where(a => a.Code == "Critical Detector Failure" && a.EndTime == null)?.FirstOrDefault();
+            var openDetectorFailureAlarm = alarmAgent.Select(du.Type, du.Uid)?.Where(a => a.Code == "Detector Failure" && a.EndTime == null)?.FirstOrDefault();
+            var openSevereFailureAlarm = alarmAgent.Select(du.Type, du.Uid)?.Where(a => a.Code == "Severe Detector Failure" && a.EndTime == null)?.FirstOrDefault();
+            var openCriticalFailureAlarm = alarmAgent.Select(du.Type, du.Uid)?.Where(a => a.Code == "Critical Detector Failure" && a.EndTime == null)?.FirstOrDefault();
 
             // With zero Altered zones, all three levels are closed if they are still open.
             if(alarmToBeInserted == string.Empty)
             {
-              TryToCloseAndInsert(wellKnownAlarmLv3, ac, du);
-              TryToCloseAndInsert(wellKnownAlarmLv4, ac, du);
-              TryToCloseAndInsert(wellKnownAlarmLv5, ac, du);
+              TryToCloseAndInsert(openDetectorFailureAlarm, alarms, du);
+              TryToCloseAndInsert(openSevereFailureAlarm, alarms, du);
+              TryToCloseAndInsert(openCriticalFailureAlarm, alarms, du);
             }
             else if(alarmToBeInserted == "Detector Failure")
             {
-              if(wellKnownAlarmLv3 != null)
+              if(openDetectorFailureAlarm != null)
               {
-                wellKnownAlarmLv3.AssociatedAsset = du.Uid;
-                wellKnownAlarmLv3.ExternalId = string.Empty;
-                wellKnownAlarmLv3.StartTime = Libs.Abstractions.Clock.Now;
-                wellKnownAlarmLv3.Description = "One sensor zone not reporting";
+                openDetectorFailureAlarm.AssociatedAsset = du.Uid;
+                openDetectorFailureAlarm.ExternalId = string.Empty;
+                openDetectorFailureAlarm.StartTime = Libs.Abstractions.Clock.Now;
+                openDetectorFailureAlarm.Description = "One sensor zone not reporting";
                 // The parameter list is replaced, not added to, so it always names exactly the
                 // zones that are failing now, for example "D1,D4".
-                wellKnownAlarmLv3.Parameters = new List<Parameter>
+                openDetectorFailureAlarm.Parameters = new List<Parameter>
                 { 
-                  new Parameter { Key = "Not reporting sensor zones", Value = string.Join(",", detectorsWithStatus3) }
+                  new Parameter { Key = "Not reporting sensor zones", Value = string.Join(",", alteredDetectorCodes) }
                 };
-                ac.Add(wellKnownAlarmLv3);
+                alarms.Add(openDetectorFailureAlarm);
               }
               else
               {
-                ac.Add(new Alarm()
+                alarms.Add(new Alarm()
                 {
                   AssociatedAsset = du.Uid,
                   Code = "Detector Failure",
@@ -177,33 +177,33 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
                   Description = "One sensor zone not reporting",
                   Parameters = new List<Parameter>
                   {
-                    new Parameter { Key = "Not reporting sensor zones", Value = string.Join(",", detectorsWithStatus3) }
+                    new Parameter { Key = "Not reporting sensor zones", Value = string.Join(",", alteredDetectorCodes) }
                   }
                 });
               }
 
               // Only one severity level stays open at a time; the other two are closed in the same
               // message.
-              TryToCloseAndInsert(wellKnownAlarmLv4, ac, du);
-              TryToCloseAndInsert(wellKnownAlarmLv5, ac, du);
+              TryToCloseAndInsert(openSevereFailureAlarm, alarms, du);
+              TryToCloseAndInsert(openCriticalFailureAlarm, alarms, du);
             }
             else if(alarmToBeInserted == "Severe Detector Failure")
             {
-              if(wellKnownAlarmLv4 != null)
+              if(openSevereFailureAlarm != null)
               {
-                wellKnownAlarmLv4.AssociatedAsset = du.Uid;
-                wellKnownAlarmLv4.ExternalId = string.Empty;
-                wellKnownAlarmLv4.StartTime = Libs.Abstractions.Clock.Now;
-                wellKnownAlarmLv4.Description = "2 or 3 sensor zones not reporting";
-                wellKnownAlarmLv4.Parameters = new List<Parameter>
+                openSevereFailureAlarm.AssociatedAsset = du.Uid;
+                openSevereFailureAlarm.ExternalId = string.Empty;
+                openSevereFailureAlarm.StartTime = Libs.Abstractions.Clock.Now;
+                openSevereFailureAlarm.Description = "2 or 3 sensor zones not reporting";
+                openSevereFailureAlarm.Parameters = new List<Parameter>
                 { 
-                  new Parameter { Key = "Not reporting sensor zones", Value = string.Join(",", detectorsWithStatus3) }
+                  new Parameter { Key = "Not reporting sensor zones", Value = string.Join(",", alteredDetectorCodes) }
                 };
-                ac.Add(wellKnownAlarmLv4);
+                alarms.Add(openSevereFailureAlarm);
               }
               else
               {
-                ac.Add(new Alarm()
+                alarms.Add(new Alarm()
                 {
                   AssociatedAsset = du.Uid,
                   Code = "Severe Detector Failure",
@@ -214,31 +214,31 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
                   Description = "2 or 3 sensor zones not reporting",
                   Parameters = new List<Parameter>
                   {
-                    new Parameter { Key = "Not reporting sensor zones", Value = string.Join(",", detectorsWithStatus3) }
+                    new Parameter { Key = "Not reporting sensor zones", Value = string.Join(",", alteredDetectorCodes) }
                   }
                 });
               }
 
-              TryToCloseAndInsert(wellKnownAlarmLv3, ac, du);
-              TryToCloseAndInsert(wellKnownAlarmLv5, ac, du);
+              TryToCloseAndInsert(openDetectorFailureAlarm, alarms, du);
+              TryToCloseAndInsert(openCriticalFailureAlarm, alarms, du);
             }
             else if(alarmToBeInserted == "Critical Detector Failure")
             {
-              if(wellKnownAlarmLv5 != null)
+              if(openCriticalFailureAlarm != null)
               {
-                wellKnownAlarmLv5.AssociatedAsset = du.Uid;
-                wellKnownAlarmLv5.ExternalId = string.Empty;
-                wellKnownAlarmLv5.StartTime = Libs.Abstractions.Clock.Now;
-                wellKnownAlarmLv5.Description = "More than 3 sensor zones not reporting";
-                wellKnownAlarmLv5.Parameters = new List<Parameter>
+                openCriticalFailureAlarm.AssociatedAsset = du.Uid;
+                openCriticalFailureAlarm.ExternalId = string.Empty;
+                openCriticalFailureAlarm.StartTime = Libs.Abstractions.Clock.Now;
+                openCriticalFailureAlarm.Description = "More than 3 sensor zones not reporting";
+                openCriticalFailureAlarm.Parameters = new List<Parameter>
                 { 
-                  new Parameter { Key = "Not reporting sensor zones", Value = string.Join(",", detectorsWithStatus3) }
+                  new Parameter { Key = "Not reporting sensor zones", Value = string.Join(",", alteredDetectorCodes) }
                 };
-                ac.Add(wellKnownAlarmLv5);
+                alarms.Add(openCriticalFailureAlarm);
               }
               else
               {
-                ac.Add(new Alarm()
+                alarms.Add(new Alarm()
                 {
                   AssociatedAsset = du.Uid,
                   Code = "Critical Detector Failure",
@@ -249,18 +249,18 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
                   Description = "More than 3 sensor zones not reporting",
                   Parameters = new List<Parameter>
                   {
-                    new Parameter { Key = "Not reporting sensor zones", Value = string.Join(",", detectorsWithStatus3) }
+                    new Parameter { Key = "Not reporting sensor zones", Value = string.Join(",", alteredDetectorCodes) }
                   }
                 });
               }
 
-              TryToCloseAndInsert(wellKnownAlarmLv3, ac, du);
-              TryToCloseAndInsert(wellKnownAlarmLv4, ac, du);
+              TryToCloseAndInsert(openDetectorFailureAlarm, alarms, du);
+              TryToCloseAndInsert(openSevereFailureAlarm, alarms, du);
             }
 
-            if(ac.Any())
+            if(alarms.Any())
             {
-              if(!messageBroker.Send(config.AlarmQueue, new AlarmCollection(new AssetAlarms { AssetUid = du.Uid, Alarms = ac })))
+              if(!messageBroker.Send(config.AlarmQueue, new AlarmCollection(new AssetAlarms { AssetUid = du.Uid, Alarms = alarms })))
               {
                 AbstractionsLogging.Logger.Warn($"Current alarms for detection unit {du.Id} have not been sent");
               }
