@@ -42,9 +42,9 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Contacts
               LEFT JOIN [dbo].[NS_Contacts] C ON C.[ContactID] = CG.[ContactID]
               LEFT JOIN [dbo].[NS_Groups] G ON G.[GroupID] = CG.[GroupID]";
 
-            string words = @" WHERE ";
+            string whereKeyword = @" WHERE ";
 
-            string wordsAnd = @" AND ";
+            string andKeyword = @" AND ";
 
             // A parameter is added only when its filter is used, matching the conditions enabled
             // below, so the SQL never names an undeclared parameter.
@@ -61,7 +61,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Contacts
             queryParts[0] = new Tuple<bool, string, object[]>(!string.IsNullOrWhiteSpace(ContactUid), @"[C].[GUID] = @ContactUid", new[] { ContactUid });
             queryParts[1] = new Tuple<bool, string, object[]>(!string.IsNullOrWhiteSpace(GroupUid), @"[G].[GUID] = @GroupUid", new object[] { GroupUid });
 
-            query += GetQueryPart(words, wordsAnd, queryParts);
+            query += GetQueryPart(whereKeyword, andKeyword, queryParts);
 
             return query;
         }

@@ -13,24 +13,24 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Plausability
     public class PlausabilityProvider : IPlausabilityProvider
     {
         private readonly IMapperResolver mapper;
-        private readonly IUpdateCommand<PlausabilityDataDto> updateCommand1;
+        private readonly IUpdateCommand<PlausabilityDataDto> setPlausabilityCommand;
         private readonly IDeleteCommand<PlausabilityDataDto> deleteCommand;
         private readonly IQuery<PlausabilityDataDto> queryCommand;
-        private readonly IUpdateCommand<PlausabilityCheckStatusDto> updateCommand2;
-        private readonly IUpdateCommand<string> updateCommand3;
+        private readonly IUpdateCommand<PlausabilityCheckStatusDto> saveStatusCommand;
+        private readonly IUpdateCommand<string> setGapAndConsecutiveZerosCommand;
 
         /// <summary>
         /// Every dependency is mandatory; a null argument throws ArgumentNullException at
         /// construction rather than failing later at call time.
         /// </summary>
-        public PlausabilityProvider(IMapperResolver mapper, IUpdateCommand<PlausabilityDataDto> updateCommand1, IDeleteCommand<PlausabilityDataDto> deleteCommand, IQuery<PlausabilityDataDto> queryCommand, IUpdateCommand<PlausabilityCheckStatusDto> updateCommand2, IUpdateCommand<string> updateCommand3)
+        public PlausabilityProvider(IMapperResolver mapper, IUpdateCommand<PlausabilityDataDto> setPlausabilityCommand, IDeleteCommand<PlausabilityDataDto> deleteCommand, IQuery<PlausabilityDataDto> queryCommand, IUpdateCommand<PlausabilityCheckStatusDto> saveStatusCommand, IUpdateCommand<string> setGapAndConsecutiveZerosCommand)
         {
             this.mapper = mapper ?? throw new ArgumentNullException(nameof(mapper));
-            this.updateCommand1 = updateCommand1 ?? throw new ArgumentNullException(nameof(updateCommand1));
+            this.setPlausabilityCommand = setPlausabilityCommand ?? throw new ArgumentNullException(nameof(setPlausabilityCommand));
             this.deleteCommand = deleteCommand ?? throw new ArgumentNullException(nameof(deleteCommand));
             this.queryCommand = queryCommand ?? throw new ArgumentNullException(nameof(queryCommand));
-            this.updateCommand2 = updateCommand2 ?? throw new ArgumentNullException(nameof(updateCommand2));
-            this.updateCommand3 = updateCommand3 ?? throw new ArgumentNullException(nameof(updateCommand3));
+            this.saveStatusCommand = saveStatusCommand ?? throw new ArgumentNullException(nameof(saveStatusCommand));
+            this.setGapAndConsecutiveZerosCommand = setGapAndConsecutiveZerosCommand ?? throw new ArgumentNullException(nameof(setGapAndConsecutiveZerosCommand));
         }
 
         /// <inheritdoc />
@@ -38,7 +38,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Plausability
         {
             // The returned flag is whatever the update command reports; this method adds no checks
             // of its own on the mapped data.
-            return updateCommand1.Execute(mapper.Map<PlausabilityDataDto>(plausability));
+            return setPlausabilityCommand.Execute(mapper.Map<PlausabilityDataDto>(plausability));
         }
 
         /// <inheritdoc />
@@ -60,10 +60,10 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Plausability
         /// <inheritdoc />
         public bool SavePlausabilityStatus(PlausabilityCheckStatus plausabilityCheck)
         {
-            return updateCommand2.Execute(mapper.Map<PlausabilityCheckStatusDto>(plausabilityCheck));
+            return saveStatusCommand.Execute(mapper.Map<PlausabilityCheckStatusDto>(plausabilityCheck));
         }
 
         /// <inheritdoc />
-        public bool SetPlausabilityGapAndConsecutiveZeros(string fake) => updateCommand3.Execute(mapper.Map<string>(fake));
+        public bool SetPlausabilityGapAndConsecutiveZeros(string fake) => setGapAndConsecutiveZerosCommand.Execute(mapper.Map<string>(fake));
     }
 }
