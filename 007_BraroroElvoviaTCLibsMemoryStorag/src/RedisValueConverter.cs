@@ -52,9 +52,9 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage.StackExchange
                         SetSerialization(mode);
                         return val;
                     }
-                    catch (Exception trywithmode)
+                    catch (Exception retryEx)
                     {
-                        Logger.Debug($"Serialization try {mode} don't works. Exception: {trywithmode.Message}");
+                        Logger.Debug($"Serialization try {mode} don't works. Exception: {retryEx.Message}");
                     }
                 }
 

@@ -12,7 +12,7 @@ namespace Braroro.Elvovia.Libs.IO
     /// </summary>
     public class FileHelper : IFileHelper
     {
-        private const string Jocker = "*";
+        private const string Wildcard = "*";
 
         /// <summary>
         /// Maps each type LoadFile can return to the reader that makes it. The lookup is by exact
@@ -54,12 +54,12 @@ namespace Braroro.Elvovia.Libs.IO
             // A null extension gives "*.*", which matches every file. A partial extension such as
             // "tx" gives "*.tx". On Windows a three-character extension like "txt" also matches
             // longer ones such as ".txta".
-            return Directory.GetFiles(path, "*." + (extension ?? Jocker), SearchOption.TopDirectoryOnly);
+            return Directory.GetFiles(path, "*." + (extension ?? Wildcard), SearchOption.TopDirectoryOnly);
         }
 
         public IEnumerable<string> GetFilesByExtension(string path, string extension, SearchOption searchOption)
         {
-            return Directory.GetFiles(path, "*." + (extension ?? Jocker), searchOption);
+            return Directory.GetFiles(path, "*." + (extension ?? Wildcard), searchOption);
         }
 
         public IEnumerable<string> GetFilesByExtensions(string path, string[] extensions)

@@ -17,8 +17,8 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions
         {
             using (var ms = new System.IO.MemoryStream())
             {
-                var bformatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                bformatter.Serialize(ms, value);
+                var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                formatter.Serialize(ms, value);
                 ms.Position = 0;
                 using (var br = new System.IO.BinaryReader(ms, Encoding.ASCII))
                 {

@@ -197,19 +197,19 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Alarms
         return null;
       }
 
-      var ret = providers.SelectManySafe(p => p.SelectSystemAlarmCodes(assetType));
-      if (ret == null)
+      var codes = providers.SelectManySafe(p => p.SelectSystemAlarmCodes(assetType));
+      if (codes == null)
       {
         return null;
       }
 
-      var ret2 = ret.WhereNotNull();
-      if (ret2 == null)
+      var nonNullCodes = codes.WhereNotNull();
+      if (nonNullCodes == null)
       {
         return null;
       }
 
-      return ret2.ToList();
+      return nonNullCodes.ToList();
     }
 
     public int SelectVmsId(string guid)

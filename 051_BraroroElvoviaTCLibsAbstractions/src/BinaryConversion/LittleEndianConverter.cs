@@ -144,8 +144,8 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.BinaryConversion
             var chars = new List<Char>();
             // The cap uses the whole array length and ignores startIndex. A large startIndex can
             // therefore read past the end and throw.
-            var teoric = Math.Min(value.Length, length);
-            for (int i = 0; i < teoric; i++)
+            var byteCount = Math.Min(value.Length, length);
+            for (int i = 0; i < byteCount; i++)
             {
                 var item = ToChar(value, startIndex + i, codePage);
 
@@ -161,7 +161,7 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.BinaryConversion
 
             // When the requested length is longer than the array, one trailing null character is
             // added.
-            if (length > teoric)
+            if (length > byteCount)
             {
                 chars.Add('\0');
             }
