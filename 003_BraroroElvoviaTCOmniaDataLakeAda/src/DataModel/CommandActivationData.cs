@@ -26,10 +26,10 @@ namespace Braroro.Elvovia.TC.Omnia.DataLakeAdapter.DataModel
 
         public CommandActivationData()
         {
-            IdSender = (int)4;
+            IdSender = 4;
             IdAddress = 0;
-            BClass = Convert.ToByte(4);
-            BType = Convert.ToByte(1);
+            BClass = 4;
+            BType = 1;
             BSenderType = (byte)SenderType.SYSTEM;
             BAddressType = (byte)SenderType.SYSTEM;
         }
