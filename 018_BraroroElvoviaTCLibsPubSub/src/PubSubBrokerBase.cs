@@ -216,8 +216,7 @@ namespace Braroro.Elvovia.TC.Libs.PubSub
 			using (MemoryStream memoryStream = new MemoryStream(message))
 			{
 				var binaryFormatter = new BinaryFormatter();
-				var msg = (TMessage)binaryFormatter.Deserialize(memoryStream);
-				return msg;
+				return (TMessage)binaryFormatter.Deserialize(memoryStream);
 			}
 		}
 

@@ -40,8 +40,7 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
         {
             // Summary holds only Uid, Code and Description; a null value among them becomes empty
             // text in the interpolation, so the result is never null.
-            var str = $"Uid:{this.Uid}, Code:{this.Code}, Description:{this.Description}";
-            return str;
+            return $"Uid:{this.Uid}, Code:{this.Code}, Description:{this.Description}";
         }
     }
 }

@@ -50,8 +50,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Situations
                     link.AddParameter(parameterName, Guids[i] ?? string.Empty);
                     guidParameters.Add(parameterName);
                 }
-                var queryStringGuids = queryString + " WHERE evnSt.GUID in (" + string.Join(",", guidParameters) + ")";
-                return queryStringGuids; 
+                return queryString + " WHERE evnSt.GUID in (" + string.Join(",", guidParameters) + ")";
             }
             return queryString;
         }

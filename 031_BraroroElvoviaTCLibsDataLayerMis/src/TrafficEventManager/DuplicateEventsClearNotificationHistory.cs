@@ -26,9 +26,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.TrafficEventManager
             // as text.
             this.link.CommandType = CommandType.StoredProcedure;
 
-            var sql = "dbo.TrafficEventManager_DuplicateEventsClearNotificationHistory";
-
-            return sql;
+            return "dbo.TrafficEventManager_DuplicateEventsClearNotificationHistory";
         }
     }
 }

@@ -28,9 +28,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.TrafficEventManager
             this.link.AddParameter("@eventCodeA", dto.EventCodeA);
             this.link.AddParameter("@eventCodeB", dto.EventCodeB);
 
-            var sql = "dbo.TrafficEventManager_DuplicateEventsNotificationHistoryInsert";
-
-            return sql;
+            return "dbo.TrafficEventManager_DuplicateEventsNotificationHistoryInsert";
         }
     }
 }

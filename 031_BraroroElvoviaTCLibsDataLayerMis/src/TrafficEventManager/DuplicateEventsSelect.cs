@@ -28,9 +28,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.TrafficEventManager
             this.link.AddParameter("maxDistanceMeters", MaxDistanceMeters);
             this.link.CommandType = CommandType.StoredProcedure;
 
-            var sql = "dbo.TrafficEventManager_DuplicateEventsSelect";
-
-            return sql;
+            return "dbo.TrafficEventManager_DuplicateEventsSelect";
         }
     }
 }

@@ -124,9 +124,7 @@ namespace Braroro.Elvovia.TC.Libs.Rest.Microsoft.OAuth2
             // accessToken.Token and would fail on a null token.
             await this.GetAccessTokenAsync();
 
-            var newRequest = this.CloneRequest(this.Config.NewRequest);
-
-            return newRequest;
+            return this.CloneRequest(this.Config.NewRequest);
         }
         #endregion    
         

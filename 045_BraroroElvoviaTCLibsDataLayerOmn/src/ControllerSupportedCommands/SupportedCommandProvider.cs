@@ -216,9 +216,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.ControllerSupportedCommands
             // executed once per resolve.
             link.AddParameter(@"@GuID", GuId, System.Data.SqlDbType.NVarChar);
 
-            string query = @"[dbo].[GetSupportedCommands]";
-
-            return query;
+            return @"[dbo].[GetSupportedCommands]";
         }
     }
 

@@ -33,8 +33,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.ExcelReports
             // The cast in the setup lambda works only while IQuery of ReportColumnDTO resolves to
             // ReportColumnSelect. Registering another implementation would throw
             // InvalidCastException here.
-            var result = mapper.Map< List<DataModels.ExcelReports.ReportColumn>>(queryCommand.Execute(q => ((ReportColumnSelect)q).ReportID = reportID));
-            return result;
+            return mapper.Map< List<DataModels.ExcelReports.ReportColumn>>(queryCommand.Execute(q => ((ReportColumnSelect)q).ReportID = reportID));
 
         }
 

@@ -35,8 +35,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.ExcelReports
         /// </summary>
         public IEnumerable<DataModels.ExcelReports.ReportRequests> Select()
         {
-            var result = mapper.Map< List<DataModels.ExcelReports.ReportRequests>>(queryCommand.Execute());
-            return result;
+            return mapper.Map< List<DataModels.ExcelReports.ReportRequests>>(queryCommand.Execute());
 
         }
 

@@ -34,8 +34,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.ExcelReports
         public IEnumerable<DataModels.ExcelReports.UIDownloads> Select(int downloadID)
         {
             // The cast requires IQuery of UIDownloadsDTO to resolve to UIDownloadsSelect.
-            var result = mapper.Map< List<DataModels.ExcelReports.UIDownloads>>(queryCommand.Execute(q => ((UIDownloadsSelect)q).DownloadID = downloadID));
-            return result;
+            return mapper.Map< List<DataModels.ExcelReports.UIDownloads>>(queryCommand.Execute(q => ((UIDownloadsSelect)q).DownloadID = downloadID));
 
         }
 

@@ -18,8 +18,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.ImpactArea {
             query.Lon = lon;
             query.Lat = lat;
             query.AreaType = areaType;
-            var result = query.Execute().Select(d => d.AreaId).ToList();
-            return result;
+            return query.Execute().Select(d => d.AreaId).ToList();
         }
     }
 }

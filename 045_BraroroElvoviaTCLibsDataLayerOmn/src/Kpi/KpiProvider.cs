@@ -39,8 +39,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Kpi {
         public bool InsertMeasurement(KpiMeasurement measurement) {
             var dto = mapper.Map<KpiMeasurementDto>(measurement);
 
-            bool result = kpiMeasurementInsert.Execute(dto);
-            return result;
+            return kpiMeasurementInsert.Execute(dto);
         }
 
         public string SelectTypeByExternalId(string id) {
@@ -56,23 +55,20 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Kpi {
         public bool InsertSimulationGroup(SimulationGroup group) {
             var dto = mapper.Map<SimulationGroupDto>(group);
             
-            bool result = simulationGroupInsert.Execute(dto);
-            return result;
+            return simulationGroupInsert.Execute(dto);
 
         }
 
         public bool InsertOrUpdateSimulation(Simulation simulation) {
             var dto = mapper.Map<SimulationDto>(simulation);
 
-            bool result = simulationInsert.Execute(dto);
-            return result;
+            return simulationInsert.Execute(dto);
         }
 
         public bool UpdateSimulationStatus(Simulation simulation) {
             var dto = mapper.Map<SimulationDto>(simulation);
 
-            bool result = updateSimulationStatus.Execute(dto);
-            return result;
+            return updateSimulationStatus.Execute(dto);
         }
     }
 }

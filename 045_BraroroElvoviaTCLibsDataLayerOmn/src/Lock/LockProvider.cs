@@ -119,9 +119,8 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Lock
         {
             var command = dependencyResolver.Resolve<IUpdateLockStatus>();
             var lockDto = mapper.Map<LockDto>(new LockDto { LockTime = Clock.Now.AddMinutes(-minutes) });
-            var code = command.Execute(lockDto);
 
-            return code;
+            return command.Execute(lockDto);
         }
                 
         /// <summary>

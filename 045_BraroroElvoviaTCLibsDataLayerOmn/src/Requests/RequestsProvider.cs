@@ -40,9 +40,8 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Requests
             query.CommandName = commandName;
 
             var result = query.Execute();
-            var x = this.MapUCRequest(result);
 
-            return x;
+            return this.MapUCRequest(result);
         }
 
         public IReadOnlyList<UCRequest> GetRequestsByIds(IEnumerable<int> ids)
@@ -51,9 +50,8 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Requests
             query.Ids = ids;
 
             var result = query.Execute();
-            var x = this.MapUCRequest(result);
 
-            return x;
+            return this.MapUCRequest(result);
         }
 
         private List<UCRequest> MapUCRequest(IEnumerable<RequestDto> dtos)

@@ -49,8 +49,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Users {
             var query = dependencyResolver.Resolve<IAreaUsersSelect>();
             query.AreaId = areaId;
             var data = query.Execute();
-            var res = mapper.Map<List<User>>(data);
-            return res;
+            return mapper.Map<List<User>>(data);
         }
 
     }

@@ -21,9 +21,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.WorkflowManager
             link.AddParameter("@workflowInstanceId", dto.WorkflowInstanceId);
             link.AddParameter("@newUserId", dto.NewUserId);
 
-            var query = @"dbo.WM_ChangeWorkflowAssignee";
-
-            return query;
+            return @"dbo.WM_ChangeWorkflowAssignee";
         }
     }
 }

@@ -22,9 +22,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.WorkflowManager
             // Note is passed as given, with no null replacement.
             link.AddParameter("@note", dto.Note);
 
-            var query = $@"WM_CloseTask";
-
-            return query;
+            return $@"WM_CloseTask";
         }
     }
 }

@@ -209,8 +209,7 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Extensions
 					? DateTime.SpecifyKind(value.Subtract(LocalTimeZone.GetUtcOffset(value)), DateTimeKind.Utc)
 					: value.ToStableUniversalTime();
 
-			TimeSpan timeSpan = utcValue.Subtract(UnixEpochDateTimeUtc);
-			return timeSpan;
+			return utcValue.Subtract(UnixEpochDateTimeUtc);
 		}
 
 		/// <summary>

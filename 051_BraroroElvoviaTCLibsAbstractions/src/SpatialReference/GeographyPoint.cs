@@ -90,9 +90,7 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.SpatialReference
         /// <returns>Instancia nueva</returns>
         public virtual object Clone()
         {
-            var obj = new GeographyPoint(Longitude, Latitude);
-
-            return obj;
+            return new GeographyPoint(Longitude, Latitude);
         }
 
         /// <summary>

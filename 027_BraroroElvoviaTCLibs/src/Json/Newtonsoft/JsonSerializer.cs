@@ -141,8 +141,7 @@ namespace Braroro.Elvovia.TC.Libs.Json.Newtonsoft
             // A missing key gives null, which Convert.ChangeType turns into default for reference
             // types and rejects for value types.
             var jToken = JObject.Parse(json)[key];
-            var obj = (T)Convert.ChangeType(jToken, typeof(T));
-            return obj;
+            return (T)Convert.ChangeType(jToken, typeof(T));
         }
 
         public IDictionary<string, object> ReadFileSections(string path)
