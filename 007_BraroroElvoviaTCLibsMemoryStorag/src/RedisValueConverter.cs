@@ -1,148 +1,73 @@
 using StackExchange.Redis;
-using Braroro.Elvovia.TC.Libs.Abstractions.Logging;
+using Braroro.Elvovia.Libs.Serialization;
+
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Runtime.Serialization;
-using System.Xml.Serialization;
 
 namespace Braroro.Elvovia.TC.Libs.MemoryStorage.StackExchange
 {
-    internal class RedisValueConverter<T>
-    {        
-        private SerializationMode serializationMode;
+    public class RedisValueConverter : IRedisValueConverter
+    {
+        private readonly IJsonSerializer jsonSerializer;
+        private readonly IEntitySerializer entitySerializer;
 
-        private Func<object, RedisValue> unbox;
-        private Func<RedisValue, object> box;
-
-
-        internal RedisValueConverter(SerializationMode serializationMode)
+        public RedisValueConverter(IJsonSerializer jsonSerializer, IEntitySerializer entitySerializer)
         {
-            SetSerialization(serializationMode);
+            this.jsonSerializer = jsonSerializer ?? throw new ArgumentNullException(nameof(jsonSerializer));
+            this.entitySerializer = entitySerializer ?? throw new ArgumentNullException(nameof(entitySerializer));
         }
 
-        internal RedisValue Unbox(T value)
+        #region Static fileds
+
+        /// <summary>
+        /// Types that RedisValue stores directly, with no serializer.
+        /// </summary>
+        private static readonly Type[] SupportedRedisTypes =
         {
-            return unbox(value);
+            typeof(string), typeof(int), typeof(double), typeof(bool), typeof(uint),
+            typeof(long), typeof(ulong), typeof(float), typeof(byte[])
+        };
+
+        /// <summary>
+        /// Arrays and lists of the simple types, stored as JSON text.
+        /// </summary>
+        private static readonly Type[] SupportedJsonTypes =
+        {
+            typeof(string[]), typeof(List<string>), typeof(int[]), typeof(List<int>),
+            typeof(double[]), typeof(List<double>), typeof(bool[]), typeof(List<bool>),
+            typeof(uint[]), typeof(List<uint>), typeof(long[]), typeof(List<long>),
+            typeof(ulong[]), typeof(List<ulong>), typeof(float[]), typeof(List<float>)
+        };
+
+        #endregion Static fileds       
+
+
+        /// <summary>
+        /// Lookup is by the static T, not the runtime type: a value passed as object goes to the
+        /// entity serializer.
+        /// </summary>
+        public RedisValue Unbox<T>(T entity)  
+        {
+            if (SupportedRedisTypes.Contains(typeof(T))) 
+                return RedisValue.Unbox(entity);
+            // Any type in neither list goes through the entity serializer.
+            return SupportedJsonTypes.Contains(typeof(T))
+                   ? (RedisValue)jsonSerializer.Serialize(entity)                   
+                   : (RedisValue)entitySerializer.Serialize(entity);
         }
 
-        internal RedisValue[] Unbox(IEnumerable<T> values)
+        public T Box<T>(RedisValue entity)
         {
-            return values.Select(x => unbox(x)).ToArray();
-        }
-
-        internal T Box(RedisValue value)
-        {
-            if (!value.HasValue)
-                return default(T);
-
-            try
-            {
-                return (T)box(value);
-            }
-            catch (SerializationException ex)
-            {
-                foreach (var mode in Enum.GetValues(typeof(SerializationMode)).Cast<SerializationMode>().Where(c => c != serializationMode).OrderByDescending(c => c))
-                {
-                    try
-                    {
-                        var val = (T)GetBoxFunction(mode).Invoke(value);
-                        Logger.Warn($"Serialization error boxing redis value for {typeof(T).FullName}. Expected '{serializationMode}' but the value is {mode}. Exception: {ex.Message}. Set serialization mode on {mode}");
-                        SetSerialization(mode);
-                        return val;
-                    }
-                    catch (Exception retryEx)
-                    {
-                        Logger.Debug($"Serialization try {mode} don't works. Exception: {retryEx.Message}");
-                    }
-                }
-
-                throw new SerializationException($"Serialization error boxing redis value for {typeof(T).FullName}. Expected '{serializationMode}'", ex);
-            }
-        }
-
-        internal IEnumerable<T> Box(IEnumerable<RedisValue> values)
-        {
-            return values.Select(x => Box(x));
-        }
-
-        private void SetSerialization(SerializationMode serializationMode)
-        {
-            this.serializationMode = serializationMode; 
-
-            unbox = serializationMode switch
-            {
-                SerializationMode.None => RedisValue.Unbox,
-                SerializationMode.Json => ToJSon,
-                SerializationMode.Xml => ToXml,
-                _ => ToBytes
-            };
-
-            box = GetBoxFunction(serializationMode);
-        }
-
-        private Func<RedisValue, object> GetBoxFunction(SerializationMode serializationMode)
-        {
-            return serializationMode switch
-            {
-                SerializationMode.None => v => Convert.ChangeType(v, typeof(T)),
-                SerializationMode.Json => FromJSon,
-                SerializationMode.Xml => FromXml,
-                _ => FromBytes
-            };
-        }
-
-        private RedisValue ToBytes(object value)
-        {
-            using (var memStream = new MemoryStream())
-            {
-                var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                formatter.Serialize(memStream, value);
-                memStream.Position = 0;
-                using (var reader = new BinaryReader(memStream, System.Text.Encoding.UTF8))
-                {
-                    return reader.ReadBytes(Convert.ToInt32(memStream.Length));
-                }
-            }
-        }
-
-        private RedisValue ToJSon(object value)
-        {
-            return ServiceStack.Text.JsonSerializer.SerializeToString(value);
-        }
-
-        private RedisValue ToXml(object value)
-        {
-            using (var stringWriter = new StringWriter())
-            {
-                var xmlSerializer = new XmlSerializer(value.GetType());
-                xmlSerializer.Serialize(stringWriter, value);
-                return stringWriter.ToString();
-            }
-        }
-
-        private object FromBytes(RedisValue value)
-        {
-            using (var stream = new MemoryStream(value))
-            {
-                var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                return formatter.Deserialize(stream);
-            }
-        }
-
-        private object FromJSon(RedisValue value)
-        {
-            return ServiceStack.Text.JsonSerializer.DeserializeFromString(value, typeof(T));
-        }
-
-        private object FromXml(RedisValue value)
-        {
-            var xmlSerializer = new XmlSerializer(typeof(T));
-            using (var stringReader = new StringReader(value))
-            {
-                return xmlSerializer.Deserialize(stringReader);
-            }
+            // A missing key or null value gives default(T), e.g. 0 for int or null for string.
+            if (!entity.HasValue) return default;
+            // Convert.ChangeType turns the stored value into T, e.g. stored "42" read as int gives
+            // 42.
+            if (SupportedRedisTypes.Contains(typeof(T))) 
+                return (T)Convert.ChangeType(entity, typeof(T));
+            return SupportedJsonTypes.Contains(typeof(T))
+                   ? jsonSerializer.Deserialize<T>((string)entity)
+                   : entitySerializer.Deserialize<T>((byte[])entity);
         }
     }
 }

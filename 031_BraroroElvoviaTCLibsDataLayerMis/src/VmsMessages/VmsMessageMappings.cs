@@ -37,7 +37,7 @@ public partial class VmsMessageMappings : MapperConfigBase
 		// VmsMessageFontCharDecoderDto
 		this.CreateMap<DataRow, VmsMessageFontCharDecoderDto>().MapFromDataRow(true);
 
-		// Domain model <-> DTO maps (VmsMessageMappings.2.cs)
+		// Domain model <-> DTO maps (VmsMessageMappings.ModelMappings.cs)
 		this.OnRegisterModelMappings();
 	}
 }
