@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Braroro.Elvovia.TC.Libs.MemoryStorage;
+using Braroro.Elvovia.TC.Libs.MemoryStorage.EntityProvider;
 using Braroro.Elvovia.TC.Libs.MemoryStorage.StackExchange;
 using Xunit;
 
@@ -44,6 +45,27 @@ namespace Storage.Tests
             Cache.HashSet(key, new[] { "b" }, new[] { "2" });
 
             Assert.Equal(new[] { "a", "b" }, Cache.HashGetAll<string>(key).Keys.OrderBy(k => k));
+        }
+
+        [Serializable]
+        public class UniqueRow
+        {
+            public string Id { get; set; }
+            public string Code { get; set; }
+        }
+
+        [Fact]
+        public void UniqueIndexSetToAnotherEntitysValue_Throws_AndKeepsTheOldValueReachable()
+        {
+            var provider = new MemoryStorageTypedProvider<UniqueRow>(Storage, x => x.Id, nameof(UniqueRow)).AddUniqueIndex("Code", x => x.Code);
+            var first = new UniqueRow { Id = NewKey(), Code = NewKey() };
+            var second = new UniqueRow { Id = NewKey(), Code = NewKey() };
+            provider.Set(first);
+            provider.Set(second);
+
+            Assert.Throws<DuplicateKeyException>(() => provider.Set(new UniqueRow { Id = first.Id, Code = second.Code }));
+
+            Assert.Equal(first.Id, provider.Get(first.Code, "Code")?.Id);
         }
     }
 }

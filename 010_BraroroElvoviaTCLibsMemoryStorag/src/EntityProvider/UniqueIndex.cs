@@ -54,19 +54,19 @@ namespace Braroro.Elvovia.TC.Libs.MemoryStorage.EntityProvider
         /// <inheritdoc />
         protected override void Set(string actualIndex, string newIndex, string id)
         {
-            if (actualIndex != null)
-            {
-                // The old index value is released first, so an entity keeping its own value does
-                // not collide with itself below.
-                storage.HashDelete(indexStorageKey, actualIndex);
-            }
-
             var alreadyExist = storage.HashGet<string>(indexStorageKey, newIndex);
             // A value held by the same id is accepted; only a different owner counts as a
             // duplicate.
             if (alreadyExist != null && !Equals(alreadyExist, id))
             {
                 throw new DuplicateKeyException($"Unique index {indexStorageKey} duplicate key for {id}. {newIndex} is used by {alreadyExist}");
+            }
+
+            if (actualIndex != null)
+            {
+                // The old index value is released only after the check, so a duplicate leaves the
+                // entity reachable by its current value.
+                storage.HashDelete(indexStorageKey, actualIndex);
             }
 
             storage.HashSet<string>(indexStorageKey, newIndex, id);
