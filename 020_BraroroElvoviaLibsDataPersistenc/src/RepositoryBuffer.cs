@@ -55,6 +55,16 @@ namespace Braroro.Elvovia.Libs.DataPersistence.SQLite {
          base.Update(entity);
       }
 
+      public override async Task UpdateAsync(TEntity entity) {
+         Flush("Update");
+         await base.UpdateAsync(entity);
+      }
+
+      public override async Task UpdateAsync(IEnumerable<TEntity> entities) {
+         Flush("Update");
+         await base.UpdateAsync(entities);
+      }
+
       public override TEntity[] GetAll() {
          Flush("GetAll");
          return base.GetAll();
@@ -85,6 +95,11 @@ namespace Braroro.Elvovia.Libs.DataPersistence.SQLite {
          base.Delete(entity);
       }
 
+      public override TEntity[] Delete(Expression<Func<TEntity, bool>> expresion) {
+         Flush("Delete");
+         return base.Delete(expresion);
+      }
+
       public override int Delete(IEnumerable<TEntity> entities) {
          Flush("Delete");
          return base.Delete(entities);
@@ -98,6 +113,11 @@ namespace Braroro.Elvovia.Libs.DataPersistence.SQLite {
       public override async Task DeleteAsync(IEnumerable<TEntity> entities) {
          Flush("Delete");
          await base.DeleteAsync(entities);
+      }
+
+      public override TEntity[] Extract() {
+         Flush("GetAll");
+         return base.Extract();
       }
 
       public override TEntity[] Extract(Expression<Func<TEntity, bool>> predicate) {

@@ -36,7 +36,11 @@ namespace DataAccess.Tests
             f.RegisterType<ItemSelect<IPostgreSqlLink>>();
             f.RegisterType<IInsertCommand<Item>, ItemInsert<ISqLiteLink>>("Lite");
             f.RegisterType<IInsertCommand<Item>, ItemInsert<IPostgreSqlLink>>("Pg");
-            f.UseDataPersistenceSQLite(db => db.RegisterRepository<Sample>().AddKeys(x => x.Id));
+            f.UseDataPersistenceSQLite(db =>
+            {
+                db.RegisterRepository<Sample>().AddKeys(x => x.Id);
+                db.RegisterRepository<BufferedSample>().AddKeys(x => x.Id);
+            });
             return f.Initialize();
         });
 
@@ -50,6 +54,13 @@ namespace DataAccess.Tests
     }
 
     public class Sample
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+    }
+
+    /// <summary>Held in a RepositoryBuffer (BufferSize 100, no flush timer, see appsettings.json).</summary>
+    public class BufferedSample
     {
         public int Id { get; set; }
         public string Name { get; set; }

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading.Tasks;
 using Braroro.Elvovia.Libs.DependencyInjection;
 using Braroro.Elvovia.TC.Libs.Abstractions.DataPersistence;
 using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
@@ -131,6 +132,17 @@ namespace DataAccess.Tests
             repository.Add(new Sample { Id = 7, Name = "kept" });
 
             Assert.Equal("kept", repository.Get(new object[] { 7 }).Name);
+        }
+
+        [Fact]
+        public async Task BufferedRepositoryUpdatesARowStillInItsBuffer()
+        {
+            var repository = factory.Resolve<IRepository<BufferedSample>>();
+            repository.Add(new BufferedSample { Id = 1, Name = "first" });
+
+            await repository.UpdateAsync(new BufferedSample { Id = 1, Name = "second" });
+
+            Assert.Equal("second", repository.Get(new object[] { 1 }).Name);
         }
     }
 }
