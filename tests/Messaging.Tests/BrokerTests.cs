@@ -9,12 +9,15 @@ using Braroro.Elvovia.Libs.IO;
 using Braroro.Elvovia.Libs.Serialization;
 using Braroro.Elvovia.TC.Libs.Abstractions;
 using Braroro.Elvovia.TC.Libs.Abstractions.ServiceHosting;
+using Braroro.Elvovia.TC.Libs.Abstractions.Util;
 using Braroro.Elvovia.TC.Libs.ApplicationCommand;
 using Braroro.Elvovia.TC.Libs.ApplicationCommand.Config;
 using Braroro.Elvovia.TC.Libs.Messaging;
+using Braroro.Elvovia.TC.Libs.Messaging.Mqtt.Config;
 using Braroro.Elvovia.TC.Libs.PubSub;
 using Braroro.Elvovia.TC.Libs.PubSub.Config;
 using Braroro.Elvovia.TC.Libs.PubSub.Events;
+using MQTTnet;
 using Xunit;
 
 namespace Messaging.Tests
@@ -136,6 +139,22 @@ namespace Messaging.Tests
                 client.Receive("commands", serializer.Serialize(new TestCommand { ProcessId = "other", CreationTime = Clock.Now.AddSeconds(1) }));
             }
             Assert.True(Assert.Single(received).CreationTime > beforeConnection);
+        }
+
+        [Fact]
+        public void MqttTlsValidatesServerCertificatesUnlessTurnedOff()
+        {
+            var config = new MqttConfiguration { Channel = new ChannelSettings { Server = "localhost", Tls = new TlsSettings { UseTls = true } } };
+            var tls = ((MqttClientTcpOptions)config.GetClientOptions(new Crypter()).ChannelOptions).TlsOptions;
+            Assert.Null(tls.CertificateValidationHandler);
+            Assert.False(tls.AllowUntrustedCertificates);
+        }
+
+        [Fact]
+        public void MqttProtocolVersionIsAppliedWithoutCredentials()
+        {
+            var config = new MqttConfiguration { Channel = new ChannelSettings { Server = "localhost" }, ProtocolVersion = MqttProtocolVersion.V310 };
+            Assert.Equal(MQTTnet.Formatter.MqttProtocolVersion.V310, config.GetClientOptions(new Crypter()).ProtocolVersion);
         }
 
         private class FakeClient : IPubSubClient

@@ -70,6 +70,9 @@ public static class MqttConfigurationExtensions
             options.KeepAlivePeriod = new TimeSpan(0, 0, 0, source.KeepAliveSeconds.Value);
         }
 
+        if (source.ProtocolVersion != MqttProtocolVersion.Unknown)
+            options.ProtocolVersion = (MQTTnet.Formatter.MqttProtocolVersion)source.ProtocolVersion;
+
         if (string.IsNullOrWhiteSpace(source.Credentials?.Username))
             return options;
 
@@ -77,7 +80,6 @@ public static class MqttConfigurationExtensions
             source.Credentials.Username,
             Encoding.ASCII.GetBytes(crypter.Decrypt(source.Credentials.Password)));
 
-        options.ProtocolVersion = (MQTTnet.Formatter.MqttProtocolVersion)source.ProtocolVersion;
         return options;
     }
 }

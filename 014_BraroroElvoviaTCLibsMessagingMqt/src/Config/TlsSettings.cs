@@ -4,7 +4,7 @@ public class TlsSettings
 {
     public bool UseTls { get; set; }
 
-    public bool ValidateCertificates { get; set; }
+    public bool ValidateCertificates { get; set; } = true;
 
     public string? ClientCertificatePfx { get; set; }
 
