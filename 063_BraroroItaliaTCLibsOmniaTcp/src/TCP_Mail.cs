@@ -39,11 +39,10 @@ namespace Braroro.Italia.TC.Libs.OmniaTcp
 			Array.Copy(Name, 0, Buffer, next, Name.Length);
 			next += LengthLoginName;
 
-			// With no mailbox name, one zero byte replaces the field. Example: a 5-byte message
-			// gives 117 bytes, with the message at 101–105 and 106–116 zero.
+			// With no mailbox name the 12-byte field stays zero and the message still starts at 112.
 			if (Mail[0] == 0)
 			{
-				Buffer[next++] = 0; //Concatena MSG direttamente
+				next += LengthProcessName;
 			}
 			else
 			{

@@ -116,12 +116,10 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
             this.Buffer = new byte[LengthLoginName + LengthProcessName + this.Msg.Length];
             System.Array.Copy(this.Name, 0, this.Buffer, n, this.Name.Length);
             n += LengthLoginName;
-            // An empty mail name is written as one zero byte, so the message starts at offset 101
-            // and the buffer ends with 11 zero bytes. For example, a 5-byte message gives a
-            // 117-byte buffer with the message at 101..105.
+            // An empty mail name leaves the 12-byte field zero, so the message still starts at 112.
             if (this.Mail[0] == '\0')
             {
-                this.Buffer[n++] = (byte) '\0';
+                n += LengthProcessName;
             }
             else
             {

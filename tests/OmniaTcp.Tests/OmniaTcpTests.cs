@@ -113,6 +113,22 @@ namespace OmniaTcp.Tests
         }
     }
 
+    public class TcpMailTests
+    {
+        [Fact]
+        public void BufferWithoutMailboxNameIsReadBack()
+        {
+            var mail = new TCP_Mail { Msg = new byte[] { 1, 2, 3, 4, 5 } };
+            mail.FillBuffer();
+
+            var read = new TCP_Mail { Buffer = mail.Buffer };
+            read.FillData();
+
+            Assert.Equal(new byte[12], read.Mail);
+            Assert.Equal(mail.Msg, read.Msg);
+        }
+    }
+
     public class ProcessiIniTests
     {
         [Fact]
