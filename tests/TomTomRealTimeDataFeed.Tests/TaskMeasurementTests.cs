@@ -1,6 +1,9 @@
 using System;
 using System.Linq;
+using System.Threading.Tasks;
 using Braroro.Elvovia.TC.Libs.DataModels;
+using Braroro.Elvovia.TC.Libs.Messaging;
+using Braroro.Elvovia.TC.Omnia.TomTomRealTimeDataFeed.Config;
 using Braroro.Elvovia.TC.Omnia.TomTomRealTimeDataFeed.Managers;
 using Braroro.Elvovia.TC.Omnia.TomTomRealTimeDataFeed.Models;
 using Xunit;
@@ -80,6 +83,26 @@ namespace TomTomRealTimeDataFeed.Tests
                 Feed.Config.MaxMinutesToKeepMeasurementsSent = 60;
                 Feed.Config.MaxMinutesToKeepMeasurementsNotSent = 120;
             }
+        }
+    }
+
+    public class MessageManagerTests
+    {
+        private sealed class ArcLookup : IArcManager
+        {
+            public Asset GetArc(TomTomMeasure measure) => measure.StreetTomTom == "bad" ? throw new InvalidOperationException() : new Asset { Uid = measure.StreetTomTom };
+        }
+
+        [Fact]
+        public void GetMessageMappings_SkipsTheBatchWhoseArcLookupFails_AndReturns()
+        {
+            var manager = new MessageManager(Feed.Factory.Resolve<IMessageBroker>(), new TomTomConfig { MaxNumOfMeasureToBeSentOnBrokerMessage = 1 }, new ArcLookup());
+            var readings = new[] { "a", "bad", "b" }.Select(s => new TomTomMeasure { StreetTomTom = s }).ToList();
+
+            var call = Task.Run(() => manager.GetMessageMappings(readings));
+
+            Assert.True(call.Wait(TimeSpan.FromSeconds(10)));
+            Assert.Equal(new[] { "a", "b" }, call.Result.Select(m => Assert.Single(m.MeasurementCollection.Items).AssociatedAsset));
         }
     }
 

@@ -103,13 +103,14 @@ namespace Braroro.Elvovia.TC.Omnia.TomTomRealTimeDataFeed.Managers
                 // readings with a limit of 100 give batches of 100, 100 and 50.
                 var subset = tmp.Take(Math.Max(1, config.MaxNumOfMeasureToBeSentOnBrokerMessage)).ToList();
                 var mapping = GetMessageMapping(subset, measurementTime);
-                // When mapping returns null the subset is not removed, so the same batch is tried
-                // again and the loop does not finish while that batch keeps failing.
+                // A batch whose mapping fails (null, already logged) is dropped from the result,
+                // but still leaves the working list, so the loop always ends.
                 if (mapping != null)
                 {
                     result.Add(mapping);
-                    subset.ForEach(y => tmp.Remove(y));
                 }
+
+                subset.ForEach(y => tmp.Remove(y));
             }
 
             return result;
