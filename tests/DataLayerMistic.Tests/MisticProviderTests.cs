@@ -9,6 +9,7 @@ using Braroro.Elvovia.TC.Libs.DataAccess;
 using Braroro.Elvovia.TC.Libs.DataLayer.LCSEngine;
 using Braroro.Elvovia.TC.Libs.DataLayer.Measuring;
 using Braroro.Elvovia.TC.Libs.DataLayer.Mistic;
+using Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Archive;
 using Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Topology;
 using Braroro.Elvovia.TC.Libs.DataLayer.Mistic.TrafficEventManager;
 using Braroro.Elvovia.TC.Libs.DataLayer.ProfilerManager;
@@ -208,6 +209,22 @@ namespace DataLayerMistic.Tests
             var points = TopologyMappings.ConvertCoordinatesToArray("LINESTRING (2.1 41.3, 2.2 41.4)");
 
             Assert.Equal(new[] { new[] { 41.3f, 2.1f }, new[] { 41.4f, 2.2f } }, points);
+        }
+
+        [Fact]
+        public void Archive_DisabledPanelReadAndUpdatedStaysNotDeleted()
+        {
+            Rows(Table(new[] { "Id", "Description", "ExternalCode", "DeviceTypeId", "DeviceType", "Deleted", "Disabled", "GUID", "WGS84Latitude", "WGS84Longitude", "isVirtual", "isHistoryEnabled", "CombineMaxPriorityMessages", "CommunicationsTimeout", "DisabledDiagnosticStatusValidation", "modules" },
+                new object[] { 5, "P5", "MISTIC-VMS", 2, "S1", false, true, "g5", 45.0, 9.0, false, false, false, 60, false, "1;10.0.0.1;80;1" }));
+            var provider = factory.Resolve<VariableMessageSignProvider>();
+
+            var panel = Assert.Single(provider.Select());
+            Assert.Contains("D.isDeleted AS Deleted", Assert.Single(Commands).CommandText);
+            Commands.Clear();
+            provider.Update(panel);
+
+            Assert.True(panel.Disabled);
+            Assert.Equal(false, Parameter(Assert.Single(Commands), "@isDeleted"));
         }
 
         [Fact]

@@ -16,9 +16,6 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Archive
 
         public string Description { get; set; }
 
-        /// <summary>
-        /// For panels, set when the row is disabled or soft-deleted, not only deleted.
-        /// </summary>
         public bool Deleted { get; set; }
 
         public double? WGS84Latitude { get; set; }

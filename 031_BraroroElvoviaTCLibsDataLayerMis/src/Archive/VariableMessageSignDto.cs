@@ -36,7 +36,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Archive
         public string Modules { get; set; }
 
         /// <summary>
-        /// Not filled by the select, which folds disabled into Deleted.
+        /// The panel's disabled flag, kept apart from Deleted.
         /// </summary>
         public bool Disabled { get; set; }
     }

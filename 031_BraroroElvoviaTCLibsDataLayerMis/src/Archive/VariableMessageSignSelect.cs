@@ -5,7 +5,7 @@ using Braroro.Elvovia.TC.Libs.DataAccess.SqlServerClient;
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Archive
 {
     /// <summary>
-    /// Panels come back with deleted and disabled ones, flagged through Deleted.
+    /// Panels come back with deleted and disabled ones, flagged through Deleted and Disabled.
     /// </summary>
     public class VariableMessageSignSelect : QueryBase<VariableMessageSignDto>
     {
@@ -31,7 +31,8 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Archive
                 ,'MISTIC-VMS' AS ExternalCode
                 ,D.styleId AS DeviceTypeId
                 ,DT.[description] AS DeviceType
-                ,CAST((CASE WHEN D.[disabled] = 0 AND D.isDeleted = 0 THEN 0 ELSE 1 END) AS bit) AS Deleted
+                ,D.isDeleted AS Deleted
+                ,D.[disabled] AS Disabled
                 ,D.[GUID]
                 ,D.latitude AS WGS84Latitude
                 ,D.longitude AS WGS84Longitude
