@@ -224,9 +224,11 @@ namespace Braroro.Elvovia.TC.Libs.DataAccess
                         {
                             using (IDataReader reader = command.ExecuteReader())
                             {
-                                while (reader.Read())
+                                // Each record is a copy of its row, readable after the reader closes.
+                                var records = new System.Data.Common.DbEnumerator(reader);
+                                while (records.MoveNext())
                                 {
-                                    yield return reader;
+                                    yield return (IDataRecord)records.Current;
                                 }
                             }
                         }

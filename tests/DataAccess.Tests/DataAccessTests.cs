@@ -117,6 +117,17 @@ namespace DataAccess.Tests
             Assert.Equal("b", link.ExecuteQueryDataReader("SELECT name FROM dataaccess_items WHERE id = @id").Select(r => r.GetString(0)).Single());
         }
 
+        [Fact]
+        public void ReaderRecordsKeepTheirValuesAfterEnumeration()
+        {
+            var link = NewTable("Lite");
+            link.ExecuteNonQuery("INSERT INTO dataaccess_items (id, name) VALUES (1, 'a'), (2, 'b')");
+
+            var records = link.ExecuteQueryDataReader("SELECT name FROM dataaccess_items ORDER BY id").ToList();
+
+            Assert.Equal(new[] { "a", "b" }, records.Select(r => r.GetString(0)));
+        }
+
         private static long[] NewLinkRows()
         {
             var link = factory.Resolve<ISqLiteLink>();
