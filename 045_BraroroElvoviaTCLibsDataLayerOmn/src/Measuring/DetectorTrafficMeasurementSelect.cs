@@ -13,7 +13,7 @@ public class DetectorTrafficMeasurementSelect
     : MeasurementSelectBase<DetectorTrafficMeasurementDto>
 {
     public DetectorTrafficMeasurementSelect(ISqlServerLink link, IMapperResolver mapper)
-        : base(link, mapper) { }
+        : base(link, mapper) => link.CommandType = CommandType.StoredProcedure;
 
     protected override string GetExecuteQuery()
     {
