@@ -1,6 +1,6 @@
-using Braroro.Elvovia.TC.Libs.Abstractions.Extensions;
 using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
 using Braroro.Elvovia.TC.Libs.DataAccess.SqlServerClient;
+using System.Data;
 
 namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Measuring
 {
@@ -14,7 +14,11 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Measuring
         /// Request query
         /// </summary>
         /// <returns></returns>
-        protected override string GetExecuteQuery() => base.GetExecuteQuery(
+        protected override string GetExecuteQuery()
+        {
+            link.AddParameter("@guid", Guid, SqlDbType.NVarChar, 50);
+            link.AddParameter("@intervalMinutes", IntervalMinutes, SqlDbType.Int);
+            return base.GetExecuteQuery(
             @"SELECT 
                 V.LprUnitId
                 ,V.ViolationDatetime
@@ -23,9 +27,10 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Measuring
                 ,V.PlateSnapshot as PlateImg
                 ,V.PlateTag
             FROM [dbo].[Violations] V
+            JOIN [dbo].[LprUnits] LU on V.LprUnitId = LU.LprUnitID
             WHERE
-                V.LprUnitId = {0} AND
-                V.ViolationDatetime >= {1} AND
-                V.ViolationDatetime <= {2}", Id, From.ToSqlStringLocal(), To.ToSqlStringLocal());
+                LU.[GUID] = @guid AND
+                V.ViolationDatetime >= DATEADD(minute, -@intervalMinutes, GETDATE())");
+        }
     }
 }
