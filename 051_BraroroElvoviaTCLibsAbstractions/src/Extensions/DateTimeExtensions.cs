@@ -257,11 +257,8 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Extensions
 				source = source.ToLocalTime();
 			}
 
-			// The local offset is added after converting to local time, so the result is shifted
-			// twice; with +02:00, 10:00 UTC becomes 14:00 with unspecified kind.
-			TimeSpan offset = TimeZoneInfo.Local.GetUtcOffset(source);
-			source = source.Add(offset);
-
+			// The local time is returned with unspecified kind; with +02:00, 10:00 UTC becomes
+			// 12:00.
 			var result = DateTime.SpecifyKind(source, DateTimeKind.Unspecified);
 			return result;
 		}
