@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
+using Braroro.Elvovia.TC.Libs.DataAccess.SqlServerClient;
 using Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Archive.Controller;
 using Braroro.Elvovia.TC.Libs.DataLayer.Omnia.Measuring;
 using System.Linq;
@@ -185,6 +186,32 @@ namespace DataLayerOmnia.Tests
             Assert.Equal("C-1", agent.SelectControllerGuid(513).Guid);
             var color = Assert.Single(agent.SelectSignalGroupColors());
             Assert.Equal((1L, "RED"), (color.SignalGroupColorID, color.Name));
+        }
+
+        [Fact]
+        public void DetectorTrafficSelectById_RunsItsProcedureAsAStoredProcedure()
+        {
+            var link = Factory.Resolve<ISqlServerLink>();
+            RowsLink.Rows = (query, parameters) => new DataTable();
+
+            new DetectorTrafficMeasurementSelect(link, Factory.Resolve<IMapperResolver>()) { Id = 12, Type = "Speed" }.Execute();
+
+            Assert.Equal(System.Data.CommandType.StoredProcedure, link.CommandType);
+        }
+
+        [Fact]
+        public void LprUnitViolationsByGuid_AreTheViolationsOfTheUnitWithThatGuid()
+        {
+            var at = new DateTime(2024, 5, 1, 10, 5, 0);
+            RowsLink.Rows = (query, parameters) => query.Contains("FROM [dbo].[Violations] V") && Equals(parameters["@guid"], "LPR-1") && Equals(parameters["@intervalMinutes"], 15)
+                ? RowsLink.Table(
+                    new[] { "LprUnitId", "ViolationDatetime", "ViolationTypeId", "PlateCtxImg", "PlateImg", "PlateTag" },
+                    new object[] { 9, at, 1, new byte[] { 1 }, new byte[] { 2 }, "AB123CD" })
+                : new DataTable();
+
+            var measurement = Factory.ResolveAll<IMeasurementProvider>().Single().Select("LPR-1", AssetType.LprUnit, "Violation", 15);
+
+            Assert.Equal("AB123CD", Assert.Single(measurement.Samples, s => s.Type.Type == SampleType.LprPlate).Value);
         }
 
         [Fact]
