@@ -1,5 +1,6 @@
 using Braroro.Elvovia.Libs.DependencyInjection;
 using Braroro.Elvovia.Libs.Serialization;
+using Braroro.Elvovia.TC.Libs.Abstractions.Config;
 using Braroro.Elvovia.TC.Libs.Abstractions.Mapping;
 using Braroro.Elvovia.TC.Libs.Abstractions.Rest;
 using Braroro.Elvovia.TC.Libs.DataAccess;
@@ -31,6 +32,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Rest
             // Mappings are a singleton so the AutoMapper profile is built once.
             dependencyFactory.RegisterTypeAsSingleton<IMapperConfig, AlarmMappings>("AlarmMappings");
 
+            dependencyFactory.RegisterConfig<IDataLayerRestConfig, DataLayerRestConfig>();
             dependencyFactory.RegisterType<IInsertCommand, AlarmInsert>();
 
             return dependencyFactory;

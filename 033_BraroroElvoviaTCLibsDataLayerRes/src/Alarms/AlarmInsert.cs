@@ -7,8 +7,11 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Rest.Alarms
     /// </summary>
     public class AlarmInsert : CommandBase, IInsertCommand
     {
-        public AlarmInsert(Braroro.Elvovia.TC.Libs.Rest.Microsoft.RestClient restClient) : base(restClient)
+        private readonly IDataLayerRestConfig config;
+
+        public AlarmInsert(Braroro.Elvovia.TC.Libs.Rest.Microsoft.RestClient restClient, IDataLayerRestConfig config) : base(restClient)
         {
+            this.config = config;
         }
 
         /// <summary>
@@ -18,7 +21,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Rest.Alarms
         protected override IRestRequest GetRequest(string assetType, string assetUid, string content)
         {
             return client.CreateRequest(assetType + "/" + assetUid + "/alarms", RestMethod.POST, RestContentType.ApplicationJson)
-                .AddParameter("token", "123")
+                .AddParameter("token", config.Token)
                 .AddContent(content, RestContentType.TextPlain);
         }
     }
