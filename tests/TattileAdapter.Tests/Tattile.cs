@@ -35,15 +35,15 @@ namespace TattileAdapter.Tests
 {
     /// <summary>
     /// The program's factory joined as the service program (009) joins it. Settings: the program's
-    /// appsettings.json, then tattile-tests.json (redis db 13, alarms to the stand-in below on
-    /// 127.0.0.1:5394). The status map holds one reachable detection unit on a loopback address with
-    /// its detector and its LPR unit, and one unit on 127.255.255.255, the loopback broadcast address,
-    /// which a ping cannot reach (the kernel refuses the send, nothing goes out). Needs redis-server
-    /// and rabbitmq-server.
+    /// appsettings.json, then tattile-tests.json (redis db 13, alarms with the token tattile-token to
+    /// the stand-in below on 127.0.0.1:5394). The status map holds one reachable detection unit on a
+    /// loopback address with its detector and its LPR unit, and one unit on 127.255.255.255, the
+    /// loopback broadcast address, which a ping cannot reach (the kernel refuses the send, nothing
+    /// goes out). Needs redis-server and rabbitmq-server.
     /// </summary>
     internal static class Tattile
     {
-        public static readonly ConcurrentQueue<(string Path, string Body)> Alarms = new ConcurrentQueue<(string, string)>();
+        public static readonly ConcurrentQueue<(string Path, string Body, string Query)> Alarms = new ConcurrentQueue<(string, string, string)>();
 
         public static readonly ConcurrentQueue<DiagnosticStatusCollection> Statuses = new ConcurrentQueue<DiagnosticStatusCollection>();
 
@@ -75,7 +75,7 @@ namespace TattileAdapter.Tests
                 while (true)
                 {
                     var context = await listener.GetContextAsync();
-                    Alarms.Enqueue((context.Request.Url.AbsolutePath, new StreamReader(context.Request.InputStream).ReadToEnd()));
+                    Alarms.Enqueue((context.Request.Url.AbsolutePath, new StreamReader(context.Request.InputStream).ReadToEnd(), context.Request.Url.Query));
                     context.Response.StatusCode = context.Request.Url.AbsolutePath == FailingAlarmPath ? 500 : 200;
                     context.Response.Close();
                 }

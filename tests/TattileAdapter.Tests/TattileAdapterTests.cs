@@ -73,6 +73,15 @@ namespace TattileAdapter.Tests
             }
         }
 
+        [Fact]
+        public void AlarmPosts_CarryTheTokenOfTheSettings()
+        {
+            Tattile.Tick();
+            Tattile.WaitFor(() => !Tattile.Alarms.IsEmpty);
+
+            Assert.All(Tattile.Alarms, a => Assert.Equal("?token=tattile-token", a.Query));
+        }
+
         private class Capture : IInnerLogger
         {
             private readonly ConcurrentQueue<string> failedTries;

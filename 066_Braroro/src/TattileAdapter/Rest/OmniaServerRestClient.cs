@@ -47,7 +47,7 @@ namespace TattileAdapter.Rest
                     var content = new StringContent(JsonConvert.SerializeObject(alarm), Encoding.UTF8, "application/json");
                     // The path is relative to BaseAddress, giving for example
                     // {endpoint}lprunits/{assetGuid}/alarms.
-                    var response = await client.PostAsync(assetGuid + "/alarms?token=" + "123", content);
+                    var response = await client.PostAsync(assetGuid + "/alarms?token=" + this.omniaServerRestClientConfig.Token, content);
 
                     if (response.IsSuccessStatusCode)
                     {
