@@ -184,7 +184,7 @@ namespace RtmsAdapter.Tests
         public static List<DiagnosticStatusCollection> Statuses(IEnumerable<Asset> assets, int count) =>
             Received<DiagnosticStatusCollection>(assets, count, m => m.Items.Select(i => i.AssociatedAsset));
 
-        /// <summary> Bodies of the alarms posted for the asset, in order. </summary>
-        public static string[] AlarmsOf(Asset asset) => calls.Where(c => c.Method == "POST" && c.Path == $"/detectionunits/{asset.Uid}/alarms").Select(c => c.Body).ToArray();
+        /// <summary> Bodies of the alarms posted for the asset with the token of the settings, in order. </summary>
+        public static string[] AlarmsOf(Asset asset) => calls.Where(c => c.Method == "POST" && c.Path == $"/detectionunits/{asset.Uid}/alarms" && c.Query == "?token=rtms-token").Select(c => c.Body).ToArray();
     }
 }

@@ -19,13 +19,13 @@ namespace Braroro.Elvovia.TC.Omnia.RtmsAdapter.Rest
 
         /// <summary>
         /// POST {OmniaRestEndpoint}detectionunits/{assetGuid}/alarms with the collection as JSON and the
-        /// main server's fixed token, as the Tattile adapter posts them; detectors are posted under
+        /// token of the settings, as the Tattile adapter posts them; detectors are posted under
         /// detectionunits as well.
         /// </summary>
         public async Task PostAlarmAsync(AlarmCollection alarm, string assetGuid)
         {
             var content = new StringContent(JsonConvert.SerializeObject(alarm), Encoding.UTF8, "application/json");
-            var response = await client.PostAsync($"{config.OmniaRestEndpoint}detectionunits/{assetGuid}/alarms?token=123", content);
+            var response = await client.PostAsync($"{config.OmniaRestEndpoint}detectionunits/{assetGuid}/alarms?token={config.Token}", content);
 
             if (!response.IsSuccessStatusCode)
             {
