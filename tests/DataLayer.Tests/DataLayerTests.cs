@@ -4,24 +4,14 @@ using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
 using Braroro.Elvovia.Libs.DependencyInjection;
-using Braroro.Elvovia.Libs.DependencyInjection.Unity;
-using Braroro.Elvovia.Libs.IO;
-using Braroro.Elvovia.Libs.Serialization;
-using Braroro.Elvovia.TC.Libs.Abstractions;
-using Braroro.Elvovia.TC.Libs.Abstractions.Config;
-using Braroro.Elvovia.TC.Libs.Config.Json;
-using Braroro.Elvovia.TC.Libs.DataAccess;
 using Braroro.Elvovia.TC.Libs.DataAccess.PostgreSQL;
 using Braroro.Elvovia.TC.Libs.DataAccess.SqLiteClient;
 using Braroro.Elvovia.TC.Libs.DataLayer.ActionPoints;
 using Braroro.Elvovia.TC.Libs.DataLayer.Alarms;
 using Braroro.Elvovia.TC.Libs.DataLayer.Measuring;
-using Braroro.Elvovia.TC.Libs.DataLayer.Rest;
 using Braroro.Elvovia.TC.Libs.DataLayer.Translations;
 using Braroro.Elvovia.TC.Libs.DataLayer.UserInterface;
 using Braroro.Elvovia.TC.Libs.DataModels;
-using Braroro.Elvovia.TC.Libs.Json.Newtonsoft;
-using Braroro.Elvovia.TC.Libs.Rest.Microsoft;
 using Braroro.Elvovia.TC.Libs.StatusMap;
 using Xunit;
 
@@ -139,26 +129,7 @@ namespace DataLayer.Tests
             var back = await http.GetStringAsync($"http://127.0.0.1:5393/detectors/{asset.Uid}/alarms");
             Assert.Contains("\"LOOP_FAULT\"", back);
             var calls = await http.GetStringAsync("http://127.0.0.1:5393/_records");
-            Assert.Contains($"/detectors/{asset.Uid}/alarms\",\"query\":\"?token=123\"", calls);
-        }
-
-        [Fact]
-        public async Task RestAlarms_CarryTheTokenOfTheSettings()
-        {
-            // A factory of its own reading rest-token-tests.json too, whose RestClient section sets a token.
-            var f = new TestFactory();
-            f.UseDependencyInjectionUnity().UseIO().UseJsonNewtonsoft().UseJsonConfigAdapter();
-            var json = (JsonAdapter)f.Resolve<IConfigValueProvider>();
-            json.ConfigPath = AppContext.BaseDirectory;
-            json.ConfigFiles = new[] { "appsettings.json", "rest-token-tests.json" };
-            f.UseSerialization().UseAbstractions().UseDataAccess().UseMicrosoftRestClient().UseDataLayerRest();
-            var uid = Guid.NewGuid().ToString();
-
-            Assert.True(f.Resolve<Braroro.Elvovia.TC.Libs.DataLayer.Rest.IInsertCommand>().Execute("detectors", uid, "{}"));
-
-            using var http = new HttpClient();
-            var calls = await http.GetStringAsync("http://127.0.0.1:5393/_records");
-            Assert.Contains($"/detectors/{uid}/alarms\",\"query\":\"?token=token-from-settings\"", calls);
+            Assert.Contains($"/detectors/{asset.Uid}/alarms\",\"query\":\"?token=token-from-settings\"", calls);
         }
 
         [Fact]

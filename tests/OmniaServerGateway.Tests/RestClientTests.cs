@@ -1,6 +1,4 @@
 using System;
-using Braroro.Elvovia.TC.Libs.Abstractions.Config;
-using Braroro.Elvovia.TC.Libs.Config.Json;
 using Braroro.Elvovia.TC.Omnia.OmniaServerGateway.Cameras;
 using Braroro.Elvovia.TC.Omnia.OmniaServerGateway.Events;
 using Braroro.Elvovia.TC.Omnia.OmniaServerGateway.ParkingHouses;
@@ -60,7 +58,7 @@ namespace OmniaServerGateway.Tests
             Assert.True(TestFactory.Create().Resolve<ITravelTimesRestClient>().Set("p1", 120));
 
             var call = Assert.Single(server.Calls("/paths/measures"));
-            Assert.Equal(("POST", "?token=123&guid=p1&travelTime=120&speed=-5"), (call.Method, call.Query));
+            Assert.Equal(("POST", "?token=travel-token&guid=p1&travelTime=120&speed=-5"), (call.Method, call.Query));
         }
 
         [Fact]
@@ -71,22 +69,8 @@ namespace OmniaServerGateway.Tests
             Assert.True(TestFactory.Create().Resolve<IAlarmRestClient>().SendAlarm("g1", "C1", "Door open", new DateTime(2026, 1, 1, 8, 0, 0, DateTimeKind.Utc), default));
 
             var call = Assert.Single(server.Calls("/alarms"));
-            Assert.Equal("?guid=g1&token=123", call.Query);
+            Assert.Equal("?guid=g1&token=alarms-token", call.Query);
             Assert.Contains("\"Code\":\"C1\",\"StartTime\":\"2026-01-01T08:00:00", call.Body);
-        }
-
-        [Fact]
-        public void TravelTimeAndAlarmClientsSendTheTokensOfTheSettings()
-        {
-            using var server = new StandIn();
-            // token-tests.json, read last, replaces the gateway section with one setting the tokens.
-            var factory = TestFactory.Create(register: f => ((JsonAdapter)f.Resolve<IConfigValueProvider>()).ConfigFiles = new[] { "appsettings.json", "token-tests.json" });
-
-            Assert.True(factory.Resolve<ITravelTimesRestClient>().Set("p1", 120));
-            Assert.True(factory.Resolve<IAlarmRestClient>().SendAlarm("g1", "C1", "Door open", new DateTime(2026, 1, 1, 8, 0, 0, DateTimeKind.Utc), default));
-
-            Assert.Equal("?token=travel-token&guid=p1&travelTime=120&speed=-5", Assert.Single(server.Calls("/paths/measures")).Query);
-            Assert.Equal("?guid=g1&token=alarms-token", Assert.Single(server.Calls("/alarms")).Query);
         }
 
         [Fact]

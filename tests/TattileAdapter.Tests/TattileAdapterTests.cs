@@ -27,6 +27,7 @@ namespace TattileAdapter.Tests
             Assert.Contains("\"StartTime\":null", Tattile.AlarmsOf("detectionunits", Tattile.Reachable).Last());
             Assert.Contains("\"Code\":\"Device not reachable\"", Tattile.AlarmsOf("lprunits", Tattile.LprUnit).Last());
             Assert.Empty(Tattile.AlarmsOf("detectionunits", Tattile.Detector));
+            Assert.All(Tattile.Alarms, a => Assert.Equal("?token=tattile-token", a.Query));
         }
 
         [Fact]
@@ -71,15 +72,6 @@ namespace TattileAdapter.Tests
             {
                 Tattile.FailingAlarmPath = null;
             }
-        }
-
-        [Fact]
-        public void AlarmPosts_CarryTheTokenOfTheSettings()
-        {
-            Tattile.Tick();
-            Tattile.WaitFor(() => !Tattile.Alarms.IsEmpty);
-
-            Assert.All(Tattile.Alarms, a => Assert.Equal("?token=tattile-token", a.Query));
         }
 
         private class Capture : IInnerLogger
