@@ -25,8 +25,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Measuring
             this.CreateMap<Measurement, MeasurementHarmonizedDto>().ForMember<DateTime>((Expression<Func<MeasurementHarmonizedDto, DateTime>>)(dest => dest.MeasureDateTime), (Action<IMemberConfigurationExpression<Measurement, MeasurementHarmonizedDto, DateTime>>)(opt => opt.MapFrom<DateTime>((Expression<Func<Measurement, DateTime>>)(src => src.GetLocalTime())))).ForMember<String>((Expression<Func<MeasurementHarmonizedDto, String>>)(dest => dest.TabellaOrariaFlow), (Action<IMemberConfigurationExpression<Measurement, MeasurementHarmonizedDto, String>>)(opt => opt.MapFrom<String>((Expression<Func<Measurement, String>>)(src => MeasuringMappingsExtensions.GetCorrespondingDayNameForMisticHystoricalTablesFromSamples(src))))).ForMember<int>((Expression<Func<MeasurementHarmonizedDto, int>>)(dest => dest.Step_Code), (Action<IMemberConfigurationExpression<Measurement, MeasurementHarmonizedDto, int>>)(opt => opt.MapFrom<int>((Expression<Func<Measurement, int>>)(src => MeasuringMappingsExtensions.GetStep(src, src.GetPeriod(5) / 60))))).ForMember<Nullable<double>>((Expression<Func<MeasurementHarmonizedDto, Nullable<double>>>)(dest => dest.Accuracy), (Action<IMemberConfigurationExpression<Measurement, MeasurementHarmonizedDto, Nullable<double>>>)(opt => opt.MapFrom<Nullable<double>>((Expression<Func<Measurement, Nullable<double>>>)(src => src.GetAccuracy()))));
             // The reverse map rebuilds the per-quantity samples from the flat harmonized row.
             // AfterMap runs after the member maps, so the Samples list set here replaces whatever
-            // AutoMapper put there. Accuracy must have a value here, or reading .Value throws
-            // InvalidOperationException.
+            // AutoMapper put there. A row with no accuracy gives samples with no accuracy.
             this.CreateMap<MeasurementHarmonizedDto, Measurement>().ForMember<DateTime>((Expression<Func<Measurement, DateTime>>)(dest => dest.MeasurementTime), (Action<IMemberConfigurationExpression<MeasurementHarmonizedDto, Measurement, DateTime>>)(opt => opt.MapFrom<DateTime>((Expression<Func<MeasurementHarmonizedDto, DateTime>>)(src => src.MeasureDateTime)))).AfterMap((Action<MeasurementHarmonizedDto, Measurement>)((src, dest) =>
             {
                 // Every sample in the row shares one time, one origin (Derived) and one accuracy.
@@ -44,7 +43,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Measuring
                     Value = (object) src.Flow,
                     Type = MeasuringMappingsExtensions.GetInfo(SampleType.Flow),
                     Origin = MeasuringMappingsExtensions.GetSource(DataSourceType.Derived),
-                    Accuracy = new int?((int) src.Accuracy.Value)
+                    Accuracy = (int?) src.Accuracy
                   },
                   new Sample()
                   {
@@ -52,7 +51,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Measuring
                     Value = (object) src.Count,
                     Type = MeasuringMappingsExtensions.GetInfo(SampleType.Count),
                     Origin = MeasuringMappingsExtensions.GetSource(DataSourceType.Derived),
-                    Accuracy = new int?((int) src.Accuracy.Value)
+                    Accuracy = (int?) src.Accuracy
                   },
                   new Sample()
                   {
@@ -60,7 +59,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Measuring
                     Value = (object) src.Speed,
                     Type = MeasuringMappingsExtensions.GetInfo(SampleType.Speed),
                     Origin = MeasuringMappingsExtensions.GetSource(DataSourceType.Derived),
-                    Accuracy = new int?((int) src.Accuracy.Value)
+                    Accuracy = (int?) src.Accuracy
                   },
                   new Sample()
                   {
@@ -68,7 +67,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Measuring
                     Value = (object) src.Occupacy,
                     Type = MeasuringMappingsExtensions.GetInfo(SampleType.Occupacy),
                     Origin = MeasuringMappingsExtensions.GetSource(DataSourceType.Derived),
-                    Accuracy = new int?((int) src.Accuracy.Value)
+                    Accuracy = (int?) src.Accuracy
                   },
                   new Sample()
                   {
@@ -76,7 +75,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Measuring
                     Value = (object) src.Psat,
                     Type = MeasuringMappingsExtensions.GetInfo(SampleType.Psat),
                     Origin = MeasuringMappingsExtensions.GetSource(DataSourceType.Derived),
-                    Accuracy = new int?((int) src.Accuracy.Value)
+                    Accuracy = (int?) src.Accuracy
                   },
                   new Sample()
                   {
@@ -84,7 +83,7 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Measuring
                     Value = (object) src.Queue,
                     Type = MeasuringMappingsExtensions.GetInfo(SampleType.Queue),
                     Origin = MeasuringMappingsExtensions.GetSource(DataSourceType.Derived),
-                    Accuracy = new int?((int) src.Accuracy.Value)
+                    Accuracy = (int?) src.Accuracy
                   },
                   new Sample()
                   {
@@ -92,15 +91,15 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Measuring
                     Value = (object) src.Headway,
                     Type = MeasuringMappingsExtensions.GetInfo(SampleType.Headway),
                     Origin = MeasuringMappingsExtensions.GetSource(DataSourceType.Derived),
-                    Accuracy = new int?((int) src.Accuracy.Value)
+                    Accuracy = (int?) src.Accuracy
                   },
                   new Sample()
                   {
                     SampleTime = MeasuringMappingsExtensions.RetriveDateTimeFromStepCode(src.MeasureDateTime, 5, src.Step_Code),
-                    Value = (object) src.Count,
-                    Type = MeasuringMappingsExtensions.GetInfo(SampleType.Count),
+                    Value = (object) src.Gap,
+                    Type = MeasuringMappingsExtensions.GetInfo(SampleType.Gap),
                     Origin = MeasuringMappingsExtensions.GetSource(DataSourceType.Derived),
-                    Accuracy = new int?((int) src.Accuracy.Value)
+                    Accuracy = (int?) src.Accuracy
                   }
                 };
             }));
