@@ -23,6 +23,6 @@ namespace Braroro.Elvovia.TC.Libs.DataModels
 
         public string datexPhr { get; set; }
 
-        public int id_arc_vendor { get; set; }
+        public int? id_arc_vendor { get; set; }
     }
 }

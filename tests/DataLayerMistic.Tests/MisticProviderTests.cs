@@ -181,13 +181,17 @@ namespace DataLayerMistic.Tests
         public void Situations_RowsOfTheAskedGuidsBecomeRecords()
         {
             Rows(Table(new[] { "GUID", "severity", "locationType", "arcId", "y", "x", "onBothDir", "datexDob", "datexPhr", "id_arc_vendor" },
-                new object[] { "s-1", 3, 1, 12, 45.1, 9.2, true, "accident", "acc", 1200 }));
+                new object[] { "s-1", 3, 1, 12, 45.1, 9.2, true, "accident", "acc", 1200 },
+                new object[] { "s-2", 2, 2, DBNull.Value, 45.2, 9.3, false, "works", "wrk", DBNull.Value }));
 
-            var record = Assert.Single(factory.Resolve<ISituationAgent>().Select(new[] { "s-1", "s-2" }));
+            var records = factory.Resolve<ISituationAgent>().Select(new[] { "s-1", "s-2" }).ToList();
 
-            Assert.Equal("s-1", record.GUID);
-            Assert.Equal(12, record.ArcId);
-            Assert.Equal(45.1, record.Y);
+            Assert.Equal("s-1", records[0].GUID);
+            Assert.Equal(12, records[0].ArcId);
+            Assert.Equal(45.1, records[0].Y);
+            Assert.Equal(1200, records[0].id_arc_vendor);
+            Assert.Null(records[1].ArcId);
+            Assert.Null(records[1].id_arc_vendor);
             var call = Assert.Single(Commands);
             Assert.EndsWith("WHERE evnSt.GUID in (@guid0,@guid1)", call.CommandText);
             Assert.Equal("s-2", Parameter(call, "@guid1"));

@@ -14,6 +14,6 @@ namespace Braroro.Elvovia.TC.Libs.DataLayer.Mistic.Situations {
         public bool? OnBothDir { get; set; }
         public string datexDob { get; set; }
         public string datexPhr { get; set; }
-        public int id_arc_vendor { get; set; }
+        public int? id_arc_vendor { get; set; }
     }
 }
