@@ -83,8 +83,8 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.SpatialReference
             var cosLat2 = Math.Cos(lat2.Radians());
             var cosLonDelta = Math.Cos(lon1.Radians() - lon2.Radians());
             // Spherical law of cosines, with the radius in km. Rounding can push the Acos argument
-            // just past 1 for points very close together, and the result is then NaN.
-            return Math.Acos((sinLat1 * sinLat2) + (cosLat1 * cosLat2 * cosLonDelta)) * RadiusOfEarth;
+            // just past 1 for points very close together, so it is held at 1 to give 0, not NaN.
+            return Math.Acos(Math.Min(1, (sinLat1 * sinLat2) + (cosLat1 * cosLat2 * cosLonDelta))) * RadiusOfEarth;
         }
 
         /// <summary>
@@ -149,9 +149,9 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.SpatialReference
                 var totalDistance = accumulatedDistance + distances[i].distance;
                 if (totalDistance > maxDistance)
                 {
-                    // A segment that overflows at i = 0 reads distances[-1] and throws; the
-                    // recorded point is the origin of the previous segment.
-                    cuts.Add((accumulatedDistance, i - 1, distances[i - 1].origin));
+                    // The run ends at the origin of the overflowing segment, point i, which is
+                    // where accumulatedDistance was measured to; at i = 0 the run is empty.
+                    cuts.Add((accumulatedDistance, i, distances[i].origin));
                     // The new run starts with the overflowing segment, so its length counts
                     // towards the next cut.
                     accumulatedDistance = distances[i].distance;
@@ -207,8 +207,8 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.SpatialReference
                     throw new ArgumentException($"The distance between consecutive points can't be greather to max distance [{distances[i].distance} > {maxDistance}]");
                 }
 
-                // Only origins are added, so the final destination point never appears in any
-                // part.
+                // Only origins are added here; the final destination point is added to the last
+                // part after the loop.
                 part.Add(distances[i].origin);
                 var totalDistance = accumulatedDistance + distances[i].distance;
                 if (totalDistance > maxDistance)
@@ -225,8 +225,8 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.SpatialReference
                 }
             }
 
-            // The last part is always appended; with no segments, no part is produced.
-            if (part.Count > 0) { splitArray.Add((accumulatedDistance, part.ToArray())); }
+            // The last part is always appended, ending at the final point; with no segments, no part is produced.
+            if (part.Count > 0) { part.Add(distances[distances.Length - 1].destination); splitArray.Add((accumulatedDistance, part.ToArray())); }
 
             return splitArray.ToArray();
         }
