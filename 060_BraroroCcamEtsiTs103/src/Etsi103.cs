@@ -438,9 +438,10 @@ namespace Braroro.Ccam.Etsi.Ts103
                 case _MILITARY:
                     intval = 22;
                     break;
-                // Any mValue outside the root set is sent with the extension bit set and the raw
-                // value as a small non-negative whole number.
+                // Any other non-negative mValue is sent with the extension bit set and the raw value
+                // as a small non-negative whole number; a negative one throws.
                 default:
+                    if (mValue < 0) throw new Asn1InvalidEnumException(mValue);
                     intval = mValue;
                     _extbit = true;
                     break;
@@ -994,6 +995,7 @@ namespace Braroro.Ccam.Etsi.Ts103
                     intval = 3;
                     break;
                 default:
+                    if (mValue < 0) throw new Asn1InvalidEnumException(mValue);
                     intval = mValue;
                     _extbit = true;
                     break;

@@ -45,7 +45,8 @@ namespace Braroro.Ccam.Etsi.Ts103 {
 
     /// <summary>
     /// Every named value is built once here, and all factories return these shared objects, so two
-    /// equal values from any decoder are the same reference.
+    /// equal named values from any decoder are the same reference. Only ValueOf of an unknown
+    /// extension value builds a new instance.
     /// </summary>
     static ExceptionalCondition()
     {
@@ -136,9 +137,9 @@ namespace Braroro.Ccam.Etsi.Ts103 {
     }
     
     /// <summary>
-    /// Maps a numeric value to the shared instance for it. Any unlisted value, including negatives
-    /// and extension indexes, returns the single undefined instance, so callers get an instance and
-    /// never null.
+    /// Maps a numeric value to the shared instance for it. An unlisted non-negative value, such as an
+    /// unknown extension, is kept in an instance of its own so it can be encoded back; negatives
+    /// return the single undefined instance. Callers get an instance and never null.
     /// </summary>
     public static ExceptionalCondition ValueOf(int _value) {
       switch (_value) {
@@ -169,7 +170,7 @@ namespace Braroro.Ccam.Etsi.Ts103 {
         case _VEHICLEPLATOONPRIORITY :
           return vehiclePlatoonPriority();
         default :
-          return __undefined_();
+          return _value >= 0 ? new ExceptionalCondition(_value) : __undefined_();
       }
     }
     
@@ -184,11 +185,11 @@ namespace Braroro.Ccam.Etsi.Ts103 {
     public static int DecodeEnumValue(Asn1PerDecodeBuffer buffer) {
       int _tmpVal; int _retVal;
       // The leading bit marks a value outside the root list. When set, the index follows as a
-      // small non-negative whole number. No extension values are known, so it becomes the
-      // undefined sentinel.
+      // small non-negative whole number. No extension values are known, so it is kept numbered on
+      // from the 13 root values.
       if (buffer.DecodeBit("extbit")) {
         _tmpVal = buffer.DecodeSmallNonNegWholeNumber();
-        _retVal = __UNDEFINED;
+        _retVal = 13 + _tmpVal;
       }
       else {
         // Root values are sent as a constrained whole number over the 13 values 0 to 12, so they
@@ -287,12 +288,15 @@ namespace Braroro.Ccam.Etsi.Ts103 {
         case _VEHICLEPLATOONPRIORITY :
           _val = 12;
           break;
-        // Any value outside the root list, including the undefined sentinel, takes the extension
-        // path and writes its raw value as the index.
+        // Any other non-negative value takes the extension path and writes its index, numbered on
+        // from the 13 root values; negatives, including the undefined sentinel, have no index.
         case __UNDEFINED:
         default :
+          if (mValue < 0) {
+            throw new Asn1InvalidEnumException(mValue);
+          }
           _ext = true;
-          _val = mValue;
+          _val = mValue - 13;
           break;
       }
       // The extension bit is always written first, even for root values, because the decoder reads

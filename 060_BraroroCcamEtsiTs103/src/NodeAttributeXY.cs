@@ -260,8 +260,10 @@ public class NodeAttributeXY : Com.Garlabex.Asn1.Runtime.Asn1Enumerated {
     case _HYDRANTPRESENT:
       nIndex = 11;
       break;
-    // Any non-root value is written as an extension, using its raw value as the index.
+    // Any other non-negative value is written as an extension, using its raw value as the index;
+    // a negative one, such as the undefined sentinel, has no index and throws.
     default:
+      if (mValue < 0) throw new Asn1InvalidEnumException(mValue);
       nIndex = mValue;
       isext = true;
       break;

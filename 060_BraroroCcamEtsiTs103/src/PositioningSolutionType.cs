@@ -272,8 +272,9 @@ namespace Braroro.Ccam.Etsi.Ts103
 					enumValIndex = 5;
 					break;
             default:
-				// Any value outside the root, including -999, is written with the extension bit
-				// set and sent as a small number.
+				// Any other non-negative value is written with the extension bit set and sent as a
+				// small number; -999 and other negatives have no index and throw.
+				if (mValue < 0) throw new Asn1InvalidEnumException(mValue);
 				enumValIndex = mValue;
 				extensionBit = true;
 				break;

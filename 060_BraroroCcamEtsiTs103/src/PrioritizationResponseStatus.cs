@@ -297,6 +297,7 @@ public class PrioritizationResponseStatus : Asn1Enumerated
         tmpIndex = 7;
         break;
       default:
+        if (mValue < 0) throw new Asn1InvalidEnumException(mValue);
         tmpIndex = mValue;
         extbit = true;
         break;

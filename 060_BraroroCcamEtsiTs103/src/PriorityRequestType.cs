@@ -235,6 +235,7 @@ public class PriorityRequestType : Asn1Enumerated
         tmpIndex = 3;
         break;
       default:
+        if (mValue < 0) throw new Asn1InvalidEnumException(mValue);
         tmpIndex = mValue;
         extbit = true;
         break;

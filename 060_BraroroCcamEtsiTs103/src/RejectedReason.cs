@@ -158,6 +158,7 @@ namespace Braroro.Ccam.Etsi.Ts103 {
                     case _HIGHERPTPRIORITYGRANTED: i = 0x00000004; break;
                     case _VEHICLETRACKINGUNKNOWN: i = 0x00000005; break;
                     default:
+                        if (mValue < 0) throw new Asn1InvalidEnumException(mValue);
                         i = this.mValue;
                         extbit = true;
                         break;

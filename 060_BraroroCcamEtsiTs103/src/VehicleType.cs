@@ -429,6 +429,7 @@ namespace Braroro.Ccam.Etsi.Ts103
 	                  val = _AXLECNT7MULTITRAILER;
 			          break; 
 			  default: 
+			          if (mValue < 0) throw new Asn1InvalidEnumException(mValue);
 			          val = mValue;
 			          extbit = true;
 			          break;
