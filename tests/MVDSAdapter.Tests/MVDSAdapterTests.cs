@@ -102,6 +102,24 @@ namespace MVDSAdapter.Tests
             Assert.NotNull(Mvds.Received<AlarmCollection>(c => c.Items.SelectMany(a => a.Alarms).Any(a => a.Uid == severe.Uid && a.EndTime != null)).Single()
                 .Items.SelectMany(a => a.Alarms).Single().EndTime);
         }
+
+        [Fact]
+        public void AnAlarmStillOpenOnTheNextTick_KeepsTheStartTimeOfWhenTheFaultBegan()
+        {
+            var (unit, _) = Mvds.NewUnit<TaskAlarm>();
+            Mvds.OpenAlarms.Clear();
+
+            Mvds.Status(unit, altered: true);
+            Mvds.Tick<TaskAlarm>();
+            var raised = Single("Access Point not reachable");
+
+            // The store holds it open (raised a minute ago); a second tick with the fault resends it.
+            Mvds.OpenAlarms.Add((unit.Uid, raised.Uid, "Access Point not reachable"));
+            Mvds.Tick<TaskAlarm>();
+            var resent = Mvds.Received<AlarmCollection>(c => c.Items.SelectMany(a => a.Alarms).Any(a => a.Uid == raised.Uid), count: 2).Last()
+                .Items.SelectMany(a => a.Alarms).Single();
+            Assert.True(resent.StartTime <= raised.StartTime, $"{resent.StartTime:O} > {raised.StartTime:O}");
+        }
     }
 
     public class TaskMeasurementTests

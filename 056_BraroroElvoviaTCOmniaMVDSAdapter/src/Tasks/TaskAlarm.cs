@@ -66,12 +66,11 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
           {
             if(wellKnownAlarm != null)
             {
-              // An existing alarm is reused so it keeps its Uid, but its StartTime is reset on
-              // every tick while the fault lasts.
+              // An existing alarm is reused so it keeps its Uid and the StartTime of when the
+              // fault began.
               wellKnownAlarm.AssociatedAsset = du.Uid;
               wellKnownAlarm.ExternalId = string.Empty;
               wellKnownAlarm.Description = "Access Point not reachable";
-              wellKnownAlarm.StartTime = Libs.Abstractions.Clock.Now;
               alarms.Add(wellKnownAlarm);
             }
             else
@@ -154,7 +153,6 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
               {
                 openDetectorFailureAlarm.AssociatedAsset = du.Uid;
                 openDetectorFailureAlarm.ExternalId = string.Empty;
-                openDetectorFailureAlarm.StartTime = Libs.Abstractions.Clock.Now;
                 openDetectorFailureAlarm.Description = "One sensor zone not reporting";
                 // The parameter list is replaced, not added to, so it always names exactly the
                 // zones that are failing now, for example "D1,D4".
@@ -193,7 +191,6 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
               {
                 openSevereFailureAlarm.AssociatedAsset = du.Uid;
                 openSevereFailureAlarm.ExternalId = string.Empty;
-                openSevereFailureAlarm.StartTime = Libs.Abstractions.Clock.Now;
                 openSevereFailureAlarm.Description = "2 or 3 sensor zones not reporting";
                 openSevereFailureAlarm.Parameters = new List<Parameter>
                 { 
@@ -228,7 +225,6 @@ namespace Braroro.Elvovia.TC.Omnia.MVDSAdapter.Tasks
               {
                 openCriticalFailureAlarm.AssociatedAsset = du.Uid;
                 openCriticalFailureAlarm.ExternalId = string.Empty;
-                openCriticalFailureAlarm.StartTime = Libs.Abstractions.Clock.Now;
                 openCriticalFailureAlarm.Description = "More than 3 sensor zones not reporting";
                 openCriticalFailureAlarm.Parameters = new List<Parameter>
                 { 
