@@ -124,7 +124,12 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
 
             this.setConn.Clear();
 
-            this.ReadProcessConfig(initFile);
+            int nRet = this.ReadProcessConfig(initFile);
+            if (nRet > 0)
+            {
+                this.Error.Code = nRet;
+            }
+
             if (this.Error.HasError)
             {
                 this.FreeListe();
@@ -158,6 +163,7 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
                 // The reload is skipped if another read already holds the lock.
                 this.ReadProcessConfig(initFile);
             };
+            this.watcher.EnableRaisingEvents = true;
 
             return !this.Error.HasError;
         }
@@ -503,6 +509,7 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
             if (this.initialised)
             {
                 this.initialised = false;
+                this.watcher.EnableRaisingEvents = false;
                 this.StopTimer();
                 Logger.Debug("Close all");
 
@@ -854,6 +861,11 @@ namespace Braroro.Elvovia.TC.Libs.OmniaTcp
 
         protected virtual void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                this.Close();
+                this.watcher.Dispose();
+            }
         }
 
         public void Dispose()

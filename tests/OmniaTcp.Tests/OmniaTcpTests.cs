@@ -1,6 +1,9 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using Braroro.Italia.TC.Libs.OmniaTcp;
 using OmniaPeer;
@@ -126,6 +129,72 @@ namespace OmniaTcp.Tests
 
             Assert.Equal(new byte[12], read.Mail);
             Assert.Equal(mail.Msg, read.Msg);
+        }
+    }
+
+    public class IpcLifetimeTests
+    {
+        private static string WriteIni(string process, string text)
+        {
+            string file = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "ipc" + process + ".ini");
+            File.WriteAllText(file, text);
+            return file;
+        }
+
+        [Fact]
+        public void PeerAddedToTheIniAfterInitIsLoaded()
+        {
+            string file = WriteIni("OmniaTcpReload", "");
+            var ipc = new IPC();
+            Assert.Equal(0, ipc.Init_SPX("OmniaTcpReload"));
+
+            File.AppendAllText(file, "TCP ReloadPeer\n");
+
+            Assert.True(OmniaTcpTests.WaitFor(() => ipc.Connections.ToArray().Any(c => c.Alias == "ReloadPeer")));
+            ipc.Close_SPX();
+        }
+
+        [Fact]
+        public void DisposeWithoutCloseStopsTheMonitor()
+        {
+            WriteIni("OmniaTcpDispose", "");
+            var ipc = new IPC();
+            Assert.Equal(0, ipc.Init_SPX("OmniaTcpDispose"));
+            Assert.True(OmniaTcpTests.WaitFor(() => MonitorListens(17411)));
+
+            ipc.Dispose();
+
+            Assert.False(MonitorListens(17411));
+        }
+
+        private static bool MonitorListens(int port)
+        {
+            using var client = new TcpClient();
+            try
+            {
+                client.Connect("127.0.0.1", port);
+                return true;
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
+        }
+
+        [Fact]
+        public void PeerMailboxThatCannotBeOpenedFailsInit()
+        {
+            WriteIni("OmniaTcpMailbox", "TCP ReloadPeer\n");
+            var ipc = new IPC();
+            ipc.MailBox.GetMailBox("ROUTER");
+            ipc.MailBox.GetMailBox("TCP");
+            for (int i = 0; i < 298; i++)
+            {
+                ipc.MailBox.GetMailBox("FULL" + i);
+            }
+
+            Assert.Equal(1007, ipc.Init_SPX("OmniaTcpMailbox"));
+            ipc.Close_SPX();
         }
     }
 
