@@ -138,18 +138,22 @@ namespace Braroro.Elvovia.TC.Libs.TcpClient.NetCoreServer
                 shutdownRequested = false;
                 Logger.Info($"TCP client connecting to {server}:{port}...");
 
-                // An existing wrapper is reused with the endpoint it was created with. The server
-                // and port passed here are only validated.
+                // An existing wrapper is reused when it was created for the same server and port;
+                // for another endpoint it is released and a new wrapper is created below.
                 if (client != null)
                 {
                     // A live connection is dropped, then the call waits 1000 ms before connecting
-                    // the same wrapper again.
+                    // again.
                     if (client.IsConnected)
                     {
                         client.Disconnect();
                         Clock.Wait(1000);
                     }
-                    return client.ConnectAsync();
+                    if (client.Address == server && client.Port == port)
+                    {
+                        return client.ConnectAsync();
+                    }
+                    client.Dispose();
                 }
 
                 // TCP client object
@@ -244,7 +248,8 @@ namespace Braroro.Elvovia.TC.Libs.TcpClient.NetCoreServer
                 {
                     return;
                 }
-                Connect();
+                // Reconnects to the endpoint of the last connect, which may differ from the configuration.
+                Connect(client.Address, client.Port);
                 // The delay grows in 5 s steps up to a 60 s cap: 1000, 6000, 11000, ..., 56000,
                 // then 60000.
                 reconnectDelay = Math.Min(reconnectDelay + 5000, 60000);

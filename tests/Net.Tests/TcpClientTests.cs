@@ -74,6 +74,30 @@ namespace Net.Tests
         }
 
         [Fact]
+        public void TcpClientConnectWithAnotherEndpointConnectsThere()
+        {
+            var first = new TcpListener(IPAddress.Loopback, 0);
+            var second = new TcpListener(IPAddress.Loopback, 0);
+            first.Start();
+            second.Start();
+            try
+            {
+                var factory = TestFactory.Create().UseNetCoreServerTcpClient();
+                using var client = factory.ResolveTcpClient(new TcpClientConfiguration { Server = "127.0.0.1", Port = ((IPEndPoint)first.LocalEndpoint).Port });
+                Assert.True(client.Connect());
+                Assert.True(first.AcceptTcpClientAsync().Wait(60000));
+
+                Assert.True(client.Connect("127.0.0.1", ((IPEndPoint)second.LocalEndpoint).Port));
+                Assert.True(second.AcceptTcpClientAsync().Wait(10000));
+            }
+            finally
+            {
+                first.Stop();
+                second.Stop();
+            }
+        }
+
+        [Fact]
         public void SslClientHandshakesSendsReceivesAndReconnectsAfterTheListenerDrops()
         {
             var port = FreePort();
