@@ -168,13 +168,29 @@ namespace Braroro.Elvovia.Libs.DataPersistence.SQLite {
             }
          }
          catch(Exception ex) {
-            // On failure the whole batch goes back into the buffer and is retried on the next
-            // flush; the exception is logged, not rethrown.
-            lock(buffer) {
-               buffer.AddRange(tempBuffer);
+            // SaveChanges runs in one transaction, so nothing of the batch was stored. Each row is
+            // then saved on its own; a row that fails alone is logged and dropped, so it cannot
+            // block later flushes, and the failure is rethrown to the call that forced the flush.
+            Logger.Error($"{typeof(TEntity).Name} - {sender}: {ex.Message}", ex);
+            var dropped = false;
+
+            lock(lockObj) {
+               foreach(var entity in tempBuffer) {
+                  try {
+                     using var db = contextFactory.GetContext();
+                     db.Add(entity);
+                     db.SaveChanges();
+                  }
+                  catch(Exception rowEx) {
+                     dropped = true;
+                     Logger.Error($"{typeof(TEntity).Name} - {sender}: row dropped. {rowEx.Message}", rowEx);
+                  }
+               }
             }
 
-            Logger.Error($"{typeof(TEntity).Name} - {sender}: {ex.Message}", ex);
+            if(dropped) {
+               throw;
+            }
          }
       }
    }

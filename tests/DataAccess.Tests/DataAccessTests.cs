@@ -155,5 +155,19 @@ namespace DataAccess.Tests
 
             Assert.Equal("second", repository.Get(new object[] { 1 }).Name);
         }
+
+        [Fact]
+        public void BufferedRepositoryDropsARowItCannotStoreAndKeepsTheOthers()
+        {
+            var repository = factory.Resolve<IRepository<BufferedSample>>();
+            repository.Add(new BufferedSample { Id = 20, Name = "stored" });
+            repository.GetAll();
+            repository.Add(new BufferedSample { Id = 21, Name = "good" });
+            repository.Add(new BufferedSample { Id = 20, Name = "duplicate" });
+
+            Assert.ThrowsAny<System.Exception>(() => repository.Get(new object[] { 21 }));
+            Assert.Equal("good", repository.Get(new object[] { 21 }).Name);
+            Assert.Equal("stored", repository.Get(new object[] { 20 }).Name);
+        }
     }
 }
