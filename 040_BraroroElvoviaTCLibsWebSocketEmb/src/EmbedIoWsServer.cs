@@ -54,8 +54,12 @@ namespace Braroro.Elvovia.TC.Libs.WebSocket.EmbedIo
             webServer = new WebServer(config.ServerUrl, Constants.RoutingStrategy.Regex);
             webServer.RegisterModule(new WebSocketsModule());
             webServer.Module<WebSocketsModule>().RegisterWebSocketsServer<EmbedIoWsServer>("/", this);
-            // Not awaited, so Start returns while the server keeps running in the background.
-            webServer.RunAsync();
+            // Not awaited, so Start returns while the server keeps running in the background. A
+            // listener that cannot start (the address is in use) has faulted the task already,
+            // and Start throws that error.
+            var running = webServer.RunAsync();
+            if (running.IsFaulted)
+                running.GetAwaiter().GetResult();
         }
 
         public void Stop()
