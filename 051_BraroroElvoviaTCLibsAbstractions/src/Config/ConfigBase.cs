@@ -23,7 +23,7 @@ namespace Braroro.Elvovia.TC.Libs.Abstractions.Config
 
         protected object GetSection()
         {
-            return _provider.GetSection(_section);
+            return _provider.GetSection(typeof(object), _section);
         }
 
         /// <summary>
